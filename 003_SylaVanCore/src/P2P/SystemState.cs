@@ -1,0 +1,4 @@
+namespace SylaVan.Core.P2P
+{
+    public enum SystemState { LoggedOut, LoggingIn, LoggedIn };
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Globalization;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using SylaVan.Core.Applications;
+using FieldDoc = SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Field;
+using SylaVan.Helpers;
+namespace SylaVan.Core.Web.XViews.Forms.Fields
+{
+    public class DecimalBox : XField
+    {
+        TextBox control = null;
+        /// <summary>
+        /// Initializa new instance DecimalBox object, using an XRegion object and a Field document
+        /// </summary>
+        /// <param name="region"></param>
+        /// <param name="fieldDoc"></param>
+        internal DecimalBox(Region region, FieldDoc fieldDoc)
+            : base(region, fieldDoc)
+        {
+        }
+        /// <summary>
+        /// Create and configure the field body control
+        /// </summary>
+        protected override void CreateFieldBody()
+        {
+            try
+            {
+                control = new TextBox();
+                // The field document's unique ID keeps the posted value bound to this box across
+                // postbacks.
+                control.ID = FieldDoc.UniqueID;
+                control.Text = DefaultValue;
+                ConfigureFieldSize(control);
+                ConfigureFieldBodyStyle(control);
+                if (FieldDoc.HasEvents)
+                {
+                    Region.SetEvents(control, FieldDoc.Events);
+                }
+                CellBody.Controls.Add(control);
+            }
+            catch (Exception ex)
+            {
+                // Passing true marks the error for display; the field then has no text box, and
+                // OnPreRender logs an exception for the missing control.
+                Region.ViewControl.MessageManager.AddException(ex, "error in creating currencybox field", true);
+            }
+        }
+        /// <summary>
+        /// Runs after postback data is loaded, so the text the user typed is reformatted for
+        /// display on every render.
+        /// </summary>
+        protected override void OnPreRender(EventArgs e)
+        {
+            try
+            {
+                CultureInfo culture = SylaVan.Core.Applications.Culture.CurrentCulture;
+                // Parsing uses the thread's current culture, while formatting uses the application
+                // culture; N gives group separators and that culture's default decimal places. An
+                // empty or non-numeric value throws here, so the text is left as entered.
+                control.Text = string.Format(culture.NumberFormat, "{0:N}", decimal.Parse(control.Text));
+            }
+            catch (Exception ex)
+            {
+                // Formatting failures are only logged, so the page still renders.
+                LogHelper.SaveException("onprerender", ex);
+            }
+            base.OnPreRender(e);
+        }
+    }
+}
