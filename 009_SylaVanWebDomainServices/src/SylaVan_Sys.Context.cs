@@ -10,22 +10,29 @@ namespace SylaVan.Web.DomainServices
     /// </summary>
     public class SylaVan_Sys : ObjectContext
     {
+        // The sets whose entity classes this assembly does not hold (nothing in it uses them) are
+        // compiled only with SYLAVAN_SYS_ALL_SETS; SylaVan_Sys.csdl maps the sets SysDomainService uses.
         /// <summary>
         /// These fields stay null until the matching property is first read. No constructor fills
         /// them, so creating a context builds no sets. Code in this class should read the property,
         /// not the field, or it can see null.
         /// </summary>
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<sysdiagrams> _sysdiagrams;
         private ObjectSet<tSys_ApplicationClients> _tSys_ApplicationClients;
         private ObjectSet<tSys_ApplicationDomains> _tSys_ApplicationDomains;
         private ObjectSet<tSys_ApplicationExclusions> _tSys_ApplicationExclusions;
         private ObjectSet<tSys_ApplicationModules> _tSys_ApplicationModules;
+#endif
         private ObjectSet<tSys_Applications> _tSys_Applications;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<tSys_ApplicationStates> _tSys_ApplicationStates;
         private ObjectSet<tSys_ApplicationTypes> _tSys_ApplicationTypes;
         private ObjectSet<tSys_ApplicationUsage> _tSys_ApplicationUsage;
         private ObjectSet<tSys_ApplicationUsageDetail> _tSys_ApplicationUsageDetail;
+#endif
         private ObjectSet<tSys_ASP_Accounts> _tSys_ASP_Accounts;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<tSys_ASP_AccountStates> _tSys_ASP_AccountStates;
         private ObjectSet<tSys_ASP_AccountTypes> _tSys_ASP_AccountTypes;
         private ObjectSet<tSys_ASP_Addresses> _tSys_ASP_Addresses;
@@ -71,8 +78,10 @@ namespace SylaVan.Web.DomainServices
         private ObjectSet<tSys_ASP_SponsorAddresses> _tSys_ASP_SponsorAddresses;
         private ObjectSet<tSys_ASP_SponsorContacts> _tSys_ASP_SponsorContacts;
         private ObjectSet<tSys_ASP_Sponsors> _tSys_ASP_Sponsors;
+#endif
         private ObjectSet<tSys_Authorizations> _tSys_Authorizations;
         private ObjectSet<tSys_AuthorizationTypes> _tSys_AuthorizationTypes;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<tSys_Batches> _tSys_Batches;
         private ObjectSet<tSys_ContextData> _tSys_ContextData;
         private ObjectSet<tSys_ContextMetaData> _tSys_ContextMetaData;
@@ -94,7 +103,9 @@ namespace SylaVan.Web.DomainServices
         private ObjectSet<tSys_PackageDependencies> _tSys_PackageDependencies;
         private ObjectSet<tSys_Packages> _tSys_Packages;
         private ObjectSet<tSys_PackageVersions> _tSys_PackageVersions;
+#endif
         private ObjectSet<tSys_Roles> _tSys_Roles;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<tSys_RssChannels> _tSys_RssChannels;
         private ObjectSet<tSys_RssItems> _tSys_RssItems;
         private ObjectSet<tSys_SettingsGroups> _tSys_SettingsGroups;
@@ -103,19 +114,25 @@ namespace SylaVan.Web.DomainServices
         private ObjectSet<tSys_SettingTypes> _tSys_SettingTypes;
         private ObjectSet<tSys_UserFavorites> _tSys_UserFavorites;
         private ObjectSet<tSys_UserMessages> _tSys_UserMessages;
+#endif
         private ObjectSet<tSys_Users> _tSys_Users;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<tSys_UserStates> _tSys_UserStates;
         private ObjectSet<tSys_UserTypes> _tSys_UserTypes;
         private ObjectSet<tSys_ViewData> _tSys_ViewData;
+#endif
         private ObjectSet<tSys_Views> _tSys_Views;
         private ObjectSet<tSys_ViewTemplates> _tSys_ViewTemplates;
         private ObjectSet<tSys_WorkAreaAuths> _tSys_WorkAreaAuths;
         private ObjectSet<tSys_WorkAreas> _tSys_WorkAreas;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<tSys_WorkAreaSections> _tSys_WorkAreaSections;
         private ObjectSet<tSys_WorkAreaTemplates> _tSys_WorkAreaTemplates;
         private ObjectSet<tSys_WorkAreaTypes> _tSys_WorkAreaTypes;
+#endif
         private ObjectSet<tSys_WorkAreaViewAuths> _tSys_WorkAreaViewAuths;
         private ObjectSet<tSys_WorkAreaViews> _tSys_WorkAreaViews;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<tSys_WorkAreaViewSettings> _tSys_WorkAreaViewSettings;
         private ObjectSet<vwSys_AccountApplications> _vwSys_AccountApplications;
         private ObjectSet<vwSys_AccountContexts> _vwSys_AccountContexts;
@@ -125,22 +142,30 @@ namespace SylaVan.Web.DomainServices
         private ObjectSet<vwSys_ApplicationDailyUsageDetail> _vwSys_ApplicationDailyUsageDetail;
         private ObjectSet<vwSys_ApplicationDailyVisitors> _vwSys_ApplicationDailyVisitors;
         private ObjectSet<vwSys_ApplicationDayQuotas> _vwSys_ApplicationDayQuotas;
+#endif
         private ObjectSet<vwSys_ApplicationDomainDetails> _vwSys_ApplicationDomainDetails;
         private ObjectSet<vwSys_ApplicationDomains> _vwSys_ApplicationDomains;
         private ObjectSet<vwSys_ApplicationModules> _vwSys_ApplicationModules;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<vwSys_Applications> _vwSys_Applications;
         private ObjectSet<vwSys_ApplicationUsageDetail> _vwSys_ApplicationUsageDetail;
+#endif
         private ObjectSet<vwSys_ApplicationWorkAreas> _vwSys_ApplicationWorkAreas;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<vwSys_ApplicationWorkAreaTemplates> _vwSys_ApplicationWorkAreaTemplates;
+#endif
         private ObjectSet<vwSys_ApplicationWorkAreaViews> _vwSys_ApplicationWorkAreaViews;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<vwSys_ASP_Accounts> _vwSys_ASP_Accounts;
         private ObjectSet<vwSys_ASP_Addresses> _vwSys_ASP_Addresses;
         private ObjectSet<vwSys_ASP_Billing_BillAccounts> _vwSys_ASP_Billing_BillAccounts;
         private ObjectSet<vwSys_ASP_Billing_Bills> _vwSys_ASP_Billing_Bills;
+#endif
         private ObjectSet<vwSys_ASP_Catalog_ComponentDetails> _vwSys_ASP_Catalog_ComponentDetails;
         private ObjectSet<vwSys_ASP_CustomerAddresses> _vwSys_ASP_CustomerAddresses;
         private ObjectSet<vwSys_ASP_CustomerContacts> _vwSys_ASP_CustomerContacts;
         private ObjectSet<vwSys_ASP_Customers> _vwSys_ASP_Customers;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<vwSys_ASP_OM_Orders> _vwSys_ASP_OM_Orders;
         private ObjectSet<vwSys_ASP_Pricing_Items> _vwSys_ASP_Pricing_Items;
         private ObjectSet<vwSys_ASP_ProviderApplicationDomains> _vwSys_ASP_ProviderApplicationDomains;
@@ -149,7 +174,9 @@ namespace SylaVan.Web.DomainServices
         private ObjectSet<vwSys_ASP_ProviderContexts> _vwSys_ASP_ProviderContexts;
         private ObjectSet<vwSys_ASP_ProviderRoles> _vwSys_ASP_ProviderRoles;
         private ObjectSet<vwSys_ASP_ProviderUsers> _vwSys_ASP_ProviderUsers;
+#endif
         private ObjectSet<vwSys_Authorizations> _vwSys_Authorizations;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<vwSys_DatabaseSize> _vwSys_DatabaseSize;
         private ObjectSet<vwSys_Localization> _vwSys_Localization;
         private ObjectSet<vwSys_Localization_References> _vwSys_Localization_References;
@@ -168,11 +195,14 @@ namespace SylaVan.Web.DomainServices
         private ObjectSet<vwSys_WorkAreasAll> _vwSys_WorkAreasAll;
         private ObjectSet<vwSys_WorkAreaViewAuths> _vwSys_WorkAreaViewAuths;
         private ObjectSet<vwSys_WorkAreaViewBaseSettings> _vwSys_WorkAreaViewBaseSettings;
+#endif
         private ObjectSet<vwSys_WorkAreaViews> _vwSys_WorkAreaViews;
         private ObjectSet<vwSys_WorkAreaViewsTree> _vwSys_WorkAreaViewsTree;
+#if SYLAVAN_SYS_ALL_SETS
         private ObjectSet<zSys_MailTemplates> _zSys_MailTemplates;
         private ObjectSet<zSys_MessageTemplates> _zSys_MessageTemplates;
         private ObjectSet<zSys_UserMessages> _zSys_UserMessages;
+#endif
     
         /// <summary>
         /// "name=SylaVan_Sys" makes Entity Framework read the connection string stored under that
@@ -212,6 +242,7 @@ namespace SylaVan.Web.DomainServices
             // behaves the same whichever constructor built it.
             this.ContextOptions.LazyLoadingEnabled = true;
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<sysdiagrams> sysdiagrams
         {
             // Creates the set on first read and caches it, so every later read returns the same
@@ -239,6 +270,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_ApplicationModules  ?? (_tSys_ApplicationModules = CreateObjectSet<tSys_ApplicationModules>("tSys_ApplicationModules")); }
         }
+#endif
         public ObjectSet<tSys_Applications> tSys_Applications
         {
             // The set also exposes AddObject, Attach and DeleteObject. Changes made through it and
@@ -246,6 +278,7 @@ namespace SylaVan.Web.DomainServices
             // same SaveChanges call.
             get { return _tSys_Applications  ?? (_tSys_Applications = CreateObjectSet<tSys_Applications>("tSys_Applications")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<tSys_ApplicationStates> tSys_ApplicationStates
         {
             get { return _tSys_ApplicationStates  ?? (_tSys_ApplicationStates = CreateObjectSet<tSys_ApplicationStates>("tSys_ApplicationStates")); }
@@ -262,10 +295,12 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_ApplicationUsageDetail  ?? (_tSys_ApplicationUsageDetail = CreateObjectSet<tSys_ApplicationUsageDetail>("tSys_ApplicationUsageDetail")); }
         }
+#endif
         public ObjectSet<tSys_ASP_Accounts> tSys_ASP_Accounts
         {
             get { return _tSys_ASP_Accounts  ?? (_tSys_ASP_Accounts = CreateObjectSet<tSys_ASP_Accounts>("tSys_ASP_Accounts")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<tSys_ASP_AccountStates> tSys_ASP_AccountStates
         {
             get { return _tSys_ASP_AccountStates  ?? (_tSys_ASP_AccountStates = CreateObjectSet<tSys_ASP_AccountStates>("tSys_ASP_AccountStates")); }
@@ -446,6 +481,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_ASP_Sponsors  ?? (_tSys_ASP_Sponsors = CreateObjectSet<tSys_ASP_Sponsors>("tSys_ASP_Sponsors")); }
         }
+#endif
         public ObjectSet<tSys_Authorizations> tSys_Authorizations
         {
             get { return _tSys_Authorizations  ?? (_tSys_Authorizations = CreateObjectSet<tSys_Authorizations>("tSys_Authorizations")); }
@@ -454,6 +490,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_AuthorizationTypes  ?? (_tSys_AuthorizationTypes = CreateObjectSet<tSys_AuthorizationTypes>("tSys_AuthorizationTypes")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<tSys_Batches> tSys_Batches
         {
             get { return _tSys_Batches  ?? (_tSys_Batches = CreateObjectSet<tSys_Batches>("tSys_Batches")); }
@@ -538,10 +575,12 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_PackageVersions  ?? (_tSys_PackageVersions = CreateObjectSet<tSys_PackageVersions>("tSys_PackageVersions")); }
         }
+#endif
         public ObjectSet<tSys_Roles> tSys_Roles
         {
             get { return _tSys_Roles  ?? (_tSys_Roles = CreateObjectSet<tSys_Roles>("tSys_Roles")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<tSys_RssChannels> tSys_RssChannels
         {
             get { return _tSys_RssChannels  ?? (_tSys_RssChannels = CreateObjectSet<tSys_RssChannels>("tSys_RssChannels")); }
@@ -574,6 +613,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_UserMessages  ?? (_tSys_UserMessages = CreateObjectSet<tSys_UserMessages>("tSys_UserMessages")); }
         }
+#endif
         public ObjectSet<tSys_Users> tSys_Users
         {
             // Two reads of the same row through this set, even through different queries, yield
@@ -581,6 +621,7 @@ namespace SylaVan.Web.DomainServices
             // overwritten by a later query.
             get { return _tSys_Users  ?? (_tSys_Users = CreateObjectSet<tSys_Users>("tSys_Users")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<tSys_UserStates> tSys_UserStates
         {
             get { return _tSys_UserStates  ?? (_tSys_UserStates = CreateObjectSet<tSys_UserStates>("tSys_UserStates")); }
@@ -593,6 +634,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_ViewData  ?? (_tSys_ViewData = CreateObjectSet<tSys_ViewData>("tSys_ViewData")); }
         }
+#endif
         public ObjectSet<tSys_Views> tSys_Views
         {
             get { return _tSys_Views  ?? (_tSys_Views = CreateObjectSet<tSys_Views>("tSys_Views")); }
@@ -609,6 +651,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_WorkAreas  ?? (_tSys_WorkAreas = CreateObjectSet<tSys_WorkAreas>("tSys_WorkAreas")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<tSys_WorkAreaSections> tSys_WorkAreaSections
         {
             get { return _tSys_WorkAreaSections  ?? (_tSys_WorkAreaSections = CreateObjectSet<tSys_WorkAreaSections>("tSys_WorkAreaSections")); }
@@ -621,6 +664,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_WorkAreaTypes  ?? (_tSys_WorkAreaTypes = CreateObjectSet<tSys_WorkAreaTypes>("tSys_WorkAreaTypes")); }
         }
+#endif
         public ObjectSet<tSys_WorkAreaViewAuths> tSys_WorkAreaViewAuths
         {
             get { return _tSys_WorkAreaViewAuths  ?? (_tSys_WorkAreaViewAuths = CreateObjectSet<tSys_WorkAreaViewAuths>("tSys_WorkAreaViewAuths")); }
@@ -629,6 +673,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _tSys_WorkAreaViews  ?? (_tSys_WorkAreaViews = CreateObjectSet<tSys_WorkAreaViews>("tSys_WorkAreaViews")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<tSys_WorkAreaViewSettings> tSys_WorkAreaViewSettings
         {
             get { return _tSys_WorkAreaViewSettings  ?? (_tSys_WorkAreaViewSettings = CreateObjectSet<tSys_WorkAreaViewSettings>("tSys_WorkAreaViewSettings")); }
@@ -672,6 +717,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _vwSys_ApplicationDayQuotas  ?? (_vwSys_ApplicationDayQuotas = CreateObjectSet<vwSys_ApplicationDayQuotas>("vwSys_ApplicationDayQuotas")); }
         }
+#endif
         public ObjectSet<vwSys_ApplicationDomainDetails> vwSys_ApplicationDomainDetails
         {
             get { return _vwSys_ApplicationDomainDetails  ?? (_vwSys_ApplicationDomainDetails = CreateObjectSet<vwSys_ApplicationDomainDetails>("vwSys_ApplicationDomainDetails")); }
@@ -684,6 +730,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _vwSys_ApplicationModules  ?? (_vwSys_ApplicationModules = CreateObjectSet<vwSys_ApplicationModules>("vwSys_ApplicationModules")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<vwSys_Applications> vwSys_Applications
         {
             get { return _vwSys_Applications  ?? (_vwSys_Applications = CreateObjectSet<vwSys_Applications>("vwSys_Applications")); }
@@ -692,18 +739,22 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _vwSys_ApplicationUsageDetail  ?? (_vwSys_ApplicationUsageDetail = CreateObjectSet<vwSys_ApplicationUsageDetail>("vwSys_ApplicationUsageDetail")); }
         }
+#endif
         public ObjectSet<vwSys_ApplicationWorkAreas> vwSys_ApplicationWorkAreas
         {
             get { return _vwSys_ApplicationWorkAreas  ?? (_vwSys_ApplicationWorkAreas = CreateObjectSet<vwSys_ApplicationWorkAreas>("vwSys_ApplicationWorkAreas")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<vwSys_ApplicationWorkAreaTemplates> vwSys_ApplicationWorkAreaTemplates
         {
             get { return _vwSys_ApplicationWorkAreaTemplates  ?? (_vwSys_ApplicationWorkAreaTemplates = CreateObjectSet<vwSys_ApplicationWorkAreaTemplates>("vwSys_ApplicationWorkAreaTemplates")); }
         }
+#endif
         public ObjectSet<vwSys_ApplicationWorkAreaViews> vwSys_ApplicationWorkAreaViews
         {
             get { return _vwSys_ApplicationWorkAreaViews  ?? (_vwSys_ApplicationWorkAreaViews = CreateObjectSet<vwSys_ApplicationWorkAreaViews>("vwSys_ApplicationWorkAreaViews")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<vwSys_ASP_Accounts> vwSys_ASP_Accounts
         {
             get { return _vwSys_ASP_Accounts  ?? (_vwSys_ASP_Accounts = CreateObjectSet<vwSys_ASP_Accounts>("vwSys_ASP_Accounts")); }
@@ -720,6 +771,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _vwSys_ASP_Billing_Bills  ?? (_vwSys_ASP_Billing_Bills = CreateObjectSet<vwSys_ASP_Billing_Bills>("vwSys_ASP_Billing_Bills")); }
         }
+#endif
         public ObjectSet<vwSys_ASP_Catalog_ComponentDetails> vwSys_ASP_Catalog_ComponentDetails
         {
             get { return _vwSys_ASP_Catalog_ComponentDetails  ?? (_vwSys_ASP_Catalog_ComponentDetails = CreateObjectSet<vwSys_ASP_Catalog_ComponentDetails>("vwSys_ASP_Catalog_ComponentDetails")); }
@@ -736,6 +788,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _vwSys_ASP_Customers  ?? (_vwSys_ASP_Customers = CreateObjectSet<vwSys_ASP_Customers>("vwSys_ASP_Customers")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<vwSys_ASP_OM_Orders> vwSys_ASP_OM_Orders
         {
             get { return _vwSys_ASP_OM_Orders  ?? (_vwSys_ASP_OM_Orders = CreateObjectSet<vwSys_ASP_OM_Orders>("vwSys_ASP_OM_Orders")); }
@@ -768,10 +821,12 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _vwSys_ASP_ProviderUsers  ?? (_vwSys_ASP_ProviderUsers = CreateObjectSet<vwSys_ASP_ProviderUsers>("vwSys_ASP_ProviderUsers")); }
         }
+#endif
         public ObjectSet<vwSys_Authorizations> vwSys_Authorizations
         {
             get { return _vwSys_Authorizations  ?? (_vwSys_Authorizations = CreateObjectSet<vwSys_Authorizations>("vwSys_Authorizations")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<vwSys_DatabaseSize> vwSys_DatabaseSize
         {
             // As with the other sets, the property only builds a query source; no row count or
@@ -846,6 +901,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _vwSys_WorkAreaViewBaseSettings  ?? (_vwSys_WorkAreaViewBaseSettings = CreateObjectSet<vwSys_WorkAreaViewBaseSettings>("vwSys_WorkAreaViewBaseSettings")); }
         }
+#endif
         public ObjectSet<vwSys_WorkAreaViews> vwSys_WorkAreaViews
         {
             get { return _vwSys_WorkAreaViews  ?? (_vwSys_WorkAreaViews = CreateObjectSet<vwSys_WorkAreaViews>("vwSys_WorkAreaViews")); }
@@ -854,6 +910,7 @@ namespace SylaVan.Web.DomainServices
         {
             get { return _vwSys_WorkAreaViewsTree  ?? (_vwSys_WorkAreaViewsTree = CreateObjectSet<vwSys_WorkAreaViewsTree>("vwSys_WorkAreaViewsTree")); }
         }
+#if SYLAVAN_SYS_ALL_SETS
         public ObjectSet<zSys_MailTemplates> zSys_MailTemplates
         {
             get { return _zSys_MailTemplates  ?? (_zSys_MailTemplates = CreateObjectSet<zSys_MailTemplates>("zSys_MailTemplates")); }
@@ -897,12 +954,14 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_ApplicationModules", tSys_ApplicationModules);
         }
+#endif
         public void AddTotSys_Applications(tSys_Applications tSys_Applications)
         {
             // Store-generated key values are read back into the entity only after SaveChanges
             // succeeds. Until then, code must not rely on the key of a newly added row.
             base.AddObject("tSys_Applications", tSys_Applications);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTotSys_ApplicationStates(tSys_ApplicationStates tSys_ApplicationStates)
         {
             base.AddObject("tSys_ApplicationStates", tSys_ApplicationStates);
@@ -919,10 +978,12 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_ApplicationUsageDetail", tSys_ApplicationUsageDetail);
         }
+#endif
         public void AddTotSys_ASP_Accounts(tSys_ASP_Accounts tSys_ASP_Accounts)
         {
             base.AddObject("tSys_ASP_Accounts", tSys_ASP_Accounts);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTotSys_ASP_AccountStates(tSys_ASP_AccountStates tSys_ASP_AccountStates)
         {
             base.AddObject("tSys_ASP_AccountStates", tSys_ASP_AccountStates);
@@ -1103,6 +1164,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_ASP_Sponsors", tSys_ASP_Sponsors);
         }
+#endif
         public void AddTotSys_Authorizations(tSys_Authorizations tSys_Authorizations)
         {
             base.AddObject("tSys_Authorizations", tSys_Authorizations);
@@ -1111,6 +1173,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_AuthorizationTypes", tSys_AuthorizationTypes);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTotSys_Batches(tSys_Batches tSys_Batches)
         {
             base.AddObject("tSys_Batches", tSys_Batches);
@@ -1195,10 +1258,12 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_PackageVersions", tSys_PackageVersions);
         }
+#endif
         public void AddTotSys_Roles(tSys_Roles tSys_Roles)
         {
             base.AddObject("tSys_Roles", tSys_Roles);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTotSys_RssChannels(tSys_RssChannels tSys_RssChannels)
         {
             base.AddObject("tSys_RssChannels", tSys_RssChannels);
@@ -1231,12 +1296,14 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_UserMessages", tSys_UserMessages);
         }
+#endif
         public void AddTotSys_Users(tSys_Users tSys_Users)
         {
             // The added entity becomes visible to queries that return tracked objects only after
             // SaveChanges. A database query before that does not return it.
             base.AddObject("tSys_Users", tSys_Users);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTotSys_UserStates(tSys_UserStates tSys_UserStates)
         {
             base.AddObject("tSys_UserStates", tSys_UserStates);
@@ -1249,6 +1316,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_ViewData", tSys_ViewData);
         }
+#endif
         public void AddTotSys_Views(tSys_Views tSys_Views)
         {
             base.AddObject("tSys_Views", tSys_Views);
@@ -1265,6 +1333,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_WorkAreas", tSys_WorkAreas);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTotSys_WorkAreaSections(tSys_WorkAreaSections tSys_WorkAreaSections)
         {
             base.AddObject("tSys_WorkAreaSections", tSys_WorkAreaSections);
@@ -1277,6 +1346,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_WorkAreaTypes", tSys_WorkAreaTypes);
         }
+#endif
         public void AddTotSys_WorkAreaViewAuths(tSys_WorkAreaViewAuths tSys_WorkAreaViewAuths)
         {
             base.AddObject("tSys_WorkAreaViewAuths", tSys_WorkAreaViewAuths);
@@ -1285,6 +1355,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("tSys_WorkAreaViews", tSys_WorkAreaViews);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTotSys_WorkAreaViewSettings(tSys_WorkAreaViewSettings tSys_WorkAreaViewSettings)
         {
             base.AddObject("tSys_WorkAreaViewSettings", tSys_WorkAreaViewSettings);
@@ -1323,6 +1394,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("vwSys_ApplicationDayQuotas", vwSys_ApplicationDayQuotas);
         }
+#endif
         public void AddTovwSys_ApplicationDomainDetails(vwSys_ApplicationDomainDetails vwSys_ApplicationDomainDetails)
         {
             base.AddObject("vwSys_ApplicationDomainDetails", vwSys_ApplicationDomainDetails);
@@ -1335,6 +1407,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("vwSys_ApplicationModules", vwSys_ApplicationModules);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTovwSys_Applications(vwSys_Applications vwSys_Applications)
         {
             base.AddObject("vwSys_Applications", vwSys_Applications);
@@ -1343,18 +1416,22 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("vwSys_ApplicationUsageDetail", vwSys_ApplicationUsageDetail);
         }
+#endif
         public void AddTovwSys_ApplicationWorkAreas(vwSys_ApplicationWorkAreas vwSys_ApplicationWorkAreas)
         {
             base.AddObject("vwSys_ApplicationWorkAreas", vwSys_ApplicationWorkAreas);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTovwSys_ApplicationWorkAreaTemplates(vwSys_ApplicationWorkAreaTemplates vwSys_ApplicationWorkAreaTemplates)
         {
             base.AddObject("vwSys_ApplicationWorkAreaTemplates", vwSys_ApplicationWorkAreaTemplates);
         }
+#endif
         public void AddTovwSys_ApplicationWorkAreaViews(vwSys_ApplicationWorkAreaViews vwSys_ApplicationWorkAreaViews)
         {
             base.AddObject("vwSys_ApplicationWorkAreaViews", vwSys_ApplicationWorkAreaViews);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTovwSys_ASP_Accounts(vwSys_ASP_Accounts vwSys_ASP_Accounts)
         {
             base.AddObject("vwSys_ASP_Accounts", vwSys_ASP_Accounts);
@@ -1371,6 +1448,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("vwSys_ASP_Billing_Bills", vwSys_ASP_Billing_Bills);
         }
+#endif
         public void AddTovwSys_ASP_Catalog_ComponentDetails(vwSys_ASP_Catalog_ComponentDetails vwSys_ASP_Catalog_ComponentDetails)
         {
             base.AddObject("vwSys_ASP_Catalog_ComponentDetails", vwSys_ASP_Catalog_ComponentDetails);
@@ -1387,6 +1465,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("vwSys_ASP_Customers", vwSys_ASP_Customers);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTovwSys_ASP_OM_Orders(vwSys_ASP_OM_Orders vwSys_ASP_OM_Orders)
         {
             base.AddObject("vwSys_ASP_OM_Orders", vwSys_ASP_OM_Orders);
@@ -1419,10 +1498,12 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("vwSys_ASP_ProviderUsers", vwSys_ASP_ProviderUsers);
         }
+#endif
         public void AddTovwSys_Authorizations(vwSys_Authorizations vwSys_Authorizations)
         {
             base.AddObject("vwSys_Authorizations", vwSys_Authorizations);
         }
+#if SYLAVAN_SYS_ALL_SETS
         public void AddTovwSys_DatabaseSize(vwSys_DatabaseSize vwSys_DatabaseSize)
         {
             base.AddObject("vwSys_DatabaseSize", vwSys_DatabaseSize);
@@ -1495,6 +1576,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("vwSys_WorkAreaViewBaseSettings", vwSys_WorkAreaViewBaseSettings);
         }
+#endif
         public void AddTovwSys_WorkAreaViews(vwSys_WorkAreaViews vwSys_WorkAreaViews)
         {
             base.AddObject("vwSys_WorkAreaViews", vwSys_WorkAreaViews);
@@ -1503,6 +1585,7 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("vwSys_WorkAreaViewsTree", vwSys_WorkAreaViewsTree);
         }
+#if SYLAVAN_SYS_ALL_SETS
         /// <summary>
         /// Works like every other AddTo method. The string names the target set and must stay in
         /// step with the zSys_MailTemplates property above.
@@ -1519,5 +1602,6 @@ namespace SylaVan.Web.DomainServices
         {
             base.AddObject("zSys_UserMessages", zSys_UserMessages);
         }
+#endif
     }
 }

@@ -100,8 +100,7 @@ namespace SylaVan.Web.DomainServices
         {
             var data = from w in this.ObjectContext.tSys_WorkAreas
                        where (w.ExtensionApplicationID == null && (w.ModuleID == 10 || w.ModuleID == 11 || w.ModuleID == 12 || w.ModuleID == 30 || w.ModuleID == 31))
-                       orderby w.ParentWorkAreaID
-                       orderby w.WorkAreaID
+                       orderby w.ParentWorkAreaID, w.WorkAreaID
                        select w;
             return data;
         }

@@ -386,6 +386,34 @@ namespace SylaVan.Packages.Pms.Data.Linq
 				return this.GetTable<tPms_Property>();
 			}
 		}
+		
+		/// <summary>
+		/// E-mail and AdWords campaigns of a hotel. The e-mail campaign tasks in the services
+		/// package read, add and delete them here.
+		/// </summary>
+		public global::System.Data.Linq.Table<tPms_Campaign> tPms_Campaigns
+		{
+			get
+			{
+				return this.GetTable<tPms_Campaign>();
+			}
+		}
+		
+		public global::System.Data.Linq.Table<tPms_CampaignDetail> tPms_CampaignDetails
+		{
+			get
+			{
+				return this.GetTable<tPms_CampaignDetail>();
+			}
+		}
+		
+		public global::System.Data.Linq.Table<tPms_EntityEvent> tPms_EntityEvents
+		{
+			get
+			{
+				return this.GetTable<tPms_EntityEvent>();
+			}
+		}
 	}
 }
 #pragma warning restore 1591

@@ -102,6 +102,22 @@ namespace SylaVan.Packages.Pms.Data.Linq
                 return this.GetTable<tSys_Authorization>();
             }
         }
+
+        public System.Data.Linq.Table<tSys_ApplicationDomain> tSys_ApplicationDomains
+        {
+            get
+            {
+                return this.GetTable<tSys_ApplicationDomain>();
+            }
+        }
+
+        public System.Data.Linq.Table<tSys_WorkAreaTemplate> tSys_WorkAreaTemplates
+        {
+            get
+            {
+                return this.GetTable<tSys_WorkAreaTemplate>();
+            }
+        }
     }
 }
 #pragma warning restore 1591

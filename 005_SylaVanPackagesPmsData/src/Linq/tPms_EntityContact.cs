@@ -1,0 +1,336 @@
+#pragma warning disable 1591
+
+namespace SylaVan.Packages.Pms.Data.Linq
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	/// <summary>
+	/// Entity for one row of dbo.tPms_EntityContacts: one way to reach an entity.
+	/// EntityContactTypeID says which (1 phone, 3 e-mail) and Contact holds the number or address.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.tPms_EntityContacts")]
+	public class tPms_EntityContact : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		/// <summary>
+		/// One shared instance with an empty name serves every change, so the change tracker only
+		/// learns that something is about to change, not what.
+		/// </summary>
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _EntityContactID;
+		
+		private int _ContextID;
+		
+		private int _PropertyID;
+		
+		private int _EntityID;
+		
+		private int _EntityContactTypeID;
+		
+		private System.Nullable<int> _EntityContactStatusID;
+		
+		private string _Contact;
+		
+		private string _Description;
+		
+		private System.Nullable<System.DateTime> _CreationDate;
+		
+		private System.Data.Linq.Binary _TenantID;
+		
+		private System.Guid _RecordID;
+		
+		private System.Data.Linq.Binary _RecordTimeStamp;
+		
+		private System.DateTime _RecordDate;
+		
+		private bool _HasExtensions;
+		
+		public tPms_EntityContact()
+		{
+		}
+		
+		/// <summary>
+		/// The database assigns this identity. It reads 0 until insert, and AutoSync.OnInsert copies
+		/// the new value back after SubmitChanges.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntityContactID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true, UpdateCheck=UpdateCheck.Never)]
+		public int EntityContactID
+		{
+			get
+			{
+				return this._EntityContactID;
+			}
+			set
+			{
+				if ((this._EntityContactID != value))
+				{
+					this.SendPropertyChanging();
+					this._EntityContactID = value;
+					this.SendPropertyChanged("EntityContactID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ContextID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public int ContextID
+		{
+			get
+			{
+				return this._ContextID;
+			}
+			set
+			{
+				if ((this._ContextID != value))
+				{
+					this.SendPropertyChanging();
+					this._ContextID = value;
+					this.SendPropertyChanged("ContextID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PropertyID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public int PropertyID
+		{
+			get
+			{
+				return this._PropertyID;
+			}
+			set
+			{
+				if ((this._PropertyID != value))
+				{
+					this.SendPropertyChanging();
+					this._PropertyID = value;
+					this.SendPropertyChanged("PropertyID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntityID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public int EntityID
+		{
+			get
+			{
+				return this._EntityID;
+			}
+			set
+			{
+				if ((this._EntityID != value))
+				{
+					this.SendPropertyChanging();
+					this._EntityID = value;
+					this.SendPropertyChanged("EntityID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntityContactTypeID", DbType="Int NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public int EntityContactTypeID
+		{
+			get
+			{
+				return this._EntityContactTypeID;
+			}
+			set
+			{
+				if ((this._EntityContactTypeID != value))
+				{
+					this.SendPropertyChanging();
+					this._EntityContactTypeID = value;
+					this.SendPropertyChanged("EntityContactTypeID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_EntityContactStatusID", DbType="Int", UpdateCheck=UpdateCheck.Never)]
+		public System.Nullable<int> EntityContactStatusID
+		{
+			get
+			{
+				return this._EntityContactStatusID;
+			}
+			set
+			{
+				if ((this._EntityContactStatusID != value))
+				{
+					this.SendPropertyChanging();
+					this._EntityContactStatusID = value;
+					this.SendPropertyChanged("EntityContactStatusID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Contact", DbType="NVarChar(100) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		public string Contact
+		{
+			get
+			{
+				return this._Contact;
+			}
+			set
+			{
+				if ((this._Contact != value))
+				{
+					this.SendPropertyChanging();
+					this._Contact = value;
+					this.SendPropertyChanged("Contact");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Description", DbType="NVarChar(200)", UpdateCheck=UpdateCheck.Never)]
+		public string Description
+		{
+			get
+			{
+				return this._Description;
+			}
+			set
+			{
+				if ((this._Description != value))
+				{
+					this.SendPropertyChanging();
+					this._Description = value;
+					this.SendPropertyChanged("Description");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreationDate", DbType="DateTime", UpdateCheck=UpdateCheck.Never)]
+		public System.Nullable<System.DateTime> CreationDate
+		{
+			get
+			{
+				return this._CreationDate;
+			}
+			set
+			{
+				if ((this._CreationDate != value))
+				{
+					this.SendPropertyChanging();
+					this._CreationDate = value;
+					this.SendPropertyChanged("CreationDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TenantID", DbType="VarBinary(85) NOT NULL", CanBeNull=false, UpdateCheck=UpdateCheck.Never)]
+		public System.Data.Linq.Binary TenantID
+		{
+			get
+			{
+				return this._TenantID;
+			}
+			set
+			{
+				if ((this._TenantID != value))
+				{
+					this.SendPropertyChanging();
+					this._TenantID = value;
+					this.SendPropertyChanged("TenantID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RecordID", DbType="UniqueIdentifier NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public System.Guid RecordID
+		{
+			get
+			{
+				return this._RecordID;
+			}
+			set
+			{
+				if ((this._RecordID != value))
+				{
+					this.SendPropertyChanging();
+					this._RecordID = value;
+					this.SendPropertyChanged("RecordID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RecordTimeStamp", AutoSync=AutoSync.Always, DbType="rowversion NOT NULL", CanBeNull=false, IsDbGenerated=true, IsVersion=true, UpdateCheck=UpdateCheck.Never)]
+		public System.Data.Linq.Binary RecordTimeStamp
+		{
+			get
+			{
+				return this._RecordTimeStamp;
+			}
+			set
+			{
+				if ((this._RecordTimeStamp != value))
+				{
+					this.SendPropertyChanging();
+					this._RecordTimeStamp = value;
+					this.SendPropertyChanged("RecordTimeStamp");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RecordDate", DbType="DateTime NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public System.DateTime RecordDate
+		{
+			get
+			{
+				return this._RecordDate;
+			}
+			set
+			{
+				if ((this._RecordDate != value))
+				{
+					this.SendPropertyChanging();
+					this._RecordDate = value;
+					this.SendPropertyChanged("RecordDate");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_HasExtensions", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public bool HasExtensions
+		{
+			get
+			{
+				return this._HasExtensions;
+			}
+			set
+			{
+				if ((this._HasExtensions != value))
+				{
+					this.SendPropertyChanging();
+					this._HasExtensions = value;
+					this.SendPropertyChanged("HasExtensions");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+}
+#pragma warning restore 1591
