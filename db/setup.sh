@@ -18,7 +18,17 @@ as_postgres() {
 
 # Start the cluster if it is not running.
 if ! as_postgres psql -q -d postgres -c 'SELECT 1' >/dev/null 2>&1; then
-	pg_ctlcluster 15 main start 2>/dev/null || service postgresql start
+	if command -v pg_lsclusters >/dev/null 2>&1; then
+		if [ -z "$(pg_lsclusters -h 2>/dev/null)" ]; then
+			VERSION=$(ls /usr/lib/postgresql | sort -n | tail -1)
+			pg_createcluster "$VERSION" main >/dev/null
+		fi
+		pg_lsclusters -h | while read -r VERSION CLUSTER REST; do
+			pg_ctlcluster "$VERSION" "$CLUSTER" start 2>/dev/null || true
+		done
+	else
+		service postgresql start
+	fi
 	i=0
 	until as_postgres psql -q -d postgres -c 'SELECT 1' >/dev/null 2>&1; do
 		i=$((i + 1))

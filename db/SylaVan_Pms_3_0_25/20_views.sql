@@ -567,15 +567,15 @@ SELECT
 	CAST(r."PropertyID" AS integer) AS "PropertyID",
 	CAST(r."RoomID" AS integer) AS "RoomID",
 	CAST(r."RoomNumber" AS varchar(100)) AS "RoomNumber",
-	CAST(f."BuildingID" AS integer) AS "BuildingID",
+	CAST(coalesce(r."BuildingID", f."BuildingID") AS integer) AS "BuildingID",
 	CAST(b."Code" AS varchar(20)) AS "BuildingCode",
 	CAST(r."FloorID" AS integer) AS "FloorID",
 	CAST(f."Code" AS varchar(20)) AS "FloorCode",
 	CAST(r."RoomTypeID" AS integer) AS "RoomTypeID",
-	CAST(rt."Description" AS varchar(20)) AS "RoomType",
+	CAST(rt."Code" AS varchar(20)) AS "RoomType",
 	CAST(r."RoomStatusID" AS integer) AS "RoomStatusID",
 	CAST(NULL AS varchar(100)) AS "RoomStatus",
-	CAST(rr."RoomRateID" AS integer) AS "RoomRateID",
+	CAST(r."RoomRateID" AS integer) AS "RoomRateID",
 	CAST(rr."Code" AS varchar(100)) AS "RoomRateCode",
 	CAST(rr."Description" AS varchar(250)) AS "RoomRate",
 	CAST(r."IsAvailableForOnlineReservation" AS boolean) AS "IsAvailableForOnlineReservation",
@@ -586,8 +586,8 @@ SELECT
 FROM dbo."tPms_Rooms" r
 	LEFT JOIN dbo."tPms_RoomTypes" rt ON rt."RoomTypeID" = r."RoomTypeID"
 	LEFT JOIN dbo."tPms_Floors" f ON f."FloorID" = r."FloorID"
-	LEFT JOIN dbo."tPms_Buildings" b ON b."BuildingID" = f."BuildingID"
-	LEFT JOIN dbo."tPms_RoomRates" rr ON rr."PropertyID" = r."PropertyID" AND rr."IsActive";
+	LEFT JOIN dbo."tPms_Buildings" b ON b."BuildingID" = coalesce(r."BuildingID", f."BuildingID")
+	LEFT JOIN dbo."tPms_RoomRates" rr ON rr."RoomRateID" = r."RoomRateID";
 
 -- vwPms_RoomRatesActive (mapping columns)
 CREATE VIEW dbo."vwPms_RoomRatesActive" AS

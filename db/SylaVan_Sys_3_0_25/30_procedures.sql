@@ -379,6 +379,25 @@ RETURNS void LANGUAGE sql AS $$
 		WHERE a."ApplicationID" = $1 AND a."UserID" = $2 AND a."RoleID" = $3);
 $$;
 
+-- The roles a user holds in an application (003 Applications/UserManager.GetUserRoles). The implicit roles
+-- 10 (authenticated) and 20 (anonymous) are not stored per user; User.IsAuthorized handles them.
+CREATE FUNCTION dbo."spSys_GetUserRoles"("ApplicationID" integer DEFAULT NULL, "UserID" integer DEFAULT NULL)
+RETURNS SETOF dbo."tSys_Roles" LANGUAGE sql STABLE AS $$
+	SELECT r.* FROM dbo."tSys_Roles" r
+	WHERE EXISTS (SELECT 1 FROM dbo."tSys_Authorizations" a
+		WHERE a."RoleID" = r."RoleID" AND a."ApplicationID" = $1 AND a."UserID" = $2)
+	ORDER BY r."RoleID";
+$$;
+
+-- The roles an account defined, with the master roles (ID below 100) when IncludeMaster
+-- (003 Applications/UserManager.GetAccountRoles).
+CREATE FUNCTION dbo."spSys_GetAccountRoles"("AccountID" integer DEFAULT NULL, "IncludeMaster" boolean DEFAULT NULL)
+RETURNS SETOF dbo."tSys_Roles" LANGUAGE sql STABLE AS $$
+	SELECT * FROM dbo."tSys_Roles" r
+	WHERE r."AccountID" = $1 OR (coalesce($2, false) AND r."RoleID" < 100)
+	ORDER BY r."RoleID";
+$$;
+
 -- Moves a connection (an invitation between users) to a new status and stamps the date slot of that status
 -- (1-5); the user who answers becomes its ToUserID.
 CREATE FUNCTION dbo."spSys_UserConnectStatus"("ConnectionGuid" uuid DEFAULT NULL, "StatusID" integer DEFAULT NULL,

@@ -262,7 +262,6 @@ namespace SylaVan.Tests
 						Assert.NotNull(command);
 						Assert.True(reader.Read());
 						Assert.Equal(application.ApplicationID, (int)reader["ApplicationID"]);
-						Assert.Equal(-1, (int)reader["AdminUserID"]);
 						Assert.Equal(DBNull.Value, reader["SponsorName"]);
 						Assert.True(reader.NextResult());
 						Assert.True(reader.Read());

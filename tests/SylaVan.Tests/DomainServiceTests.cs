@@ -1,6 +1,3 @@
-// Compiled once the test project references SylaVan.Web.DomainServices (009) and System.Data.Entity and
-// defines SYLAVAN_DOMAINSERVICES (see the report of issue 10); until then the file is left out of the build.
-#if SYLAVAN_DOMAINSERVICES
 namespace SylaVan.Tests
 {
 	using System;
@@ -161,4 +158,3 @@ namespace SylaVan.Tests
 		}
 	}
 }
-#endif

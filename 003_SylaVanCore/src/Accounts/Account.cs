@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Configuration;
-using SylaVan.Core.Configuration.Accounts;
+using static SylaVan.Core.Configuration.Accounts;
 using SylaVan.Core.Contexts;
 using SylaVan.Core.Users;
 using SylaVan.Core.Tenants;

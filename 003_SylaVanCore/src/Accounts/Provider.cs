@@ -8,26 +8,14 @@ namespace SylaVan.Core.Accounts {
     using System.Web.UI.HtmlControls;
     using System.Data.SqlClient;
     using System.Windows.Forms;
-    using SylaVan.Error;
-    using SylaVan.Core.Machines;
-    using SylaVan.Core.Version;
-    using SylaVan.Data.Encoding;
     using SylaVan.Data;
     using SylaVan.Core.Catalogs;
-    using SylaVan.Core.Licenses;
     using SylaVan.Data.Framework;
     using SylaVan.Core.Users;
     using SylaVan.Core.Packages.Modules;
-    using SylaVan.Core.Packages.Static;
-    using SylaVan.Core.Packages.Metadata;
     using SylaVan.Core.Packages;
     using SylaVan.Core.Contexts;
-    using SylaVan.Core.Archives;
-    using SylaVan.Core.Publisher;
     using SylaVan.Core.Applications;
-    using SylaVan.Core.Files;
-    using SylaVan.Core.Warehouse;
-    using SylaVan.Cryptography;
     using System.Collections.Generic;
 
     /// <summary>

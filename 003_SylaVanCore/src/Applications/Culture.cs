@@ -618,7 +618,7 @@ namespace SylaVan.Core.Applications
             {
                 // Request.Params also searches form fields, cookies and server variables, not just
                 // the query string.
-                string current = HttpContext.Current.Request.Params[Constants.URLCultureID];
+                string current = HttpContext.Current.Request.Params[SylaVan.Helpers.Constants.URLCultureID];
 
                 if (current != null && current != string.Empty)
                 {
@@ -650,7 +650,7 @@ namespace SylaVan.Core.Applications
             // Sets the thread culture without checking the supported cultures and without writing
             // the cookie.
             CultureInfo ci = null;
-            string current = HttpContext.Current.Request.Params[Constants.URLCultureID];
+            string current = HttpContext.Current.Request.Params[SylaVan.Helpers.Constants.URLCultureID];
 
             if (current != null && current != string.Empty)
             {

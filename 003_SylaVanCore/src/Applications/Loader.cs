@@ -5,12 +5,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using SylaVan.Data.Framework;
 using SylaVan.Helpers;
-using SylaVan.Core.Sponsors;
-using SylaVan.Core.SystemManagement;
-using SylaVan.Core.SystemManagement.WorkAreaTemplates;
-using SylaVan.Core.Providers;
 using SylaVan.Core.Packages;
-using SylaVan.Core.WorkAreas;
 
 namespace SylaVan.Core.Applications
 {

@@ -1,5 +1,3 @@
-using SylaVan.Core.Configuration.Applications;
-using SylaVan.Core.Configuration.Documents;
 using SylaVan.Helpers;
 
 namespace SylaVan.Core.Configuration

@@ -12,6 +12,7 @@ using SylaVan.Core.Applications;
 using SylaVan.Core.Applications.Services.Helpers;
 using SylaVan.Core.Users;
 using SylaVan.Core.Configuration;
+using Culture = SylaVan.Core.Applications.Culture;
 using SylaVan.Core.Tenants;
 
 namespace SylaVan.Core.Contexts
@@ -479,7 +480,7 @@ namespace SylaVan.Core.Contexts
             }
             else
             {
-                Accounts accountsConfig = Accounts.Settings;
+                Configuration.Accounts accountsConfig = Configuration.Accounts.Settings;
 
                 if (accountsConfig != null)
                 {

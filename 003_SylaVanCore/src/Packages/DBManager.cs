@@ -9,6 +9,7 @@ namespace SylaVan.Core.Packages
     using SylaVan.Core.Applications;
     using SylaVan.Helpers;
     using Microsoft.SqlServer.Management.Smo;
+    using Database = Microsoft.SqlServer.Management.Smo.Database;
     using Microsoft.SqlServer.Management.Common;
     using SylaVan.Core.Tenants;
     using System.Collections.Specialized;

@@ -9,15 +9,10 @@ namespace SylaVan.Core.Packages
     using System.Configuration;
     using SylaVan.Helpers;
     using SylaVan.Data;
-    using SylaVan.Data.Framework;
-    using SylaVan.Core.Roles;
-    using SylaVan.Core.Security;
     using SylaVan.Core.Applications;
     using SylaVan.Core.Tenants;
-    using SylaVan.Core.Configuration.Applications;
     using SylaVan.Core.Packages;
     using SylaVan.Core.Packages.Updates;
-    using SylaVan.Core.Configuration.Packages;
     using SylaVan.Core.Configuration.Documents;
 
     /// <summary>
@@ -304,7 +299,7 @@ namespace SylaVan.Core.Packages
             builder.Append("=");
             builder.Append(Application.ID);
             builder.Append("&");
-            builder.Append(Constants.URLWorkAreaID);
+            builder.Append(SylaVan.Helpers.Constants.URLWorkAreaID);
             builder.Append("=");
             builder.Append(workAreaID);
             return builder.ToString();

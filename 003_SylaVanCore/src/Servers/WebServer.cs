@@ -398,7 +398,7 @@ namespace SylaVan.Core.Servers
             RemotingServices.Disconnect(conn);
         }
 
-        internal void OnPeerRequestEnd(WebConnection conn)
+        internal void OnPeerRequestEnd(PeerConnection conn)
         {
             RemotingServices.Disconnect(conn);
         }

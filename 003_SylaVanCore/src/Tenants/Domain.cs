@@ -1,6 +1,5 @@
 using SylaVan.Helpers;
 using SylaVan.Data;
-using SylaVan.Helpers.Proxy;
 
 namespace SylaVan.Core.Tenants
 {

@@ -6,10 +6,8 @@ namespace SylaVan.Core.Tenants
     using System.Xml.Serialization;
     using System.Web.Security;
     using System.Web;
-    using SylaVan.Core.WebServices;
     using SylaVan.Helpers;
     using SylaVan.Core.Applications;
-    using SylaVan.Data.Helpers;
     using System.IO;
 
     [Serializable]

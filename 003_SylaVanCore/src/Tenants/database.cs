@@ -4,7 +4,6 @@ using Microsoft.SqlServer.Management.Smo;
 using System.Data.SqlClient;
 using System.IO;
 using SylaVan;
-using SylaVan.Core.Licensor;
 using SylaVan.Core.Configuration;
 
 namespace SylaVan.Core.Tenants

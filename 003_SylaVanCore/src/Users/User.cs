@@ -561,7 +561,7 @@ namespace SylaVan.Core.Users
                 // value that is not a GUID makes Guid.Parse throw.
                 if (HttpContext.Current != null && HttpContext.Current.Request.QueryString != null)
                 {
-                    object obj = HttpContext.Current.Request.QueryString[Constants.URLConnectionGuid];
+                    object obj = HttpContext.Current.Request.QueryString[SylaVan.Helpers.Constants.URLConnectionGuid];
 
                     if (obj != null)
                     { return Guid.Parse(obj.ToString()); }

@@ -18,25 +18,15 @@ using System.Web.SessionState;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Applications.Reports;
 using SylaVan.Core.Users;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.Views;
 using SylaVan.Core.Configuration.Documents;
 using SylaVan.Core.Configuration;
-using SylaVan.Core.Helpers;
-using SylaVan.Core.Collections;
-using SylaVan.Core.Messaging;
-using SylaVan.Core.Messaging.Mail;
-using SylaVan.Core.Messaging.Threading;
-using SylaVan.Core.Messaging.Logging;
-using SylaVan.Core.Web.WebControls;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 using SylaVan.Core.Packages.Modules.Localizations;
-using SylaVan.Core.Packages.Modules.Reserved;
-using SylaVan.Core.Packages.Modules.Reserved.Sessions;
-using SylaVan.Core.Packages.Reserved;
 using SylaVan.Helpers;
+using Constants = SylaVan.Helpers.Constants;
 using SylaVan.Data;
 
 namespace SylaVan.Core.Web

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SylaVan.Helpers;
 using SylaVan.Core.Packages;
 using SylaVan.Core.Web;
-using SylaVan.Core.Security.Cryptography;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Configuration.Documents.Views;
 using SylaVan.Core.Configuration.Documents.Services;
@@ -20,17 +19,17 @@ namespace SylaVan.Core.Configuration.Documents
     public class Document
     {
         [NonSerialized]
-        internal Core.Applications.Application Application = null;
+        internal SylaVan.Core.Applications.Application Application = null;
 
         [NonSerialized]
-        internal Core.Packages.Package Package = null;
+        internal SylaVan.Core.Packages.Package Package = null;
 
         [NonSerialized]
         internal MessageManager MessageManager = null;
 
         [NonSerialized]
         [System.Xml.Serialization.XmlIgnore]
-        public Core.Packages.Management.XmlNavigator DocNavigator = null;
+        public SylaVan.Core.Packages.Management.XmlNavigator DocNavigator = null;
 
         [NonSerialized]
         [System.Xml.Serialization.XmlIgnore]
@@ -184,17 +183,17 @@ namespace SylaVan.Core.Configuration.Documents
 
         #region Properties
 
-        private Dictionary<string, Core.Configuration.Documents.Views.View> views = null;
-        private Dictionary<string, Core.Configuration.Documents.Services.Service> services = null;
-        private Dictionary<string, Core.Configuration.Documents.Models.Model> models = null;
-        private List<Core.Configuration.Documents.WorkFlows.WorkFlow> workFlows = null;
-        private List<Core.Configuration.Documents.Documentations.Documentation> documentations = null;
+        private Dictionary<string, SylaVan.Core.Configuration.Documents.Views.View> views = null;
+        private Dictionary<string, SylaVan.Core.Configuration.Documents.Services.Service> services = null;
+        private Dictionary<string, SylaVan.Core.Configuration.Documents.Models.Model> models = null;
+        private List<SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow> workFlows = null;
+        private List<SylaVan.Core.Configuration.Documents.Documentations.Documentation> documentations = null;
         private bool operationsHasIncludes = false;
         private bool servicesHasIncludes = false;
         private bool viewFieldsHasIncludes = false;
         private bool servicesDisableExternalReferences = false;
 
-        public Dictionary<string, Core.Configuration.Documents.Views.View> Views
+        public Dictionary<string, SylaVan.Core.Configuration.Documents.Views.View> Views
         {
             get
             {
@@ -203,7 +202,7 @@ namespace SylaVan.Core.Configuration.Documents
                 if (this.views == null)
                 {
                     XmlNodeList viewNodes = null;
-                    this.views = new Dictionary<string, Core.Configuration.Documents.Views.View>();
+                    this.views = new Dictionary<string, SylaVan.Core.Configuration.Documents.Views.View>();
 
                     if (this.DocNavigator != null)
                     {
@@ -213,7 +212,7 @@ namespace SylaVan.Core.Configuration.Documents
                     {
                         foreach (XmlNode viewNode in viewNodes)
                         {
-                            Core.Configuration.Documents.Views.View view = new Core.Configuration.Documents.Views.View(this, viewNode);
+                            SylaVan.Core.Configuration.Documents.Views.View view = new SylaVan.Core.Configuration.Documents.Views.View(this, viewNode);
                             if (!this.views.ContainsKey(view.ID))
                             {
                                 this.views.Add(view.ID, view);
@@ -226,7 +225,7 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        public Dictionary<string, Core.Configuration.Documents.Services.Service> Services
+        public Dictionary<string, SylaVan.Core.Configuration.Documents.Services.Service> Services
         {
             get
             {
@@ -235,14 +234,14 @@ namespace SylaVan.Core.Configuration.Documents
 
                     XmlNodeList serviceNodes = this.DocNavigator.SelectNodes("Application/Services/Service");
 
-                    this.services = new Dictionary<string, Core.Configuration.Documents.Services.Service>();
+                    this.services = new Dictionary<string, SylaVan.Core.Configuration.Documents.Services.Service>();
                     if (serviceNodes != null && serviceNodes.Count > 0)
                     {
                         foreach (XmlNode serviceNode in serviceNodes)
                         {
                             if (serviceNode.NodeType == XmlNodeType.Element)
                             {
-                                Core.Configuration.Documents.Services.Service service = new Core.Configuration.Documents.Services.Service(this, serviceNode);
+                                SylaVan.Core.Configuration.Documents.Services.Service service = new SylaVan.Core.Configuration.Documents.Services.Service(this, serviceNode);
                                 if (!this.services.ContainsKey(service.ID))
                                 {
                                     this.services.Add(service.ID, service);
@@ -256,19 +255,19 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        public Dictionary<string, Core.Configuration.Documents.Models.Model> Models
+        public Dictionary<string, SylaVan.Core.Configuration.Documents.Models.Model> Models
         {
             get
             {
                 if (this.models == null)
                 {
                     XmlNodeList modelNodes = this.DocNavigator.SelectNodes("Application/Models/Model");
-                    this.models = new Dictionary<string, Core.Configuration.Documents.Models.Model>();
+                    this.models = new Dictionary<string, SylaVan.Core.Configuration.Documents.Models.Model>();
                     if (modelNodes != null && modelNodes.Count > 0)
                     {
                         foreach (XmlNode modelNode in modelNodes)
                         {
-                            Core.Configuration.Documents.Models.Model model = new Core.Configuration.Documents.Models.Model(this, modelNode);
+                            SylaVan.Core.Configuration.Documents.Models.Model model = new SylaVan.Core.Configuration.Documents.Models.Model(this, modelNode);
                             if (!this.models.ContainsKey(model.ID))
                             {
                                 this.models.Add(model.ID, model);
@@ -281,7 +280,7 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        public List<Core.Configuration.Documents.WorkFlows.WorkFlow> WorkFlows
+        public List<SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow> WorkFlows
         {
             get
             {
@@ -292,12 +291,12 @@ namespace SylaVan.Core.Configuration.Documents
                     if (this.DocNavigator != null)
                     {
                         XmlNodeList workFlowNodes = this.DocNavigator.SelectNodes("Application/WorkFlows/WorkFlow");
-                        this.workFlows = new List<Core.Configuration.Documents.WorkFlows.WorkFlow>();
+                        this.workFlows = new List<SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow>();
                         if (workFlowNodes != null && workFlowNodes.Count > 0)
                         {
                             foreach (XmlNode workFlowNode in workFlowNodes)
                             {
-                                Core.Configuration.Documents.WorkFlows.WorkFlow workFlow = new Core.Configuration.Documents.WorkFlows.WorkFlow(this, workFlowNode);
+                                SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow workFlow = new SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow(this, workFlowNode);
                                 this.workFlows.Add(workFlow);
                             }
                         }
@@ -308,7 +307,7 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        public List<Core.Configuration.Documents.Documentations.Documentation> Documentations
+        public List<SylaVan.Core.Configuration.Documents.Documentations.Documentation> Documentations
         {
             get
             {
@@ -316,12 +315,12 @@ namespace SylaVan.Core.Configuration.Documents
                 {
                     XmlNodeList documentationNodes = this.DocNavigator.SelectNodes("Application/Documentations/Documentation");
 
-                    this.documentations = new List<Core.Configuration.Documents.Documentations.Documentation>();
+                    this.documentations = new List<SylaVan.Core.Configuration.Documents.Documentations.Documentation>();
                     if (documentationNodes != null && documentationNodes.Count > 0)
                     {
                         foreach (XmlNode documentationNode in documentationNodes)
                         {
-                            Core.Configuration.Documents.Documentations.Documentation documentation = new Core.Configuration.Documents.Documentations.Documentation(this, documentationNode);
+                            SylaVan.Core.Configuration.Documents.Documentations.Documentation documentation = new SylaVan.Core.Configuration.Documents.Documentations.Documentation(this, documentationNode);
                             this.documentations.Add(documentation);
                         }
                     }
@@ -331,8 +330,8 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        private Core.Configuration.Documents.Views.View firstView = null;
-        public View FirstView
+        private SylaVan.Core.Configuration.Documents.Views.View firstView = null;
+        public SylaVan.Core.Configuration.Documents.Views.View FirstView
         {
             get
             {
@@ -340,7 +339,7 @@ namespace SylaVan.Core.Configuration.Documents
                 // once it is non-null.
                 if (firstView == null)
                 {
-                    foreach (View view in this.Views.Values)
+                    foreach (SylaVan.Core.Configuration.Documents.Views.View view in this.Views.Values)
                     {
                         firstView = view;
                         break;
@@ -372,14 +371,14 @@ namespace SylaVan.Core.Configuration.Documents
             set { webPath = value; }
         }
 
-        private Core.Configuration.WorkMode workMode = Core.Configuration.WorkMode.NotSet;
-        public Core.Configuration.WorkMode WorkMode
+        private SylaVan.Core.Configuration.WorkMode workMode = SylaVan.Core.Configuration.WorkMode.NotSet;
+        public SylaVan.Core.Configuration.WorkMode WorkMode
         {
             get
             {
                 // NotSet serves as the "not read yet" marker, so a document whose mode resolves to
                 // NotSet rereads the attribute on every access.
-                if (workMode == Core.Configuration.WorkMode.NotSet)
+                if (workMode == SylaVan.Core.Configuration.WorkMode.NotSet)
                 {
                     workMode = this.ConvertToWorkMode(XMLHelper.GetAttributeTypeStringEmpty(this.DocBase.SelectSingleNode("Application"), "WorkMode"));
                 }
@@ -931,7 +930,7 @@ namespace SylaVan.Core.Configuration.Documents
         /// navigator is built last so it sees the fully merged tree. Exceptions are reported to
         /// messageManager and are not thrown.
         /// </summary>
-        internal Document(Core.Applications.Application application, Core.Packages.Package package, string webPath, string filePath, bool enableFileValidation, MessageManager messageManager)
+        internal Document(SylaVan.Core.Applications.Application application, SylaVan.Core.Packages.Package package, string webPath, string filePath, bool enableFileValidation, MessageManager messageManager)
         {
             this.Application = application;
             this.Package = package;
@@ -947,7 +946,7 @@ namespace SylaVan.Core.Configuration.Documents
             {
                 if (this.LoadDoc())
                 {
-                    if (this.WorkMode == Core.Configuration.WorkMode.Dynamic)
+                    if (this.WorkMode == SylaVan.Core.Configuration.WorkMode.Dynamic)
                     {
                         // DynamicType and DynamicAssembly form an assembly-qualified name, for
                         // example "Ns.Gen" and "GenAsm" become "Ns.Gen, GenAsm". If Type.GetType
@@ -1032,7 +1031,7 @@ namespace SylaVan.Core.Configuration.Documents
         /// Matching is case-sensitive: only the lowercase values are recognized, and anything else,
         /// including "notset", gives NotSet.
         /// </summary>
-        public Core.Configuration.WorkMode ConvertToWorkMode(string mode)
+        public SylaVan.Core.Configuration.WorkMode ConvertToWorkMode(string mode)
         {
             switch (mode)
             {
@@ -1040,24 +1039,24 @@ namespace SylaVan.Core.Configuration.Documents
                     break;
 
                 case ("transactional"):
-                    return Core.Configuration.WorkMode.Transactional;
+                    return SylaVan.Core.Configuration.WorkMode.Transactional;
 
                 case ("dynamic"):
-                    return Core.Configuration.WorkMode.Dynamic;
+                    return SylaVan.Core.Configuration.WorkMode.Dynamic;
             }
-            return Core.Configuration.WorkMode.NotSet;
+            return SylaVan.Core.Configuration.WorkMode.NotSet;
         }
 
-        public Core.Configuration.Documents.Services.Task GetTask(string serviceID, string taskID)
+        public SylaVan.Core.Configuration.Documents.Services.Task GetTask(string serviceID, string taskID)
         {
-            Core.Configuration.Documents.Services.Task task = null;
+            SylaVan.Core.Configuration.Documents.Services.Task task = null;
             XmlNode taskNode = this.DocNavigator.SelectSingleNode("Application/Services/Service[@ID = '" + serviceID + "']/Tasks/Task[@ID = '" + taskID + "']");
 
             if (taskNode != null)
             {
                 // The Task is built with no parent; it is created from the task node of the merged
                 // document.
-                task = new Core.Configuration.Documents.Services.Task(null, taskNode);
+                task = new SylaVan.Core.Configuration.Documents.Services.Task(null, taskNode);
             }
 
             return task;
@@ -1068,7 +1067,7 @@ namespace SylaVan.Core.Configuration.Documents
             return system.WebPath + "/ui/views/samples/";
         }
 
-        public static string GetDocSampleDir(Core.Packages.Package system)
+        public static string GetDocSampleDir(SylaVan.Core.Packages.Package system)
         {
             return system.PackageVersionPhysicalPath + "\\ui\\views\\samples\\";
         }
@@ -1076,10 +1075,10 @@ namespace SylaVan.Core.Configuration.Documents
         /// <summary>
         /// A missing sample returns the text "sample not found" instead of null.
         /// </summary>
-        public static string GetDocSampleXml(Core.Packages.Package system, string sampleName)
+        public static string GetDocSampleXml(SylaVan.Core.Packages.Package system, string sampleName)
         {
             string xmlResult = string.Empty;
-            string filePath = Core.Configuration.Documents.Document.GetDocSampleDir(system) + sampleName;
+            string filePath = SylaVan.Core.Configuration.Documents.Document.GetDocSampleDir(system) + sampleName;
             if (System.IO.File.Exists(filePath))
             {
                 System.IO.StreamReader dataReader = System.IO.File.OpenText(filePath);
@@ -1095,7 +1094,7 @@ namespace SylaVan.Core.Configuration.Documents
         }
 
         public static Document GetDocument(
-            Core.Applications.Application application,
+            SylaVan.Core.Applications.Application application,
             string webPath,
             bool enableFileValidation,
             ref string[] cacheFileDependencies,
@@ -1131,8 +1130,8 @@ namespace SylaVan.Core.Configuration.Documents
         }
 
         private static Document GetDocumentHelper(
-            Core.Applications.Application application,
-            Core.Packages.Package package,
+            SylaVan.Core.Applications.Application application,
+            SylaVan.Core.Packages.Package package,
             string webPath,
             string filePath,
             bool enableFileValidation,

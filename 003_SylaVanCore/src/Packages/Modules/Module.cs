@@ -3,43 +3,21 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
-using SylaVan.Data.Framework;
+using WorkAreaTemplate = SylaVan.Data.Framework.WorkAreaTemplate;
 using SylaVan.Data.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
-using ICSharpCode.SharpZipLib.Zip;
 
 using DBApplication = SylaVan.Data.Linq.tSys_Application;
 using DBModule = SylaVan.Data.Linq.tSys_Module;
-using DBModuleAdminGroup = SylaVan.Data.Linq.tSys_ModuleAdminGroup;
-using DBModuleEvent = SylaVan.Data.Linq.tSys_ModuleEvent;
-using DBModuleEventLog = SylaVan.Data.Linq.tSys_ModuleEventLog;
-using DBModuleEventSchedule = SylaVan.Data.Linq.tSys_ModuleEventSchedule;
-using DBModuleEventScheduleLog = SylaVan.Data.Linq.tSys_ModuleEventScheduleLog;
-using DBModuleInformation = SylaVan.Data.Linq.tSys_ModuleInformation;
-using DBModuleKey = SylaVan.Data.Linq.tSys_ModuleKey;
-using DBModuleSetting = SylaVan.Data.Linq.tSys_ModuleSetting;
-using DBModuleTabularElementData = SylaVan.Data.Linq.tSys_ModuleTabularElementData;
-using DBModuleTranslation = SylaVan.Data.Linq.tSys_ModuleTranslation;
-using DBModuleTranslationChange = SylaVan.Data.Linq.tSys_ModuleTranslationChange;
-using DBOlapView = SylaVan.Data.Linq.tSys_OlapView;
-using DBOlapAvailableQuery = SylaVan.Data.Linq.tSys_OlapAvailableQuery;
 using DBWorkArea = SylaVan.Data.Linq.tSys_WorkArea;
-using DBWorkAreaAuthorization = SylaVan.Data.Linq.tSys_WorkAreaAuthorization;
-using DBWorkAreaQueryElement = SylaVan.Data.Linq.tSys_WorkAreaQueryElement;
 using DBWorkAreaTemplate = SylaVan.Data.Linq.tSys_WorkAreaTemplate;
 using DBPackage = SylaVan.Data.Linq.tSys_Package;
 using DBView = SylaVan.Data.Linq.tSys_View;
-using DBViewAuthorization = SylaVan.Data.Linq.tSys_ViewAuthorization;
-using DBViewElement = SylaVan.Data.Linq.tSys_ViewElement;
-using DBViewEvent = SylaVan.Data.Linq.tSys_ViewEvent;
 
 using SylaVan.Core.Applications;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 using SylaVan.Core.Packages.Modules.Views;
-using SylaVan.Core.Packages.Modules.Views.Elements;
-using SylaVan.Core.Packages.Modules.Events.Scheduled;
-using SylaVan.Core.Packages.Modules.Translations;
 using SylaVan.Core.Packages.Modules.Localizations;
 using SylaVan.Core.Users;
 using SylaVan.Core.Web;
@@ -763,7 +741,7 @@ namespace SylaVan.Core.Packages.Modules
 
                 // The view is created only after the final save, so it takes the WA_CUSTOM name.
                 // The returned view is not used here.
-                View view = SylaVan.Core.Web.Administration.WorkAreas.WorkAreaEdit.CreateView(workAreaCreated, Constants.ViewDefinitionHtml, workAreaCreated.Name);
+                View view = SylaVan.Core.Web.Administration.WorkAreas.WorkAreaEdit.CreateView(workAreaCreated, SylaVan.Helpers.Constants.ViewDefinitionHtml, workAreaCreated.Name);
             }
 
             return workAreaCreated;
@@ -817,7 +795,7 @@ namespace SylaVan.Core.Packages.Modules
 
                 workAreaCreated.Save();
 
-                View view = SylaVan.Core.Web.Administration.WorkAreas.WorkAreaEdit.CreateView(workAreaCreated, Constants.ViewDefinitionHtml, workAreaCreated.Name);
+                View view = SylaVan.Core.Web.Administration.WorkAreas.WorkAreaEdit.CreateView(workAreaCreated, SylaVan.Helpers.Constants.ViewDefinitionHtml, workAreaCreated.Name);
             }
 
             return workAreaCreated;

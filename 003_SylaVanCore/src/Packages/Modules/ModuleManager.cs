@@ -7,15 +7,12 @@ using System.IO;
 using Microsoft.SqlServer.Server;
 using System.Text;
 using SylaVan.Data.Framework;
-using SylaVan.Core.DataStructure;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 using SylaVan.Core.Packages;
 using SylaVan.Core.Configuration;
 using SylaVan.Core.Web;
-using SylaVan.Core.Packages.BI;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Data;
-using SylaVan.Core.Security;
+using Culture = SylaVan.Core.Applications.Culture;
 namespace SylaVan.Core.Packages.Modules
 {
     [Serializable()]

@@ -13,19 +13,6 @@ using SylaVan.Data;
 using SylaVan.Helpers;
 using SylaVan.Core;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Business;
-using SylaVan.Core.Databases;
-using SylaVan.Core.MailManager;
-using SylaVan.Core.UserManager;
-using SylaVan.Core.FileManager;
-using SylaVan.Core.PaymentManager;
-using SylaVan.Core.WorkflowManager;
-using SylaVan.Core.Communication;
-using SylaVan.Core.Services;
-using SylaVan.Core.WebServices;
-using SylaVan.Core.Publishing;
-using SylaVan.Core.Communication.Messages.Posts;
-using SylaVan.Core.Setup;
 using SylaVan.Core.Applications.Services.Helpers;
 
 namespace SylaVan.Core.Packages.Updates

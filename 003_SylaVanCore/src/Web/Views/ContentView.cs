@@ -8,6 +8,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using SylaVan.Helpers;
+using Constants = SylaVan.Helpers.Constants;
 
 using SylaVan.Core.Web.UI;
 using SylaVan.Core.Web.WorkAreas;

@@ -37,7 +37,7 @@ namespace SylaVan.Core.Web.Views
 		#endregion
 		
 		#region Inherited Methods Section
-        public override void Initialize(Applications.Application application, View viewContext)
+        public override void Initialize(Applications.Application application, SylaVan.Core.Packages.Modules.Views.View viewContext)
         {
             base.Initialize (application, viewContext);
         }

@@ -202,7 +202,7 @@ namespace SylaVan.Core.Web.Views
         /// </summary>
         /// <param name="application"></param>
         /// <param name="viewContext"></param>
-        public override void Initialize(Application application, View viewContext)
+        public override void Initialize(Application application, SylaVan.Core.Packages.Modules.Views.View viewContext)
         {
             base.Initialize(application, viewContext);
         }

@@ -36,7 +36,7 @@ namespace SylaVan.Core.Web.Views
         Header header = null;
         Footer footer = null;
         SylaVan.Core.Applications.Application application = null;
-        View view = null;
+        SylaVan.Core.Packages.Modules.Views.View view = null;
         MessageManager messageManager = null;
         bool printMode = false;
         bool helpMode = false;
@@ -75,7 +75,7 @@ namespace SylaVan.Core.Web.Views
         /// Initialize must run before the page lifecycle reaches OnLoad, because View and
         /// Application are used there. It also makes this view the work area's active view.
         /// </summary>
-        public virtual void Initialize(SylaVan.Core.Applications.Application application, View view)
+        public virtual void Initialize(SylaVan.Core.Applications.Application application, SylaVan.Core.Packages.Modules.Views.View view)
         {
             LogHelper.Debug("ViewControl.Initialize");
             this.application = application;
@@ -110,7 +110,7 @@ namespace SylaVan.Core.Web.Views
             }
         }
 
-        public View View
+        public SylaVan.Core.Packages.Modules.Views.View View
         {
             get
             {

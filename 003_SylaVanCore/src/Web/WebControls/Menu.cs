@@ -4,9 +4,11 @@ namespace SylaVan.Core.Web.WebControls
 	using System.Configuration;
 	using SylaVan.Core.Applications;
 	using SylaVan.Core.Configuration;
+	using Culture = SylaVan.Core.Applications.Culture;
 	using SylaVan.Core.Packages.Modules;
 	using SylaVan.Core.Packages.Modules.WorkAreas;
 	using SylaVan.Core.Web.WorkPages;
+	using WorkPage = SylaVan.Core.Web.WorkPages.WorkPage;
 	using SylaVan.Helpers;
 	using System.Web.UI.WebControls;
 	/// <summary>

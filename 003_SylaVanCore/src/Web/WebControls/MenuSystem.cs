@@ -13,6 +13,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using SylaVan.Helpers;
+using Constants = SylaVan.Helpers.Constants;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Web.Controls;
 using SylaVan.Core.Web.XViews;

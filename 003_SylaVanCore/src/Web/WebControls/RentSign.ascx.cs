@@ -8,14 +8,16 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using SylaVan.Data.Framework;
 using SylaVan.Core;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Configuration;
+using Culture = SylaVan.Core.Applications.Culture;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Data;
 using SylaVan.Helpers;
+using Constants = SylaVan.Helpers.Constants;
 using SylaVan.Core.Web.WorkPages;
+using WorkPage = SylaVan.Core.Web.WorkPages.WorkPage;
 // PAYPAL
 using com.paypal.soap.api;
 

@@ -8,6 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using SylaVan.Helpers;
+using XView = SylaVan.Helpers.XView;
 using SylaVan.Core.Web.WorkPages;
 using SylaVan.Core.Web.XViews;
 

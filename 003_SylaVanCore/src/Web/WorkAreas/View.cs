@@ -20,6 +20,7 @@ using SylaVan.Core.Authorization;
 using SylaVan.Core.Data.XCore.Checkins;
 using SylaVan.Core.Data.XCore.Commands;
 using SylaVan.Helpers;
+using XView = SylaVan.Helpers.XView;
 using SylaVan.Core.Data.XCore.Views;
 using SylaVan.Core.Configuration.Controls.XViews;
 using SylaVan.Core.Configuration.Controls.XViews.Details;

@@ -10,6 +10,7 @@ namespace SylaVan.Core.Web.WorkAreas
 	using System.Web.UI.HtmlControls;
 
 	using SylaVan.Helpers;
+	using XView = SylaVan.Helpers.XView;
 	using SylaVan.Core.Web.Views;
 	using SylaVan.Core.Web.WorkPages;
 	using SylaVan.Core.Web.Services;

@@ -15,6 +15,7 @@ using System.Web.UI.HtmlControls;
 
 using SylaVan.Data.Framework;
 using SylaVan.Helpers;
+using XView = SylaVan.Helpers.XView;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.WorkAreas;
@@ -922,8 +923,8 @@ namespace SylaVan.Core.Web.WorkPages
             string dataKeywords = string.Empty;
 
             MetaPage metaPage = null;
-            string workingLanguage = Culture.CurrentLanguage;
-            WorkAreas workAreas = WorkAreas.Settings;
+            string workingLanguage = SylaVan.Core.Applications.Culture.CurrentLanguage;
+            SylaVan.Core.Configuration.WorkAreas workAreas = SylaVan.Core.Configuration.WorkAreas.Settings;
 
             List<MetaPage> lstMetaPages = MetaPage.GetMetaPagesByAppID(this.Application.ID, string.Empty, workAreas.MetaPages);
 
@@ -1129,7 +1130,7 @@ namespace SylaVan.Core.Web.WorkPages
                     ClientScript.RegisterHiddenField("_usrid", "-1"); // -1 for anonymous user
                 }
 
-                ClientScript.RegisterHiddenField("_cltid", Culture.CurrentCulture.Name);
+                ClientScript.RegisterHiddenField("_cltid", SylaVan.Core.Applications.Culture.CurrentCulture.Name);
                 ClientScript.RegisterHiddenField("_webPath", HttpUtility.UrlEncode(SystemManager.RawFullWebPath));
                 ClientScript.RegisterHiddenField("_webPagePath", HttpUtility.UrlEncode(WorkArea.Path));
                 ClientScript.RegisterHiddenField("_waid", WorkArea.ID.ToString());
@@ -2056,7 +2057,7 @@ namespace SylaVan.Core.Web.WorkPages
             }
             #endregion
 
-            string cultureName = Culture.CurrentCulture.Name;
+            string cultureName = SylaVan.Core.Applications.Culture.CurrentCulture.Name;
 
             #region Log
             LogHelper.Debug("WorkPage.LoadActiveWorkArea.Start - " + mName + "." + wName + "." + wID + "." + cultureName);

@@ -1,7 +1,6 @@
 namespace SylaVan.Core.WebServices.Helpers
 {
     using SylaVan.Core.Applications;
-    using SylaVan.Data.Helpers;
 
     public class NewsStatusResponse
     {

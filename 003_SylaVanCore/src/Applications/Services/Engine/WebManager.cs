@@ -13,8 +13,6 @@ using System.Text;
 using System.IO;
 using SylaVan.Helpers;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Applications.Callbacks;
-using SylaVan.Core.Applications.Gadgets;
 using SylaVan.Core.Applications.Services;
 using SylaVan.Core.Configuration;
 using SylaVan.Core.Configuration.Documents;
@@ -22,17 +20,12 @@ using SylaVan.Core.Configuration.Documents.Views;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Settings;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Links;
 using SylaVan.Core.Configuration.Documents.Services;
-using SylaVan.Core.Configuration.Documents.Langs;
-using SylaVan.Core.Configuration.Documents.Entities;
-using SylaVan.Core.Messages;
-using SylaVan.Core.Messages.Documents;
-using SylaVan.Core.Misc;
-using SylaVan.Core.Misc.Documents.Phones;
-using SylaVan.Core.Modules;
 using SylaVan.Core.Packages;
 using SylaVan.Core.Users;
 
 namespace SylaVan.Core.Applications.Services.Engine {
+    using Constants = SylaVan.Helpers.Constants;
+
     public class WebManager {
 
         private ServiceEngine serviceEngine = null;

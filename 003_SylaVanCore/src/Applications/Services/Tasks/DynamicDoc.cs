@@ -1,19 +1,7 @@
 using System.Linq;
 using System.Text;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Applications.Configurations;
-using SylaVan.Core.Applications.Configurations.Contexts;
-using SylaVan.Core.Applications.Configurations.Properties;
-using SylaVan.Core.Applications.Configurations.Filters;
-using SylaVan.Core.Applications.Configurations.Actions;
 using SylaVan.Core.Packages;
-using SylaVan.Core.Packages.Configurations;
-using SylaVan.Core.Packages.Domains.Contexts;
-using SylaVan.Core.Packages.Domains.Properties;
-using SylaVan.Core.Packages.Domains.Conditions;
-using SylaVan.Core.Packages.Domains.Commands;
-using SylaVan.Core.Packages.Domains.Filters;
-using SylaVan.Core.Packages.Domains.FilterItems;
 
 namespace SylaVan.Core.Applications.Services.Tasks
 {

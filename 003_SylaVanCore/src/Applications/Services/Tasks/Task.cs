@@ -16,6 +16,8 @@ using SylaVan.Core.Configuration.Documents.Views.Regions.Settings;
 using SylaVan.Core.Packages;
 
 namespace SylaVan.Core.Applications.Services.Tasks {
+    using Constants = SylaVan.Helpers.Constants;
+
     public class Task {
 
         private Service service = null;

@@ -6,7 +6,6 @@ namespace SylaVan.Core.Configuration.Documents.Models
     using System.Configuration;
     using System.ComponentModel.Design;
     using SylaVan.Helpers;
-    using SylaVan.Core.Configuration.Applications;
     using SylaVan.Core.Configuration.Documents;
     using SylaVan.Core.Applications;
     using SylaVan.Core.Configuration.Documents.Models;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using SylaVan.Helpers;
 using SylaVan.Core.DataProxy;
-using SylaVan.Core.Exceptions;
 
 namespace SylaVan.Core.Configuration.Documents.Models
 {

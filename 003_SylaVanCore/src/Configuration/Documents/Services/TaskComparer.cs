@@ -2,15 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.UI;
 using SylaVan.Helpers;
-using SylaVan.Core.SystemManager;
-using SylaVan.Core.Configuration.Documents.Wikis;
-using SylaVan.Core.SystemManagement;
-using SylaVan.Core.Configuration.Documents.Views.Wikis;
-using SylaVan.Core.Localization;
-using SylaVan.Core.WorkAreas;
-using SylaVan.Core.WorkAreas.Groups;
-using SylaVan.Core.WorkAreas.Records;
-using SylaVan.Core.WorkAreas.Reports;
 using SylaVan.Core.Users;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Links;
 

@@ -2,8 +2,8 @@ using System.Windows.Forms;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers
 {
-    using ComponentModel;
-    using Drawing.Design;
+    using System.ComponentModel;
+    using System.Drawing.Design;
     using Core.Explorer.PropertyGrids;
 
     public abstract class BaseCollectionHandler : BaseHandler

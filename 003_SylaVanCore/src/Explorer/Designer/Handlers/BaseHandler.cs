@@ -3,7 +3,7 @@ using System;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers
 {
-    using ComponentModel;
+    using System.ComponentModel;
 
     /// <summary>
     /// Base for every explorer tree node handler. It supplies the icon lookup, selection into the

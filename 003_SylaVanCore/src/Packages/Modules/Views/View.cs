@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using SylaVan.Helpers;
 using SylaVan.Core.Packages.Modules.Views;
 using SylaVan.Core.Applications;
-using SylaVan.Data.Framework;
 using SylaVan.Core.Users;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 

@@ -6,16 +6,10 @@ using System.Text;
 using System.IO;
 using System.Xml.Serialization;
 
-using SylaVan.Core.Modules;
 using SylaVan.Core.Applications;
 
 using SylaVan.Core.Configuration.Documents.Views;
-using SylaVan.Core.Configuration.Documents.XActions;
-using SylaVan.Core.Configuration.Documents.Definitions;
 
-using SylaVan.Core.Extensions;
-using SylaVan.Core.Common.SalesModuleObjects;
-using SylaVan.Core.Common;
 
 namespace SylaVan.Core.Packages.Modules.WorkAreas
 {

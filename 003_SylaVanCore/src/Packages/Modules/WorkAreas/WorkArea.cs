@@ -9,9 +9,9 @@ using System.Xml.Serialization;
 using SylaVan.Helpers;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Configuration;
+using Culture = SylaVan.Core.Applications.Culture;
 using SylaVan.Core.Users;
 using SylaVan.Core.Packages.Modules.Views;
-using SylaVan.Data.Framework;
 
 namespace SylaVan.Core.Packages.Modules.WorkAreas
 {	
@@ -472,7 +472,7 @@ namespace SylaVan.Core.Packages.Modules.WorkAreas
 					// The view is created from the request parameter on the first read and then
 					// kept. A non-numeric value throws FormatException. An unknown ID makes
 					// CreateView throw. A missing parameter returns null.
-					string viewID=HttpContext.Current.Request.Params[Constants.URLWAViewID];
+					string viewID=HttpContext.Current.Request.Params[SylaVan.Helpers.Constants.URLWAViewID];
 					if (viewID != null)
 						{
 						this.activeView=CreateView(int.Parse(viewID));
@@ -1723,7 +1723,7 @@ namespace SylaVan.Core.Packages.Modules.WorkAreas
 
             // Request.Params also covers form fields, cookies and server variables, not only the
             // query string. An absent value gives an empty string.
-            string temp = HttpContext.Current.Request.Params[Constants.URLWorkAreaIDSelected];
+            string temp = HttpContext.Current.Request.Params[SylaVan.Helpers.Constants.URLWorkAreaIDSelected];
 
             if (temp != null)
                 result = temp;

@@ -79,7 +79,7 @@ namespace SylaVan.Core.Web.Administration.Views
 
         private void TreeNodePopulateWorkAreaViews(TreeNodeCollection nodes, int activeApplicationID, int workAreaID)
         {
-            List<View> views = Application.ModuleManager.GetAccountWorkAreaViews(AccountID, activeApplicationID, workAreaID);
+            List<SylaVan.Core.Packages.Modules.Views.View> views = Application.ModuleManager.GetAccountWorkAreaViews(AccountID, activeApplicationID, workAreaID);
             TreeNode node;
             List<Authorization> authorizations;
             List<Role> roles;

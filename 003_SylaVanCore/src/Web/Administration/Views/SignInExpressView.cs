@@ -33,7 +33,7 @@ namespace SylaVan.Core.Web.Administration.Views
 
 		#region Initialize
 
-		public override void Initialize(Application application, View viewContext)
+		public override void Initialize(Application application, SylaVan.Core.Packages.Modules.Views.View viewContext)
 		{
 			base.Initialize(application, viewContext);
 		}

@@ -28,7 +28,7 @@ namespace SylaVan.Core.Web.Administration.Views
         protected System.Web.UI.HtmlControls.HtmlTable tableRecoverPassord;
         protected System.Web.UI.HtmlControls.HtmlTable tableSignUp;
 
-        public override void Initialize(SylaVan.Core.Applications.Application application, View viewContext)
+        public override void Initialize(SylaVan.Core.Applications.Application application, SylaVan.Core.Packages.Modules.Views.View viewContext)
         {
             base.Initialize(application, viewContext);
         }

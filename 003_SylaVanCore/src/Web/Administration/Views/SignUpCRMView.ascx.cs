@@ -150,7 +150,7 @@ namespace SylaVan.Core.Web.Administration.Views
 
         }
 
-        public override void Initialize(SylaVan.Core.Applications.Application application, View viewContext)
+        public override void Initialize(SylaVan.Core.Applications.Application application, SylaVan.Core.Packages.Modules.Views.View viewContext)
         {
             base.Initialize(application, viewContext);
             // Set after base.Initialize, which is where View is assigned.

@@ -172,7 +172,7 @@ namespace SylaVan.Core.Web.Administration.Views
         /// <summary>
         /// Marks the view as stand-alone once the base initialization has set up View.
         /// </summary>
-        public override void Initialize(Applications.Application application , View viewContext)
+        public override void Initialize(Applications.Application application , SylaVan.Core.Packages.Modules.Views.View viewContext)
         {
             base.Initialize(application, viewContext);
             View.IsStandAloneView = true;

@@ -62,6 +62,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
     using SylaVan.Core.Catalog;
     using SylaVan.Helpers;
     using SylaVan.Core.Web.WorkPages;
+    using WorkPage = SylaVan.Core.Web.WorkPages.WorkPage;
     using SylaVan.Core.Web.Renderers.FlowChart;
     using SylaVan.Core.Explorer.Configurator;
     using System.Web.Services;

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 
 using SylaVan.Helpers;
+using Constants = SylaVan.Helpers.Constants;
 using SylaVan.Core;
 using SylaVan.Core.Web.Views;
 using SylaVan.Core.Data;
@@ -24,6 +25,7 @@ using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 using SylaVan.Core.Packages.Modules.Views;
 using SylaVan.Core.Web.WorkPages;
+using WorkPage = SylaVan.Core.Web.WorkPages.WorkPage;
 using SylaVan.Core.Web.WebControls;
 using View = SylaVan.Core.Packages.Modules.Views.View;
 

@@ -102,7 +102,7 @@ namespace SylaVan.Core.Web.XViews.Forms
         {
             this.region = region;
 
-            if (WorkAreas.Settings.Navigation.RemoveTabImages || this.Region.RegionDoc.FieldSetsConfig != null && this.Region.RegionDoc.FieldSetsConfig.RemoveTabImages)
+            if (SylaVan.Core.Configuration.WorkAreas.Settings.Navigation.RemoveTabImages || this.Region.RegionDoc.FieldSetsConfig != null && this.Region.RegionDoc.FieldSetsConfig.RemoveTabImages)
                 {
                     RemoveTabImages = true;
                 }

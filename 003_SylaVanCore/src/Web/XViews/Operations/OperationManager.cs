@@ -15,6 +15,7 @@ namespace SylaVan.Core.Web.XViews.Operations
     using SylaVan.Core.Configuration.Documents.Views.Regions.Operations.Validations;
     using SylaVan.Data;
     using SylaVan.Helpers;
+    using Constants = SylaVan.Helpers.Constants;
 
     //** building the operation List Control
     internal sealed class OperationManager

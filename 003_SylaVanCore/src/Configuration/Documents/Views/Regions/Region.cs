@@ -13,6 +13,7 @@ using SylaVan.Data.Framework;
 using SylaVan.Helpers.Xml.Common;
 using System.Web.UI.WebControls;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Operations;
+using Style = SylaVan.Core.Configuration.Documents.Views.Regions.Styles.Style;
 
 namespace SylaVan.Core.Configuration.Documents.Views.Regions
 {
@@ -174,13 +175,13 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
 
                         if (nodes != null && nodes.Count > 0)
                         {
-                            Field field;
+                            Field @field;
                             foreach (XmlNode node in nodes)
                             {
                                 if (node.NodeType == XmlNodeType.Element)
                                 {
-                                    field = new Field(this, node);
-                                    fields.Add(field.ID, field);
+                                    @field = new Field(this, node);
+                                    fields.Add(@field.ID, @field);
                                 }
                             }
                         }
@@ -190,9 +191,9 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                         // dictionary.
                         if (HasDynamicFields)
                         {
-                            foreach (Field field in DynamicFields)
+                            foreach (Field @field in DynamicFields)
                             {
-                                fields.Add(field.ID, field);
+                                fields.Add(@field.ID, @field);
                             }
                         }
                     }
@@ -734,9 +735,9 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                     // The result is the IDs in Fields order, joined by commas with the trailing
                     // comma removed. For fields A, B and C the result is "A,B,C", and with no
                     // fields it is "".
-                    foreach (Field field in Fields.Values)
+                    foreach (Field @field in Fields.Values)
                     {
-                        builder.Append(field.ID);
+                        builder.Append(@field.ID);
                         builder.Append(",");
                     }
                     fieldsString = builder.ToString();
@@ -758,9 +759,9 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 {
                     // Same joining rule as FieldsString, applied to ChildFields.
                     StringBuilder builder = new StringBuilder();
-                    foreach (Field field in ChildFields)
+                    foreach (Field @field in ChildFields)
                     {
-                        builder.Append(field.ID);
+                        builder.Append(@field.ID);
                         builder.Append(",");
                     }
                     childFieldsString = builder.ToString();

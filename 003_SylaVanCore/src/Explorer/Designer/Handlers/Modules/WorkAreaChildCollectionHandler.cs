@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers.Modules
 {
-    using ComponentModel;
+    using System.ComponentModel;
     using Core.Explorer.PropertyGrids;
 
     /// <summary>

@@ -4,7 +4,7 @@ using System;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers.Views
 {
-    using ComponentModel;
+    using System.ComponentModel;
     using Core.Explorer.PropertyGrids;
 
     /// <summary>

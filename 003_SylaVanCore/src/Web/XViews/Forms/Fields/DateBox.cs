@@ -14,6 +14,7 @@ using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Data;
 using SylaVan.Helpers;
+using Constants = SylaVan.Helpers.Constants;
 
 namespace SylaVan.Core.Web.XViews.Forms.Fields
 {

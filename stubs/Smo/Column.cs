@@ -1,0 +1,26 @@
+// Stands in for Microsoft.SqlServer.Management.Smo.Column (SMO).
+namespace Microsoft.SqlServer.Management.Smo
+{
+    public class Column
+    {
+        internal Column(Table parent, string name)
+        {
+            this.Parent = parent;
+            this.Name = name;
+        }
+
+        public Table Parent { get; private set; }
+
+        public string Name { get; private set; }
+
+        public DataType DataType { get; set; }
+
+        public bool Nullable { get; set; }
+
+        public bool InPrimaryKey { get; set; }
+
+        public bool IsForeignKey { get; set; }
+
+        public bool Identity { get; set; }
+    }
+}

@@ -1,0 +1,81 @@
+// Stands in for Microsoft.SqlServer.Management.Smo.Database (SMO): statements and the tables of
+// one database.
+using System.Collections.Generic;
+using System.Data;
+
+namespace Microsoft.SqlServer.Management.Smo
+{
+    public class Database
+    {
+        private readonly Server parent;
+        private readonly string name;
+        private readonly DatabaseOptions databaseOptions = new DatabaseOptions();
+        private TableCollection tables;
+
+        internal Database(Server parent, string name)
+        {
+            this.parent = parent;
+            this.name = name;
+        }
+
+        public string Name
+        {
+            get { return this.name; }
+        }
+
+        public Server Parent
+        {
+            get { return this.parent; }
+        }
+
+        public DatabaseOptions DatabaseOptions
+        {
+            get { return this.databaseOptions; }
+        }
+
+        /// <summary>
+        /// The log files; the stand-in server keeps none of its own.
+        /// </summary>
+        public List<LogFile> LogFiles
+        {
+            get { return new List<LogFile>(); }
+        }
+
+        /// <summary>
+        /// The base tables (INFORMATION_SCHEMA.TABLES), read on first use.
+        /// </summary>
+        public TableCollection Tables
+        {
+            get
+            {
+                if (this.tables == null)
+                {
+                    this.tables = new TableCollection(this);
+                }
+                return this.tables;
+            }
+        }
+
+        public void ExecuteNonQuery(string sql)
+        {
+            Common.ServerConnection.ExecuteNonQuery(this.ConnectionString, sql);
+        }
+
+        public DataSet ExecuteWithResults(string sql)
+        {
+            return Common.ServerConnection.ExecuteWithResults(this.ConnectionString, sql);
+        }
+
+        /// <summary>
+        /// Applies changed options; the stand-in has none to apply.
+        /// </summary>
+        public void Alter(TerminationClause terminationClause)
+        {
+        }
+
+        internal string ConnectionString
+        {
+            get { return this.parent.ConnectionContext.GetConnectionString(this.name); }
+        }
+    }
+}

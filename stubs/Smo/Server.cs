@@ -1,0 +1,60 @@
+// Stands in for Microsoft.SqlServer.Management.Smo.Server (SMO): the databases of a server and
+// their attaching and detaching. Works through System.Data.SqlClient; attaching .mdf files needs a
+// real SQL Server and is refused.
+using System;
+using System.Collections.Specialized;
+using System.Data.SqlClient;
+using Microsoft.SqlServer.Management.Common;
+
+namespace Microsoft.SqlServer.Management.Smo
+{
+    public class Server
+    {
+        private readonly ServerConnection connectionContext;
+        private readonly DatabaseCollection databases;
+
+        public Server(ServerConnection serverConnection)
+        {
+            this.connectionContext = serverConnection;
+            this.databases = new DatabaseCollection(this);
+        }
+
+        public ServerConnection ConnectionContext
+        {
+            get { return this.connectionContext; }
+        }
+
+        public DatabaseCollection Databases
+        {
+            get { return this.databases; }
+        }
+
+        /// <summary>
+        /// Attaching database files is a SQL Server feature; an existing database of that name is
+        /// accepted, anything else throws.
+        /// </summary>
+        public void AttachDatabase(string name, StringCollection files, AttachOptions attachOptions)
+        {
+            if (this.databases[name] == null)
+            {
+                throw new NotSupportedException("Cannot attach database files for '" + name + "': the server does not attach .mdf files; create the database instead.");
+            }
+        }
+
+        /// <summary>
+        /// Detaching is a SQL Server feature; the database stays where it is.
+        /// </summary>
+        public void DetachDatabase(string name, bool updateStatistics)
+        {
+            this.databases.Forget(name);
+        }
+
+        /// <summary>
+        /// Closes the pooled connections of this process to the database.
+        /// </summary>
+        public void KillAllProcesses(string databaseName)
+        {
+            SqlConnection.ClearAllPools();
+        }
+    }
+}
