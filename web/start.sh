@@ -6,23 +6,29 @@
 #   3. YUI 2 from the npm package yui2 into Packages/Sys/v3.0.25/UI/ClientScripts/Yui (skipped when npm fails:
 #      the page works without it),
 #   4. the SQL Server stand-in (stubs/SqlServer/start.sh, 127.0.0.1:1433),
-#   5. xsp4 serving web/ on 127.0.0.1:$PORT (default 8088) with MONO_IOMAP=all, in the background; its output
-#      goes to $XSP_LOG (default /tmp/sylavan-xsp.log).
-# Then http://localhost:$PORT/saas.aspx shows the seeded application. "web/start.sh stop" stops xsp4.
+#   5. the ASP.NET host serving web/ on 127.0.0.1:$PORT (default 8088) with MONO_IOMAP=all, in the background:
+#      xsp4 where it runs. Debian 12's xsp4 4.2 does not run on its Mono 6.8 (TypeLoadException on the removed
+#      Mono.Security.Protocol.Tls types), so there Mono's FastCGI server (mono-fastcgi-server4, on
+#      127.0.0.1:$FCGI_PORT, default 9088) behind nginx (nginx-light) takes its place.
+# Logs and pid files go to $SYLAVAN_RUN (default /tmp/sylavan-web). Then http://localhost:$PORT/saas.aspx shows
+# the seeded application. "web/start.sh stop" stops the web host (not PostgreSQL nor the SQL Server stand-in).
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 WEB="$ROOT/web"
 PORT=${PORT:-8088}
-LOG=${XSP_LOG:-/tmp/sylavan-xsp.log}
-PIDFILE="${LOG%.log}.pid"
+FCGI_PORT=${FCGI_PORT:-9088}
+RUN=${SYLAVAN_RUN:-/tmp/sylavan-web}
+mkdir -p "$RUN"
 
 answers() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
 if [ "$1" = "stop" ]; then
-	if [ -f "$PIDFILE" ] && kill "$(cat "$PIDFILE")" 2>/dev/null; then
-		echo "xsp4 stopped"
-	fi
-	rm -f "$PIDFILE"
+	for NAME in xsp4 nginx fastcgi; do
+		if [ -f "$RUN/$NAME.pid" ] && kill "$(cat "$RUN/$NAME.pid")" 2>/dev/null; then
+			echo "$NAME stopped"
+		fi
+		rm -f "$RUN/$NAME.pid"
+	done
 	exit 0
 fi
 
@@ -30,6 +36,13 @@ fi
 as_postgres() {
 	if [ "$(id -un)" = postgres ]; then "$@"; else runuser -u postgres -- "$@"; fi
 }
+if ! as_postgres psql -qtA -d postgres -c 'SELECT 1' >/dev/null 2>&1; then
+	pg_ctlcluster 15 main start 2>/dev/null || service postgresql start
+	for _ in $(seq 1 30); do
+		if as_postgres psql -qtA -d postgres -c 'SELECT 1' >/dev/null 2>&1; then break; fi
+		sleep 1
+	done
+fi
 if [ "${SYLAVAN_RESET_DB:-0}" = 1 ] || ! as_postgres psql -qtA -d SylaVan_Sys_3_0_25 -c 'SELECT 1' >/dev/null 2>&1; then
 	sh "$ROOT/db/setup.sh"
 fi
@@ -42,7 +55,7 @@ fi
 mkdir -p "$WEB/bin"
 for PART in 003_SylaVanCore 006_SylaVanPackagesPmsServices 007_SylaVanPackagesPmsWeb; do
 	for F in "$ROOT/$PART"/bin/Debug/net48/*.dll "$ROOT/$PART"/bin/Debug/net48/*.pdb; do
-		[ -f "$F" ] && cp -u "$F" "$WEB/bin/"
+		if [ -f "$F" ]; then cp -u "$F" "$WEB/bin/"; fi
 	done
 done
 if [ ! -f "$WEB/bin/SylaVan.Core.dll" ]; then
@@ -50,8 +63,8 @@ if [ ! -f "$WEB/bin/SylaVan.Core.dll" ]; then
 	exit 1
 fi
 
-# 3. YUI 2 at the names WorkPage registers (Yui/YAHOO.js, Dom.js, event.js, connection.js; "-m" are the
-# minified ones used with SylaVan.Enable.JS.Compressed).
+# 3. YUI 2 at the names WorkPage registers (Yui/YAHOO.js, Dom.js, event.js, connection.js; the "-m" files are
+# the minified ones, used with SylaVan.Enable.JS.Compressed).
 YUI="$WEB/Packages/Sys/v3.0.25/UI/ClientScripts/Yui"
 if [ ! -f "$YUI/YAHOO.js" ]; then
 	if [ -d "$WEB/node_modules/yui2" ] || npm install --prefix "$WEB" --no-audit --no-fund --silent >/dev/null 2>&1; then
@@ -69,20 +82,66 @@ fi
 # 4. The SQL Server stand-in.
 bash "$ROOT/stubs/SqlServer/start.sh"
 
-# 5. xsp4.
+# 5. The ASP.NET host.
 if answers "$PORT"; then
 	echo "port $PORT already answers"
 	exit 0
 fi
 cd "$WEB"
-MONO_IOMAP=all nohup xsp4 --root "$WEB" --address 127.0.0.1 --port "$PORT" --nonstop >>"$LOG" 2>&1 </dev/null &
-echo $! >"$PIDFILE"
+export MONO_IOMAP=all
+if xsp4 --version >/dev/null 2>&1; then
+	nohup xsp4 --root "$WEB" --address 127.0.0.1 --port "$PORT" --nonstop >>"$RUN/xsp4.log" 2>&1 </dev/null &
+	echo $! >"$RUN/xsp4.pid"
+	HOST="xsp4"
+else
+	if ! command -v fastcgi-mono-server4 >/dev/null || ! command -v nginx >/dev/null; then
+		apt-get install -y -q mono-fastcgi-server4 nginx-light >/dev/null
+	fi
+	nohup fastcgi-mono-server4 "/applications=/:$WEB/" "/socket=tcp:127.0.0.1:$FCGI_PORT" \
+		>>"$RUN/fastcgi.log" 2>&1 </dev/null &
+	echo $! >"$RUN/fastcgi.pid"
+	mkdir -p "$RUN/temp"
+	{
+		if [ "$(id -u)" = 0 ]; then echo "user root;"; fi
+		cat <<EOF
+daemon off;
+worker_processes 1;
+pid $RUN/nginx.master.pid;
+error_log $RUN/nginx.log;
+events { worker_connections 256; }
+http {
+    access_log off;
+    client_max_body_size 20m;
+    client_body_temp_path $RUN/temp/body;
+    fastcgi_temp_path $RUN/temp/fastcgi;
+    proxy_temp_path $RUN/temp/proxy;
+    uwsgi_temp_path $RUN/temp/uwsgi;
+    scgi_temp_path $RUN/temp/scgi;
+    server {
+        listen 127.0.0.1:$PORT;
+        root $WEB;
+        location / {
+            index saas.aspx;
+            fastcgi_index saas.aspx;
+            fastcgi_pass 127.0.0.1:$FCGI_PORT;
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param PATH_INFO "";
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+        }
+    }
+}
+EOF
+	} >"$RUN/nginx.conf"
+	nohup nginx -c "$RUN/nginx.conf" >>"$RUN/nginx.log" 2>&1 </dev/null &
+	echo $! >"$RUN/nginx.pid"
+	HOST="fastcgi-mono-server4 behind nginx"
+fi
 for _ in $(seq 1 60); do
 	if answers "$PORT"; then
-		echo "SylaVan on http://localhost:$PORT/saas.aspx (xsp4 pid $(cat "$PIDFILE"), log $LOG)"
+		echo "SylaVan on http://localhost:$PORT/saas.aspx ($HOST, logs in $RUN)"
 		exit 0
 	fi
 	sleep 0.5
 done
-echo "xsp4 did not start; see $LOG" >&2
+echo "the web host did not start; see $RUN" >&2
 exit 1

@@ -629,3 +629,116 @@ BEGIN
 	END IF;
 END
 $$;
+
+--------------------------------------------------------------------------------------------------------------
+-- Applications and rights (003 Applications/Application and Applications/UserManager, written with this
+-- database; the procedures are named there)
+--------------------------------------------------------------------------------------------------------------
+
+CREATE FUNCTION dbo."spSys_UpdateApplicationCulture"("ApplicationID" integer DEFAULT NULL, "DefaultCulture" text DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
+	UPDATE dbo."tSys_Applications" SET "DefaultCulture" = $2, "RecordDate" = LOCALTIMESTAMP WHERE "ApplicationID" = $1;
+$$;
+
+CREATE FUNCTION dbo."spSys_UpdateApplicationTimeZone"("ApplicationID" integer DEFAULT NULL, "TimeZone" text DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
+	UPDATE dbo."tSys_Applications" SET "TimeZone" = $2, "RecordDate" = LOCALTIMESTAMP WHERE "ApplicationID" = $1;
+$$;
+
+CREATE FUNCTION dbo."spSys_GetApplicationTypes"() RETURNS SETOF dbo."tSys_ApplicationTypes" LANGUAGE sql STABLE AS $$
+	SELECT * FROM dbo."tSys_ApplicationTypes" WHERE "IsActive" ORDER BY "ApplicationTypeID";
+$$;
+
+-- The application of that type that ID names: a domain of it, or the e-mail or user name of a user whose
+-- default application, account's application or authorized application it is.
+CREATE FUNCTION dbo."spSys_GetApplicationByID"("ID" text DEFAULT NULL, "ApplicationTypeID" integer DEFAULT NULL)
+RETURNS TABLE("ApplicationID" integer) LANGUAGE sql STABLE AS $$
+	SELECT x."ApplicationID" FROM (
+		SELECT d."ApplicationID", 0 AS rank FROM dbo."tSys_ApplicationDomains" d WHERE lower(d."DomainName") = lower($1)
+		UNION ALL
+		SELECT u."DefaultApplicationID", 1 FROM dbo."tSys_Users" u
+		WHERE lower(u."Email") = lower($1) OR lower(u."UserName") = lower($1)
+		UNION ALL
+		SELECT ap."ApplicationID", 2 FROM dbo."tSys_Users" u JOIN dbo."tSys_Applications" ap ON ap."AccountID" = u."AccountID"
+		WHERE lower(u."Email") = lower($1) OR lower(u."UserName") = lower($1)
+		UNION ALL
+		SELECT a."ApplicationID", 3 FROM dbo."tSys_Users" u JOIN dbo."tSys_Authorizations" a ON a."UserID" = u."UserID"
+		WHERE lower(u."Email") = lower($1) OR lower(u."UserName") = lower($1)) x
+	JOIN dbo."tSys_Applications" ap ON ap."ApplicationID" = x."ApplicationID"
+	WHERE ap."ApplicationTypeID" = $2
+	ORDER BY x.rank, x."ApplicationID"
+	LIMIT 1;
+$$;
+
+-- The kinds of rights on an object type (WORKAREA, VIEW, SERVICE).
+CREATE FUNCTION dbo."spSys_GetAuthTypes"("ObjectType" text DEFAULT NULL) RETURNS SETOF dbo."tSys_AuthorizationTypes"
+LANGUAGE sql STABLE AS $$
+	SELECT * FROM dbo."tSys_AuthorizationTypes" WHERE "ObjectType" = $1 AND "IsActive" ORDER BY "AuthType";
+$$;
+
+-- The rights on a work area in the application and for all applications: the role's columns and AuthType.
+CREATE FUNCTION dbo."spSys_GetWorkAreaAuthorizations"("ApplicationID" integer DEFAULT NULL, "WorkAreaID" integer DEFAULT NULL)
+RETURNS TABLE("RoleID" integer, "AccountID" integer, "RoleName" varchar, "CreationDate" timestamp,
+	"RoleDescription" varchar, "AuthType" varchar, "ApplicationID" integer)
+LANGUAGE sql STABLE AS $$
+	SELECT a."RoleID", coalesce(r."AccountID", 0), coalesce(r."RoleName", a."RoleID"::text)::varchar, r."CreationDate",
+		r."RoleDescription", a."AuthType", a."ApplicationID"
+	FROM dbo."tSys_WorkAreaAuths" a LEFT JOIN dbo."tSys_Roles" r ON r."RoleID" = a."RoleID"
+	WHERE a."WorkAreaID" = $2 AND (a."ApplicationID" IS NULL OR a."ApplicationID" = $1)
+	ORDER BY a."RoleID", a."AuthType";
+$$;
+
+CREATE FUNCTION dbo."spSys_GetWorkAreaViewAuthorizations"("ApplicationID" integer DEFAULT NULL,
+	"WorkAreaViewID" integer DEFAULT NULL)
+RETURNS TABLE("RoleID" integer, "AccountID" integer, "RoleName" varchar, "CreationDate" timestamp,
+	"RoleDescription" varchar, "AuthType" varchar, "ApplicationID" integer)
+LANGUAGE sql STABLE AS $$
+	SELECT a."RoleID", coalesce(r."AccountID", 0), coalesce(r."RoleName", a."RoleID"::text)::varchar, r."CreationDate",
+		r."RoleDescription", a."AuthType", a."ApplicationID"
+	FROM dbo."tSys_WorkAreaViewAuths" a LEFT JOIN dbo."tSys_Roles" r ON r."RoleID" = a."RoleID"
+	WHERE a."WorkAreaViewID" = $2 AND (a."ApplicationID" IS NULL OR a."ApplicationID" = $1)
+	ORDER BY a."RoleID", a."AuthType";
+$$;
+
+-- Gives a role a right on a work area in an application (NULL: in all applications); one row per
+-- application, work area and role.
+CREATE FUNCTION dbo."spSys_UpdateApplicationAuthorization"("ApplicationID" integer DEFAULT NULL,
+	"WorkAreaID" integer DEFAULT NULL, "RoleID" integer DEFAULT NULL, "AuthType" text DEFAULT NULL)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+	UPDATE dbo."tSys_WorkAreaAuths" a SET "AuthType" = $4, "RecordDate" = LOCALTIMESTAMP
+	WHERE a."WorkAreaID" = $2 AND a."ApplicationID" IS NOT DISTINCT FROM $1 AND a."RoleID" = $3;
+	IF NOT FOUND THEN
+		INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES ($2, $1, $3, $4);
+	END IF;
+END
+$$;
+
+CREATE FUNCTION dbo."spSys_UpdateApplicationViewAuthorization"("ApplicationID" integer DEFAULT NULL,
+	"WorkAreaViewID" integer DEFAULT NULL, "RoleID" integer DEFAULT NULL, "AuthType" text DEFAULT NULL)
+RETURNS void LANGUAGE plpgsql AS $$
+BEGIN
+	UPDATE dbo."tSys_WorkAreaViewAuths" a SET "AuthType" = $4, "RecordDate" = LOCALTIMESTAMP
+	WHERE a."WorkAreaViewID" = $2 AND a."ApplicationID" IS NOT DISTINCT FROM $1 AND a."RoleID" = $3;
+	IF NOT FOUND THEN
+		INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewID", "ApplicationID", "RoleID", "AuthType")
+		VALUES ($2, $1, $3, $4);
+	END IF;
+END
+$$;
+
+-- Takes the rights on a work area away in an application (NULL: those for all applications); only the
+-- role's when RoleID is given.
+CREATE FUNCTION dbo."spSys_DeleteApplicationAuthorizations"("ApplicationID" integer DEFAULT NULL,
+	"WorkAreaID" integer DEFAULT NULL, "RoleID" integer DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
+	DELETE FROM dbo."tSys_WorkAreaAuths"
+	WHERE "WorkAreaID" = $2 AND "ApplicationID" IS NOT DISTINCT FROM $1 AND ($3 IS NULL OR "RoleID" = $3);
+$$;
+
+CREATE FUNCTION dbo."spSys_DeleteApplicationViewAuthorizations"("ApplicationID" integer DEFAULT NULL,
+	"WorkAreaViewID" integer DEFAULT NULL, "RoleID" integer DEFAULT NULL)
+RETURNS void LANGUAGE sql AS $$
+	DELETE FROM dbo."tSys_WorkAreaViewAuths"
+	WHERE "WorkAreaViewID" = $2 AND "ApplicationID" IS NOT DISTINCT FROM $1 AND ($3 IS NULL OR "RoleID" = $3);
+$$;

@@ -1,7 +1,8 @@
 -- The plainest seed that lets the programs start: currencies, the master row, the system and Pms packages with
 -- their active version, the system module (ModuleManager.SysModuleID = 0), the look-ups whose numbers 003's
--- enums fix (ApplicationType, ApplicationStatus, WorkAreaSection, ViewTemplate, SettingType), work-area types
--- and countries. Accounts, applications and work areas come with the web platform's first application.
+-- enums fix (ApplicationType, ApplicationStatus, WorkAreaSection, ViewTemplate, SettingType), work-area types,
+-- the kinds of rights, and countries. Accounts, applications and work areas come with the web platform's first
+-- application (95_web_seed.sql).
 
 INSERT INTO dbo."tSys_Currencies" ("CurrencyCode", "CurrencyID", "MinorUnit", "SupportsOnlinePayment", "Description",
 	"EntityName", "IsActive") VALUES
@@ -56,6 +57,21 @@ INSERT INTO dbo."tSys_ApplicationStates" ("ApplicationStatusID", "Code", "IsActi
 	(1, 'ACTIVE', true, 'Active'),
 	(2, 'INACTIVE', true, 'Inactive'),
 	(3, 'SUSPENDED', true, 'Suspended');
+
+-- The rights that 003 checks (User.IsAuthorized): on work areas V (see) and P (manage), * for all; on views VV
+-- (see), VA (add), VE (edit), VD (delete), VP (print), V* for all; on services SX (execute), S* for all.
+INSERT INTO dbo."tSys_AuthorizationTypes" ("AuthType", "ObjectType", "IsActive", "Description") VALUES
+	('V', 'WORKAREA', true, 'View'),
+	('P', 'WORKAREA', true, 'Manage'),
+	('*', 'WORKAREA', true, 'All'),
+	('VV', 'VIEW', true, 'View'),
+	('VA', 'VIEW', true, 'Add'),
+	('VE', 'VIEW', true, 'Edit'),
+	('VD', 'VIEW', true, 'Delete'),
+	('VP', 'VIEW', true, 'Print'),
+	('V*', 'VIEW', true, 'All'),
+	('SX', 'SERVICE', true, 'Execute'),
+	('S*', 'SERVICE', true, 'All');
 
 INSERT INTO dbo."tSys_Countries" ("CountryCode", "Name", "IsActive") VALUES
 	('AR', 'Argentina', true), ('AT', 'Austria', true), ('AU', 'Australia', true), ('BE', 'Belgium', true),

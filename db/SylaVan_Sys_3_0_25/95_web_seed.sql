@@ -126,6 +126,25 @@ INSERT INTO dbo."tSys_Authorizations" ("UserID", "ApplicationID", "RoleID") VALU
 	(1, 1, 1),
 	(1, 1, 10);
 
+-- English texts of the system module (ModuleID 0) for the keys that the start page's header bar, sections and
+-- work page show (LocalizationEngine looks up the culture, then its parent "en").
+INSERT INTO dbo."tSys_Localizations" ("ModuleID", "Culture", "Key", "Value", "Status", "Type") VALUES
+	(0, 'en', 'LCL_AUTHORIZATION_DENIED', 'You are not authorized to see this page.', 0, 0),
+	(0, 'en', 'LCL_BUTTONS_CANCEL', 'Cancel', 0, 0),
+	(0, 'en', 'LCL_BUTTONS_SAVE', 'Save', 0, 0),
+	(0, 'en', 'LCL_CULTURESELECTOR_CONFIGURE', 'Languages', 0, 0),
+	(0, 'en', 'LCL_HEADER_ACCOUNT_MANAGE', 'Account', 0, 0),
+	(0, 'en', 'LCL_HEADER_CLEAR_CACHE', 'Clear cache', 0, 0),
+	(0, 'en', 'LCL_HEADER_DASHBOARD', 'Dashboard', 0, 0),
+	(0, 'en', 'LCL_HEADER_DESIGNER2', 'Designer', 0, 0),
+	(0, 'en', 'LCL_HEADER_HELP', 'Help', 0, 0),
+	(0, 'en', 'LCL_HEADER_LOGOFF', 'Sign out', 0, 0),
+	(0, 'en', 'LCL_HEADER_OPENCASE', 'Open a case', 0, 0),
+	(0, 'en', 'LCL_HEADER_SHOW_UPDATES', 'Updates', 0, 0),
+	(0, 'en', 'LCL_HEADER_TABUI', 'Tabs', 0, 0),
+	(0, 'en', 'LCL_WAV_ERROR_LOADING_CONTROL', 'The view could not be loaded.', 0, 0),
+	(0, 'en', 'LCL_WAV_SIGNIN_LOGIN', 'Sign in', 0, 0);
+
 -- Identity columns continue after the ids written above.
 DO $$
 DECLARE

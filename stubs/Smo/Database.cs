@@ -63,7 +63,7 @@ namespace Microsoft.SqlServer.Management.Smo
 
         public DataSet ExecuteWithResults(string sql)
         {
-            return Common.ServerConnection.ExecuteWithResults(this.ConnectionString, sql);
+            return Common.ServerConnection.ExecuteWithResults(this.ConnectionString, sql, new System.Data.SqlClient.SqlParameter[0]);
         }
 
         /// <summary>
@@ -71,6 +71,11 @@ namespace Microsoft.SqlServer.Management.Smo
         /// </summary>
         public void Alter(TerminationClause terminationClause)
         {
+        }
+
+        internal DataSet ExecuteWithResults(string sql, params System.Data.SqlClient.SqlParameter[] parameters)
+        {
+            return Common.ServerConnection.ExecuteWithResults(this.ConnectionString, sql, parameters);
         }
 
         internal string ConnectionString

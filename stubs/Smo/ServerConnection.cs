@@ -56,7 +56,7 @@ namespace Microsoft.SqlServer.Management.Common
             }
         }
 
-        internal static DataSet ExecuteWithResults(string connectionString, string sql)
+        internal static DataSet ExecuteWithResults(string connectionString, string sql, params SqlParameter[] parameters)
         {
             DataSet dataSet = new DataSet();
             using (SqlConnection connection = new SqlConnection(connectionString))
@@ -64,6 +64,7 @@ namespace Microsoft.SqlServer.Management.Common
                 using (SqlDataAdapter adapter = new SqlDataAdapter(sql, connection))
                 {
                     adapter.SelectCommand.CommandTimeout = 0;
+                    adapter.SelectCommand.Parameters.AddRange(parameters);
                     adapter.Fill(dataSet);
                 }
             }

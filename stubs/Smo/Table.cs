@@ -26,8 +26,8 @@ namespace Microsoft.SqlServer.Management.Smo
         }
 
         /// <summary>
-        /// The columns (INFORMATION_SCHEMA.COLUMNS, with primary and foreign key membership and
-        /// identity), in their order.
+        /// The columns (information_schema.columns, with primary and foreign key membership and
+        /// identity as the PostgreSQL behind the SQL Server stand-in reports them), in their order.
         /// </summary>
         public List<Column> Columns
         {
@@ -36,17 +36,17 @@ namespace Microsoft.SqlServer.Management.Smo
                 if (this.columns == null)
                 {
                     this.columns = new List<Column>();
-                    string table = this.Name.Replace("'", "''");
                     DataSet result = this.parent.ExecuteWithResults(
-                        "SELECT c.COLUMN_NAME, c.DATA_TYPE, c.IS_NULLABLE, " +
-                        "(SELECT COUNT(*) FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE k JOIN INFORMATION_SCHEMA.TABLE_CONSTRAINTS t " +
-                        "ON t.CONSTRAINT_NAME = k.CONSTRAINT_NAME AND t.TABLE_NAME = k.TABLE_NAME " +
-                        "WHERE k.TABLE_NAME = c.TABLE_NAME AND k.COLUMN_NAME = c.COLUMN_NAME AND t.CONSTRAINT_TYPE = 'PRIMARY KEY') AS IN_PK, " +
-                        "(SELECT COUNT(*) FROM INFORMATION_SCHEMA.KEY_COLUMN_USAGE k JOIN INFORMATION_SCHEMA.TABLE_CONSTRAINTS t " +
-                        "ON t.CONSTRAINT_NAME = k.CONSTRAINT_NAME AND t.TABLE_NAME = k.TABLE_NAME " +
-                        "WHERE k.TABLE_NAME = c.TABLE_NAME AND k.COLUMN_NAME = c.COLUMN_NAME AND t.CONSTRAINT_TYPE = 'FOREIGN KEY') AS IN_FK, " +
-                        "c.COLUMN_DEFAULT " +
-                        "FROM INFORMATION_SCHEMA.COLUMNS c WHERE c.TABLE_NAME = '" + table + "' ORDER BY c.ORDINAL_POSITION");
+                        "SELECT c.column_name, c.data_type, c.is_nullable, " +
+                        "(SELECT COUNT(*) FROM information_schema.key_column_usage k JOIN information_schema.table_constraints t " +
+                        "ON t.constraint_name = k.constraint_name AND t.table_name = k.table_name " +
+                        "WHERE k.table_name = c.table_name AND k.column_name = c.column_name AND t.constraint_type = 'PRIMARY KEY') AS in_pk, " +
+                        "(SELECT COUNT(*) FROM information_schema.key_column_usage k JOIN information_schema.table_constraints t " +
+                        "ON t.constraint_name = k.constraint_name AND t.table_name = k.table_name " +
+                        "WHERE k.table_name = c.table_name AND k.column_name = c.column_name AND t.constraint_type = 'FOREIGN KEY') AS in_fk, " +
+                        "c.is_identity " +
+                        "FROM information_schema.columns c WHERE c.table_name = @TableName ORDER BY c.ordinal_position",
+                        new System.Data.SqlClient.SqlParameter("@TableName", this.Name));
                     foreach (DataRow row in result.Tables[0].Rows)
                     {
                         Column column = new Column(this, row[0].ToString());
@@ -54,8 +54,7 @@ namespace Microsoft.SqlServer.Management.Smo
                         column.Nullable = string.Equals(row[2].ToString(), "YES", System.StringComparison.OrdinalIgnoreCase);
                         column.InPrimaryKey = System.Convert.ToInt32(row[3]) > 0;
                         column.IsForeignKey = System.Convert.ToInt32(row[4]) > 0;
-                        string columnDefault = row[5] == System.DBNull.Value ? string.Empty : row[5].ToString().ToLower();
-                        column.Identity = columnDefault.Contains("nextval(") || columnDefault.Contains("identity");
+                        column.Identity = string.Equals(row[5].ToString(), "YES", System.StringComparison.OrdinalIgnoreCase);
                         this.columns.Add(column);
                     }
                 }

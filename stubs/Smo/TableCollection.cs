@@ -12,7 +12,8 @@ namespace Microsoft.SqlServer.Management.Smo
         internal TableCollection(Database database)
         {
             DataSet result = database.ExecuteWithResults(
-                "SELECT TABLE_SCHEMA, TABLE_NAME FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE' ORDER BY TABLE_NAME");
+                "SELECT table_schema, table_name FROM information_schema.tables WHERE table_type = 'BASE TABLE' " +
+                "AND table_schema NOT IN ('pg_catalog', 'information_schema', 'sys') ORDER BY table_name");
             foreach (DataRow row in result.Tables[0].Rows)
             {
                 this.tables.Add(new Table(database, row[1].ToString(), row[0].ToString()));

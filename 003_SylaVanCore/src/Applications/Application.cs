@@ -155,6 +155,12 @@ namespace SylaVan.Core.Applications
                 new Loader(application).LoadApplication(guid, applicationID, domain);
             }
 
+            if (application.ID == -1)
+            {
+                // Nothing was loaded (the loader logged why): not cached, so the next call tries again.
+                return application;
+            }
+
             cached.Data = application;
             cached.ApplicationID = application.ID;
             if (useFile)
@@ -568,14 +574,21 @@ namespace SylaVan.Core.Applications
 
         #region Methods
 
+        /// <summary>
+        /// Writes a message to the system log (tSys_Logs) under this application.
+        /// </summary>
         public void Log(string message)
         {
-            LogHelper.Debug("[A" + this.id + "] " + message);
+            this.CreateLogger().Add(message, true);
         }
 
+        /// <summary>
+        /// Writes an exception with the message that says where it happened to the system log
+        /// (tSys_Logs) under this application.
+        /// </summary>
         public void Log(string message, Exception exception)
         {
-            LogHelper.SaveException("[A" + this.id + "] " + message, exception);
+            this.CreateLogger().AddException(exception, message, true);
         }
 
         /// <summary>
@@ -767,6 +780,12 @@ namespace SylaVan.Core.Applications
                 }
                 return null;
             }
+        }
+
+        private MessageManager CreateLogger()
+        {
+            return new MessageManager(new SqlConnection(ConfigurationManager.AppSettings["SylaVan.Database.SqlConnection.SylaVan_Sys_3_0_25"]),
+                this.id, SystemManager.ProductVersion);
         }
 
         private void ExecuteProcedure(string procedure, string parameterName, string value)

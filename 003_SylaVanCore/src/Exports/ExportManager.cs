@@ -6,8 +6,6 @@ using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Sdk.Sfc;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Packages;
-using SylaVan.Core.Packages.Domains;
-using SylaVan.Core.Packages.Databases;
 
 namespace SylaVan.Core.Exports
 {

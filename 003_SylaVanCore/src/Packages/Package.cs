@@ -139,11 +139,12 @@ namespace SylaVan.Core.Packages
         }
 
         /// <summary>
-        /// Physical folder of the package (all versions), without a trailing separator.
+        /// Physical folder of the package (all versions) in the active tenant's Packages folder,
+        /// without a trailing separator.
         /// </summary>
         public string PackagePhysicalPath
         {
-            get { return SystemManager.BasePath + "Packages" + Path.DirectorySeparatorChar + this.name; }
+            get { return PackageManager.PackagePhysicalDirPath + this.name; }
         }
 
         /// <summary>
@@ -289,6 +290,10 @@ namespace SylaVan.Core.Packages
             }
             if (addEmptyRow)
             {
+                foreach (DataColumn column in table.Columns)
+                {
+                    column.AllowDBNull = true;
+                }
                 table.Rows.InsertAt(table.NewRow(), 0);
             }
             return table;

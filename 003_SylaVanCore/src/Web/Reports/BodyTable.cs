@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
-using SylaVan.Core.Configuration.Documents.Style;
-using SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Styles.Groups;
 
 using Configuration = SylaVan.Core.Configuration;
 using XViews = SylaVan.Core.Web.XViews;

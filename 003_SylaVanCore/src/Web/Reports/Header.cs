@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Rdl;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.Views;
-using SylaVan.Core.Packages.Modules.Views.Forms;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Web.XViews;
 

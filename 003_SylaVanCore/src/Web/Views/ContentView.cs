@@ -10,14 +10,10 @@ using System.Web.UI.WebControls;
 using SylaVan.Helpers;
 using Constants = SylaVan.Helpers.Constants;
 
-using SylaVan.Core.Web.UI;
 using SylaVan.Core.Web.WorkAreas;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.Localizations;
-using SylaVan.Core.Security;
-using SylaVan.Core.Security.Authorizations;
-using SylaVan.Core.Commands;
 using SylaVan.Core.Web.WorkPages;
 
 namespace SylaVan.Core.Web.Views

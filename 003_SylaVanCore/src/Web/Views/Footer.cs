@@ -1,5 +1,4 @@
 using SylaVan.Core.Packages.Modules.Views;
-using SylaVan.Core.Packages.Modules.Applications;
 
 
 namespace SylaVan.Core.Web.Views

@@ -6,20 +6,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
-using SylaVan.Core.Web.Packages.Modules.Twins;
-using SylaVan.Core.Web.Route.Common;
-using SylaVan.Core.Web.Services.ApplicationLibraries;
-using SylaVan.Core.Web.Services.ApplicationLibraries.View;
-using SylaVan.Core.Web.Services.ApplicationLibraries.Menu;
-using SylaVan.Core.Web.Command;
-using SylaVan.Core.Web.Helpers;
-using SylaVan.Core.Web.Request;
-using PortalGlobals = SylaVan.Core.Web.ModuleDataTransferObjects.PortalGlobals;
-using SylaVan.Core.ServicesClients.ApplicationLibraryService;
 
 using SylaVan.Core.Packages.Modules.Views;
 
-using SylaVan.Core.Packages.Modules.Applications;
 
 
 namespace SylaVan.Core.Web.Views

@@ -7,14 +7,11 @@ using System.Web.UI.HtmlControls;
 
 
 using SylaVan.Helpers;
-using SylaVan.Core.Packages.Managers;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.Views;
-using SylaVan.Core.Packages.Modules.Controllers;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Web.WorkPages;
 using SylaVan.Core.Packages.Modules.WorkAreas;
-using SylaVan.Core.Packages.Modules.Fields;
 
 
 namespace SylaVan.Core.Web.Views

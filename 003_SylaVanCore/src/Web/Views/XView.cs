@@ -6,10 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using SylaVan.Core.Packages.Modules.Views;
-using SylaVan.Core.Packages.Modules.Applications;
-using SylaVan.Core.Web.Common;
-using SylaVan.Core.Web.Helpers;
-using PortalGlobals = SylaVan.Core.Web.ModuleDataTransferObjects.PortalGlobals;
 
 namespace SylaVan.Core.Web.Views
 {

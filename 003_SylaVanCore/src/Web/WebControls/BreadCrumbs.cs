@@ -5,10 +5,7 @@ using System.Web.UI.WebControls;
 using SylaVan.Core.Web.WorkPages;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Applications.Authorization;
-using SylaVan.Core.Global.EnumTypes;
 using SylaVan.Core.Packages;
-using SylaVan.Core.Global;
 using SylaVan.Core.Packages.Modules;
 
 namespace SylaVan.Core.Web.WebControls

@@ -4,12 +4,9 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using SylaVan.Core.Web.WorkPages;
-using SylaVan.Core.Web.WorkPages.PageParts;
-using SylaVan.Core.Administration;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Packages;
 using SylaVan.Core.Packages.Modules;
-using SylaVan.Core.Packages.Products;
 using SylaVan.Helpers;
 
 namespace SylaVan.Core.Web.WebControls

@@ -17,7 +17,6 @@ namespace SylaVan.Core.Web.WebControls
 	using SylaVan.Core.Packages;
 	using SylaVan.Core.Packages.Modules;
 	using SylaVan.Core.Packages.Modules.WorkAreas;
-	using SylaVan.Core.Packages.Modules.WorkAreas.Schemas;
 	using SylaVan.Core.Web.WorkPages;
 	using SylaVan.Core.Web.WebControls;
 

@@ -15,7 +15,6 @@ using System.Web.UI.HtmlControls;
 using SylaVan.Helpers;
 using Constants = SylaVan.Helpers.Constants;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Web.Controls;
 using SylaVan.Core.Web.XViews;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Web.WorkPages;

@@ -4,12 +4,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Collections.Generic;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Configuration.WorkAreas;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 using SylaVan.Core.Web.WorkPages;
 using SylaVan.Data;
-using SylaVan.Data.Constructors;
 using SylaVan.Helpers;
 
 namespace SylaVan.Core.Web.WebControls

@@ -13,12 +13,7 @@ using SylaVan.Core.Configuration.Documents;
 using SylaVan.Core.Configuration.Documents.Views;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
-using SylaVan.Core.Configuration.Documents.Views.Regions.Fields.List;
-using SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Style;
 using SylaVan.Core.Web.WorkPages;
-using SylaVan.Core.Web.Applications;
-using SylaVan.Core.Security.Authentication.Users;
-using SylaVan.Core.Localization.Messages;
 using SylaVan.Core.Applications;
 namespace SylaVan.Core.Web.WorkAreas
 {

@@ -12,8 +12,6 @@ using System.Xml.Xsl;
 
 using SylaVan.Helpers;
 using SylaVan.Data;
-using SylaVan.Core.Data;
-using SylaVan.Core.XDocPages;
 using SylaVan.Core.Web.WorkPages;
 using SylaVan.Core.Applications;
 #endregion

@@ -10,16 +10,10 @@ using System.Xml.Linq;
 
 using SylaVan.Helpers;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Security;
-using SylaVan.Core.Exceptions;
-using SylaVan.Core.Services;
 using SylaVan.Core.Web.WorkPages;
 using SylaVan.Core.Web.XViews;
-using SylaVan.Core.Profiles;
 
-using SylaVan.Core.Configuration.Views;
 using SylaVan.Core.Configuration.Documents;
-using SylaVan.Core.Configuration.Documents.Grids;
 using SylaVan.Core.Users.Profiles;
 
 namespace SylaVan.Core.Web.WorkAreas

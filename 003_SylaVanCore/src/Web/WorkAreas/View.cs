@@ -5,25 +5,8 @@ using SylaVan.Core.Web.Views;
 using System.Configuration;
 using System.Xml.Serialization;
 using SylaVan.Core.Servers;
-using SylaVan.Core.Packages.SiteMaps;
-using SylaVan.Data.Configuration.Maps;
-using SylaVan.Core.Data.XCore.Configurations;
-using SylaVan.Core.Data.XCore.Structures;
-using SylaVan.Core.Data.XCore.Managers;
-using SylaVan.Core.Data.XCore.Persistents;
-using SylaVan.Core.Data.XCore.Containees;
-using SylaVan.Core.SwuDocument;
-using SylaVan.Core.Data.XCore.Holders;
-using SylaVan.Core.Data.XCore.DataTables;
-using SylaVan.Core.Security;
-using SylaVan.Core.Authorization;
-using SylaVan.Core.Data.XCore.Checkins;
-using SylaVan.Core.Data.XCore.Commands;
 using SylaVan.Helpers;
 using XView = SylaVan.Helpers.XView;
-using SylaVan.Core.Data.XCore.Views;
-using SylaVan.Core.Configuration.Controls.XViews;
-using SylaVan.Core.Configuration.Controls.XViews.Details;
 using SylaVan.Core.Web.WorkPages;
 
 namespace SylaVan.Core.Web.WorkAreas

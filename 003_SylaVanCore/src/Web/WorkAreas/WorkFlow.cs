@@ -13,11 +13,8 @@ namespace SylaVan.Core.Web.WorkAreas
 	using XView = SylaVan.Helpers.XView;
 	using SylaVan.Core.Web.Views;
 	using SylaVan.Core.Web.WorkPages;
-	using SylaVan.Core.Web.Services;
-	using SylaVan.Core.Packages.Body.Businesses;
 	using SylaVan.Core.Packages.Modules.Views;
 	using SylaVan.Core.Applications;
-	using SylaVan.Core.Packages.Body.Docs;
 	using SylaVan.Core.Packages.Modules;
 
 	public class WorkFlow : WorkPage

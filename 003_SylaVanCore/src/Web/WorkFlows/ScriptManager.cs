@@ -6,15 +6,10 @@ using System.Web.UI.WebControls;
 
 // SylaVan
 using SylaVan.Core.Applications;
-using SylaVan.Core.Configuration.Views;
 using SylaVan.Core.Configuration.Documents;
-using SylaVan.Core.Configuration.Documents.Lookups;
 using SylaVan.Core.Configuration.Documents.Views;
-using SylaVan.Core.Configuration.Documents.Grids;
-using SylaVan.Core.Services;
 using SylaVan.Core.Configuration.Documents.WorkFlows;
 using SylaVan.Core.Configuration.Documents.WorkFlows.Steps;
-using SylaVan.Core.Web.Utilities;
 
 
 namespace SylaVan.Core.Web.WorkFlows

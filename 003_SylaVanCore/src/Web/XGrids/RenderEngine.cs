@@ -5,14 +5,11 @@ using System.Web.UI.HtmlControls;
 using System.Globalization;
 using System.Collections;
 using System.Text;
-using SylaVan.Core.Web.XGrids.ViewControls;
 using SylaVan.Core.Web.XGrids.Fields;
-using SylaVan.Core.Web.XGrids.Combos;
 
 using SylaVan.Helpers;
 using System.Data;
 using SylaVan.Core;
-using System.Web.UI.WebControls.Expressions;
 
 namespace SylaVan.Core.Web.XGrids
 {

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Text;
 using System.Web.UI;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Configuration.Scripts;
 
 namespace SylaVan.Core.Web.XViews
 {

@@ -16,13 +16,11 @@ using System.Resources;
 using SylaVan.Core;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Configuration;
-using SylaVan.Core.Configuration.Documents.Views.Operations;
 using SylaVan.Helpers;
 using SylaVan.Data;
 using SylaVan.Core.Web.Views;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
-using SylaVan.Core.Configuration.Documents.Views.Modules;
 using System.Web.Configuration;
 
 namespace SylaVan.Core.Web.XViews

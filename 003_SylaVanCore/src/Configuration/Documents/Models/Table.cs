@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using SylaVan.Helpers;
-using SylaVan.Core.DataProxy;
 
 namespace SylaVan.Core.Configuration.Documents.Models
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SylaVan.Core.Explorer.Designer.Managers;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers
 {

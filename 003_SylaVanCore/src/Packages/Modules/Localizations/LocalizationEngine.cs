@@ -216,23 +216,23 @@ namespace SylaVan.Core.Packages.Modules.Localizations
             Dictionary<string, string> texts = new Dictionary<string, string>();
             using (SysDataContext db = new SysDataContext(ConfigurationManager.AppSettings["SylaVan.Database.SqlConnection.SylaVan_Sys_3_0_25"]))
             {
-                var rows = (from l in db.tSys_Localizations
-                            where (l.ModuleID == moduleID || l.ModuleID == ModuleManager.SysModuleID) && l.Culture == cultureName
-                            select new
-                            {
-                                l.LocalID,
-                                l.ModuleID,
-                                l.Key,
-                                l.Value,
-                                WorkAreaIDs = (from w in db.tSys_Localization_WorkAreas where w.LocalID == l.LocalID select w.WorkAreaID).ToList()
-                            }).ToList();
+                var localizations = from l in db.tSys_Localizations
+                                    where (l.ModuleID == moduleID || l.ModuleID == ModuleManager.SysModuleID) && l.Culture == cultureName
+                                    select l;
+                var rows = localizations.Select(l => new { l.LocalID, l.ModuleID, l.Key, l.Value }).ToList();
+                var links = (from w in db.tSys_Localization_WorkAreas
+                             join l in localizations on w.LocalID equals l.LocalID
+                             select new { w.LocalID, w.WorkAreaID }).ToList();
 
-                // System module first, then the module, then work area texts: later ones win.
-                foreach (var row in rows.Where(r => r.ModuleID != moduleID && r.WorkAreaIDs.Count == 0))
+                HashSet<int> linked = new HashSet<int>(links.Select(w => w.LocalID));
+                HashSet<int> linkedHere = new HashSet<int>(links.Where(w => w.WorkAreaID == workAreaID).Select(w => w.LocalID));
+
+                // System module first, then the module, then the work area's own texts: later ones win.
+                foreach (var row in rows.Where(r => r.ModuleID != moduleID && !linked.Contains(r.LocalID)))
                     texts[row.Key] = row.Value;
-                foreach (var row in rows.Where(r => r.ModuleID == moduleID && r.WorkAreaIDs.Count == 0))
+                foreach (var row in rows.Where(r => r.ModuleID == moduleID && !linked.Contains(r.LocalID)))
                     texts[row.Key] = row.Value;
-                foreach (var row in rows.Where(r => r.WorkAreaIDs.Contains(workAreaID)))
+                foreach (var row in rows.Where(r => linkedHere.Contains(r.LocalID)))
                     texts[row.Key] = row.Value;
             }
             return texts;

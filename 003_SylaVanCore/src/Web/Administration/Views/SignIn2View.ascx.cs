@@ -8,18 +8,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Applications.Services;
-using SylaVan.Core.Packages.Modules.Connections;
-using SylaVan.Core.Packages.Modules.Query;
-using SylaVan.Core.Packages.Modules.Instructions;
 using SylaVan.Core.Packages.Modules.Views;
 using SylaVan.Core.Packages;
 using SylaVan.Core.Packages.Modules;
-using SylaVan.Core.Packages.Modules.Tree;
 using SylaVan.Core.Web.Views;
-using SylaVan.Core.Web.Utils;
 using SylaVan.Data;
 using SylaVan.Data.Linq;
-using SylaVan.Core.Security.Accounts;
 using SylaVan.Core.Web;
 
 namespace SylaVan.Core.Web.Administration.Views

@@ -14,7 +14,6 @@ namespace SylaVan.Core.Web.Administration.Views
 	using SylaVan.Core.Packages.Modules.WorkAreas;
 	using SylaVan.Core.Web.Views;
 	using SylaVan.Core.Web.WorkPages;
-	using SylaVan.Core.Web.Applications;
 
 	public class SignInExpressView : SylaVan.Core.Web.Views.ViewControl
 	{

@@ -136,7 +136,7 @@ namespace SylaVan.Core.Web.Administration.Views
             }
 
             string message = string.Empty;
-            object objectSignedIn = Application.UserManager.SignIn(Application.ID, id, password, rememberSignIn, null, hashedPassword, out message, true, false, Application.ID);
+            object objectSignedIn = Application.UserManager.SignIn(Application.ID, id, password, rememberSignIn, null, hashedPassword, ref message, true, false, Application.ID);
             
 
             this.lblMessages.Text = WorkArea.Localize("LCL_WAV_SIGNIN_FAILED");

@@ -7,7 +7,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using SylaVan.Core.Web ;
-using SylaVan.Core.Exceptions ;
 using SylaVan.Core.Web.Views ;
 using SylaVan.Core.Applications ;
 using SylaVan.Core.Users ;

@@ -1,6 +1,5 @@
 using System;
 using SylaVan.Helpers;
-using SylaVan.Core.Exceptions;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 using SylaVan.Core.Web.WorkPages;

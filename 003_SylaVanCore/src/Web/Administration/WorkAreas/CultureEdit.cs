@@ -9,22 +9,11 @@ using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using SylaVan.Helpers;
 using SylaVan.Core.Configuration.Documents;
-using SylaVan.Core.Configuration.Resources;
 using SylaVan.Core.Configuration.Documents.Views;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
-using SylaVan.Core.Configuration.Documents.Views.Regions.Forms;
-using SylaVan.Core.Localization.Resources;
-using SylaVan.Core.Configuration.SystemManagement;
 using SylaVan.Core.Web.WorkPages;
-using SylaVan.Core.Configuration.Operations;
-using SylaVan.Core.Configuration.Applications;
-using SylaVan.Core.Localization.Messages;
-using SylaVan.Core.Security.Authentication.Users;
 using System.Collections.Generic;
-using SylaVan.Core.Configuration.DataProviders;
-using SylaVan.Core.Configuration.Databases;
-using SylaVan.Core.Configuration.Xml; 
 using SylaVan.Core.Web.WorkAreas;
 namespace SylaVan.Core.Web.Administration.WorkAreas
 {

@@ -6,16 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using SylaVan.Helpers;
-using SylaVan.Core.Configuration.Xml;
-using SylaVan.Core.Configuration.Security;
-using SylaVan.Core.Configuration.StateManagement;
-using SylaVan.Core.Configuration.Workspaces;
-using SylaVan.Core.Localization.Resources;
 using SylaVan.Core.Web.WorkPages;
-using SylaVan.Core.Web.Applications.Modules;
-using SylaVan.Core.Web.Sessions;
-using SylaVan.Core.Localization.Messages;
-using SylaVan.Core.Security.Authentication.Users;
 using SylaVan.Core.Web.WorkAreas; 
 namespace SylaVan.Core.Web.Administration.WorkAreas
 {

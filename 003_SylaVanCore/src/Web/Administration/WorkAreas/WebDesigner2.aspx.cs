@@ -4,7 +4,6 @@ using System.Text;
 using System.Web;
 using System.Web.UI.HtmlControls;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Styles;
 
 namespace SylaVan.Core.Web.Administration.WorkAreas
 {

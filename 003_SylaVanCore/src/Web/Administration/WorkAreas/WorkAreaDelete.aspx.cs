@@ -3,7 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using SylaVan.Helpers;
-using SylaVan.Core.Exceptions;
 using SylaVan.Core.Packages.Modules;
 using SylaVan.Core.Packages.Modules.WorkAreas;
 using SylaVan.Core.Web.WorkPages;

@@ -15,7 +15,6 @@ using SylaVan.Helpers;
 using Constants = SylaVan.Helpers.Constants;
 using SylaVan.Core;
 using SylaVan.Core.Web.Views;
-using SylaVan.Core.Data;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Users;
 using SylaVan.Core.Packages;

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using SylaVan.Core.Web.XViews;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Packages.Modules;
-using SylaVan.Core.Packages.Modules.Views.Events;
 
 namespace SylaVan.Core.Web.Views.CIntel
 {

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using SylaVan.Core;
-using SylaVan.Core.Web.Controls;
 using System.Web;
 using SylaVan.Helpers;
 using SylaVan.Core.Web;

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Web.UI;
 using SylaVan.Core;
 using SylaVan.Core.Web;
-using SylaVan.Core.Web.Controls;
 using SylaVan.Data;
 
 

@@ -4,7 +4,6 @@ using System.Web.UI.HtmlControls;
 using SylaVan.Helpers;
 using SylaVan.Core;
 using SylaVan.Core.Web;
-using SylaVan.Core.Web.Controls;
 using SylaVan.Data;
 using System.Xml.XPath;
 using System.Web;

@@ -3,9 +3,7 @@ namespace SylaVan.Core.Web.XGrids.Fields
     using System.Web.UI;
     using System.Web.UI.WebControls;
     using System.Xml.XPath;
-    using SylaVan.Core.Datalayers;
     using SylaVan.Core.Web.XGrids.DisplayLayout;
-    using SylaVan.Core.Web.XGrids.Utils;
 
     /// <summary>
     /// Grid column whose cell checkbox marks a row for the batch save triggered from the header

@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using SylaVan.Core.Utilities;
 
 namespace SylaVan.Core.Web.XGrids.Fields
 {

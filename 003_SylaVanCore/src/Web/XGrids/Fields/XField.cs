@@ -10,7 +10,6 @@ using SylaVan.Core.Applications;
 using SylaVan.Core.Web.XViews.Forms.Fields;
 using SylaVan.Core.Web.XGrids.DisplayLayout;
 using SylaVan.Helpers;
-using System.Web.Design;
 
 namespace SylaVan.Core.Web.XGrids.Fields
 {

@@ -3,8 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
-using SylaVan.Core.Web.Utilities;
-using SylaVan.Core.Configuration.Documents.Grids.RowsMenus;
 using SylaVan.Helpers;
 
 

@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
 using SylaVan;
-using SylaVan.Core.Data.SqlClient;
 using SylaVan.Core.Configuration;
 using System.Collections.Generic;
 

@@ -9,8 +9,6 @@ using SylaVan.Core.Web.XViews.Forms.Fields;
 using SylaVan.Helpers;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using SylaVan.Data.ObjectAccess.Structure;
-using SylaVan.Core.Configuration.Documents.Work;
 using SylaVan.Core.Configuration;
 using SylaVan.Core.Applications;
 

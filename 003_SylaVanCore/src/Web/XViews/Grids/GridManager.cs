@@ -12,7 +12,6 @@ using SylaVan.Helpers;
 
 using SylaVan.Data;
 
-using SylaVan.Core.Web.XWorkPages;
 using SylaVan.Core.Web.XViews;
 
 using SylaVan.Core.Web.XGrids;

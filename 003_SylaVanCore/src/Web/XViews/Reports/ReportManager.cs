@@ -10,9 +10,7 @@ using SylaVan.Core.Applications;
 using SylaVan.Core.Applications.Services;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Settings;
-using SylaVan.Core.Applications.DataSources;
 using SylaVan.Core.Configuration.Documents;
-using SylaVan.Core.Controls;
 using SylaVan.Helpers;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
 

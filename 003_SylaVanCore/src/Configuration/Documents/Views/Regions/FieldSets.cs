@@ -47,7 +47,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 {
                     // Empty-string results are cached too, so the node is read only once per
                     // property.
-                    this.align = node.GetAttributeTypeStringEmpty("Align");
+                    this.align = XMLHelper.GetAttributeTypeStringEmpty(node, "Align");
                 }
                 return this.align;
             }
@@ -62,7 +62,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
             {
                 if (!this.removeTabImages.HasValue)
                 {
-                    this.removeTabImages = node.GetAttributeTypeBool("RemoveTabImages");
+                    this.removeTabImages = XMLHelper.GetAttributeTypeBool(node, "RemoveTabImages");
                     if (!this.removeTabImages.HasValue)
                     {
                         this.removeTabImages = true;
@@ -79,7 +79,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 if (!this.tabNoImageSpacing.HasValue)
                 {
                     // Defaults to 3 when the attribute is absent.
-                    this.tabNoImageSpacing = node.GetAttributeTypeInt("TabNoImageSpacing");
+                    this.tabNoImageSpacing = XMLHelper.GetAttributeTypeInt(node, "TabNoImageSpacing");
                     if (!this.tabNoImageSpacing.HasValue)
                     {
                         this.tabNoImageSpacing = 3;
@@ -96,7 +96,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 if (!this.tabNoImageHeight.HasValue)
                 {
                     // Defaults to 20 when the attribute is absent.
-                    this.tabNoImageHeight = node.GetAttributeTypeInt("TabNoImageHeight");
+                    this.tabNoImageHeight = XMLHelper.GetAttributeTypeInt(node, "TabNoImageHeight");
                     if (!this.tabNoImageHeight.HasValue)
                     {
                         this.tabNoImageHeight = 20;
@@ -114,7 +114,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 {
                     // The null-returning read is used so that an absent attribute falls back to
                     // the default colour, while an empty value is kept as given.
-                    this.tabNoImageBackgroundColor = node.GetAttributeTypeStringNull("TabNoImageBackgroundColor");
+                    this.tabNoImageBackgroundColor = XMLHelper.GetAttributeTypeStringNull(node, "TabNoImageBackgroundColor");
                     if (this.tabNoImageBackgroundColor == null)
                     {
                         this.tabNoImageBackgroundColor = "#efebde";
@@ -130,7 +130,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 if (this.tabNoImageActiveBackgroundColor == null)
                 {
                     // An absent attribute defaults to "#ffffff".
-                    this.tabNoImageActiveBackgroundColor = node.GetAttributeTypeStringNull("TabNoImageActiveBackgroundColor");
+                    this.tabNoImageActiveBackgroundColor = XMLHelper.GetAttributeTypeStringNull(node, "TabNoImageActiveBackgroundColor");
                     if (this.tabNoImageActiveBackgroundColor == null)
                     {
                         this.tabNoImageActiveBackgroundColor = "#ffffff";
@@ -146,7 +146,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 if (this.tabNoImageBorderColor == null)
                 {
                     // An absent attribute defaults to "#919b9c".
-                    this.tabNoImageBorderColor = node.GetAttributeTypeStringNull("TabNoImageBorderColor");
+                    this.tabNoImageBorderColor = XMLHelper.GetAttributeTypeStringNull(node, "TabNoImageBorderColor");
                     if (this.tabNoImageBorderColor == null)
                     {
                         this.tabNoImageBorderColor = "#919b9c";
@@ -164,7 +164,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 {
                     // The empty-string read means null is never cached, so the attribute is read
                     // only once.
-                    this.tabEmptyRightCellStyle = node.GetAttributeTypeStringEmpty("TabEmptyRightCellStyle");
+                    this.tabEmptyRightCellStyle = XMLHelper.GetAttributeTypeStringEmpty(node, "TabEmptyRightCellStyle");
                 }
                 return this.tabEmptyRightCellStyle;
             }
@@ -176,7 +176,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
             {
                 if (this.tabSeparatorCellStyle == null)
                 {
-                    this.tabSeparatorCellStyle = node.GetAttributeTypeStringEmpty("TabSeparatorCellStyle");
+                    this.tabSeparatorCellStyle = XMLHelper.GetAttributeTypeStringEmpty(node, "TabSeparatorCellStyle");
                 }
                 return this.tabSeparatorCellStyle;
             }
@@ -188,7 +188,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
             {
                 if (this.tabContainerCssClass == null)
                 {
-                    this.tabContainerCssClass = node.GetAttributeTypeStringEmpty("TabContainerCssClass");
+                    this.tabContainerCssClass = XMLHelper.GetAttributeTypeStringEmpty(node, "TabContainerCssClass");
                 }
                 return this.tabContainerCssClass;
             }
@@ -200,7 +200,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
                 if (this.tabContainerCssPath1 == null)
                 {
                     // Same caching as the other string properties.
-                    this.tabContainerCssPath1 = node.GetAttributeTypeStringEmpty("TabContainerCssPath1");
+                    this.tabContainerCssPath1 = XMLHelper.GetAttributeTypeStringEmpty(node, "TabContainerCssPath1");
                 }
                 return this.tabContainerCssPath1;
             }
@@ -211,7 +211,7 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions
             {
                 if (this.tabContainerCssPath2 == null)
                 {
-                    this.tabContainerCssPath2 = node.GetAttributeTypeStringEmpty("TabContainerCssPath2");
+                    this.tabContainerCssPath2 = XMLHelper.GetAttributeTypeStringEmpty(node, "TabContainerCssPath2");
                 }
                 return this.tabContainerCssPath2;
             }

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Microsoft.SqlServer.Management.Smo;
-using SylaVan.Core.Designtime.Validations;
 using SylaVan.Core.Packages;
-using SylaVan.Core.Packages.Domains;
-using SylaVan.Core.Packages.Databases;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers.Data
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.IO;
-using SylaVan.Core.Configuration.Repositories;
 using SylaVan.Helpers;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers.Documentations

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using SylaVan.Core.Designtime;
 using SylaVan.Core.Packages;
 using SylaVan.Core.Packages.Modules.Localizations;
 

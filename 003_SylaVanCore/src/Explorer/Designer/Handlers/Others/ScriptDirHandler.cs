@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.IO;
-using SylaVan.Core.Designtime;
-using SylaVan.Core.Designtime.TypeConverters;
 using SylaVan.Core.Packages;
-using SylaVan.Core.Packages.Services;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers.Others
 {

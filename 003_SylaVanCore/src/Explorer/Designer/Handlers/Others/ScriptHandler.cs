@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
-using SylaVan.Core.Explorer.Designer.Managers;
 
 namespace SylaVan.Core.Explorer.Designer.Handlers.Others
 {

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.ComponentModel;
-using SylaVan.Core.Explorer.Designer.Managers;
-using SylaVan.Core.Applications.Packages.Versions.Documents;
 
 
 namespace SylaVan.Core.Explorer.Designer.Handlers.Services

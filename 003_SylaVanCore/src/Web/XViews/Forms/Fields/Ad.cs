@@ -1,11 +1,8 @@
 using System;
 using System.Web;
-using SylaVan.Helpers.Lib;
 using SylaVan.Core.Configuration;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
-using SylaVan.Core.Configuration.Documents.Company;
-using SylaVan.Helpers.Lib.Data;
 
 namespace SylaVan.Core.Web.XViews.Forms.Fields
 {

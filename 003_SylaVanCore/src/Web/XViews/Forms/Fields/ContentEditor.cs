@@ -4,7 +4,6 @@ using FreeTextBoxControls;
 using System.Text;
 using System.IO;
 using AjaxControlToolkit;
-using SylaVan.Helpers.Extensions;
 using SylaVan.Core.Applications;
 using SylaVan.Helpers;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;

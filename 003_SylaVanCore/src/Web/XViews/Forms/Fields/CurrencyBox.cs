@@ -7,10 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.Security;
 using System.Web.Caching;
 using System.Web.SessionState;
-using SylaVan.Core.Web.XViews.Forms.Extenders;
 using Cfg = SylaVan.Core.Configuration;
-using SylaVan.Core.Web.Views.Forms;
-using SylaVan.Core.Web.Views.Forms.Fields;
 using SylaVan.Core.Applications;
 using SylaVan.Helpers;
 

@@ -12,7 +12,6 @@ using SylaVan.Core.Configuration.Documents.Views;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Data;
 using SylaVan.Helpers;
 using Constants = SylaVan.Helpers.Constants;
 

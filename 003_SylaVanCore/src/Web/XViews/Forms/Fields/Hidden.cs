@@ -7,14 +7,12 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 
 using SylaVan.Core.Web;
-using Controls = SylaVan.Core.Web.Controls;
 using SylaVan.Helpers;
 using SylaVan.Data;
 using SylaVan.Core.Configuration;
 using SylaVan.Core.Configuration.Documents;
 using SylaVan.Core.Configuration.Documents.Views;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
-using Query = SylaVan.Core.Data;
 
 #endregion
 

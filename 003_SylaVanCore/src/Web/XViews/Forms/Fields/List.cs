@@ -13,7 +13,6 @@ using SylaVan.Core.Configuration;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Lists;
-using SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Texts;
 
 
 namespace SylaVan.Core.Web.XViews.Forms.Fields

@@ -5,11 +5,8 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 	using System;
 	using System.IO;
 	using SylaVan.Helpers;
-	using SylaVan.Core.Logic;
 	using SylaVan.Core.Applications;
-	using SylaVan.Core.Security;
 	using SylaVan.Core.Web.XViews.Forms;
-	using SylaVan.Core.Web.XViews.Actions;
 	using SylaVan.Core.Configuration.Documents;
 	using SylaVan.Core.Configuration.Documents.Views;
 	using SylaVan.Core.Configuration.Documents.Views.Regions;

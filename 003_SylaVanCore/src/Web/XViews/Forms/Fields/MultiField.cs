@@ -11,15 +11,9 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
     using SylaVan.Core.Configuration.Documents;
     using SylaVan.Core.Configuration.Documents.Views;
     using SylaVan.Core.Configuration.Documents.Views.Regions;
-    using SylaVan.Core.Configuration.Documents.Views.Regions.Filters;
     using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
-    using SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Maps.BIMaps;
-    using SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Maps.BIMaps.References;
     using SylaVan.Core.WebServices;
     using SylaVan.Core.Applications;
-    using SylaVan.Core.Views;
-    using SylaVan.Data.ClientQueryProvider.Operators;
-    using SylaVan.Data.ClientQueryProvider;
     using SylaVan.Data;
     using SylaVan.Helpers;
 

@@ -10,12 +10,8 @@ using System.Web.SessionState;
 
 using System.Text;
 using Cfg = SylaVan.Core.Configuration;
-using SylaVan.Core.Web.XViews.Forms.Extenders;
-using SylaVan.Core.Web.Views.Forms;
-using SylaVan.Core.Web.Views.Forms.Fields;
 using System.Web.UI.SilverlightControls;
 using ajaxCtrl = AjaxControlToolkit;
-using SylaVan.Core.Web.XViews.Forms.Events;
 using SylaVan.Core.Applications;
 
 
