@@ -231,7 +231,7 @@ namespace SylaVan.Core
         /// <summary>
         /// SAVE in .NET Cache with the given key
         /// </summary>        
-        public static void GenericAdd(string key, object keyData, int dependencyTimeSpanInSeconds, string[] dependencyFileNamesToWatch)
+        public static void GenericAdd(string key, object keyData, int dependencyTimeSpanInSeconds = 0, string[] dependencyFileNamesToWatch = null)
         {
             //SAVE
             Add(key, keyData, dependencyTimeSpanInSeconds, dependencyFileNamesToWatch);

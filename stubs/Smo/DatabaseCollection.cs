@@ -1,10 +1,11 @@
 // Stands in for Microsoft.SqlServer.Management.Smo.DatabaseCollection (SMO).
+using System.Collections;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public class DatabaseCollection
+    public class DatabaseCollection : IEnumerable<Database>
     {
         private readonly Server server;
         private readonly Dictionary<string, Database> known = new Dictionary<string, Database>(System.StringComparer.OrdinalIgnoreCase);
@@ -41,6 +42,49 @@ namespace Microsoft.SqlServer.Management.Smo
                 this.known[name] = database;
                 return database;
             }
+        }
+
+        /// <summary>
+        /// The databases of the server (sys.databases); when the server doesn't list them, the
+        /// ones already reached through this collection.
+        /// </summary>
+        public IEnumerator<Database> GetEnumerator()
+        {
+            List<string> names = new List<string>();
+            try
+            {
+                using (SqlConnection connection = new SqlConnection(this.server.ConnectionContext.GetConnectionString("master")))
+                {
+                    connection.Open();
+                    using (SqlCommand command = new SqlCommand("SELECT name FROM sys.databases ORDER BY name", connection))
+                    using (SqlDataReader reader = command.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            names.Add(reader.GetString(0));
+                        }
+                    }
+                }
+            }
+            catch (SqlException)
+            {
+                names.AddRange(this.known.Keys);
+            }
+            List<Database> databases = new List<Database>();
+            foreach (string name in names)
+            {
+                Database database = this[name];
+                if (database != null)
+                {
+                    databases.Add(database);
+                }
+            }
+            return databases.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return this.GetEnumerator();
         }
 
         internal void Forget(string name)

@@ -12,6 +12,7 @@ namespace Microsoft.SqlServer.Management.Smo
     {
         private readonly ServerConnection connectionContext;
         private readonly DatabaseCollection databases;
+        private readonly System.Collections.Generic.Dictionary<Type, string[]> defaultInitFields = new System.Collections.Generic.Dictionary<Type, string[]>();
 
         public Server(ServerConnection serverConnection)
         {
@@ -47,6 +48,15 @@ namespace Microsoft.SqlServer.Management.Smo
         public void DetachDatabase(string name, bool updateStatistics)
         {
             this.databases.Forget(name);
+        }
+
+        /// <summary>
+        /// Names the properties to fetch with the objects of a type when they are enumerated (a
+        /// prefetch hint: this stand-in reads every object afresh, so the hint is only kept).
+        /// </summary>
+        public void SetDefaultInitFields(Type typeObject, params string[] fields)
+        {
+            this.defaultInitFields[typeObject] = fields;
         }
 
         /// <summary>

@@ -444,6 +444,36 @@ namespace SylaVan.Core.Applications
             get { return this.sponsorManager; }
         }
 
+        /// <summary>
+        /// PayPal caller of the application (rent payments).
+        /// </summary>
+        public PayPalManager PayPalManager
+        {
+            get
+            {
+                if (this.payPalManager == null)
+                {
+                    this.payPalManager = new PayPalManager(this);
+                }
+                return this.payPalManager;
+            }
+        }
+
+        /// <summary>
+        /// PayPal API profile of the application (appSettings SylaVan.PayPal.API.*).
+        /// </summary>
+        public com.paypal.sdk.profiles.IAPIProfile PayPalProfile
+        {
+            get
+            {
+                if (this.payPalProfile == null)
+                {
+                    this.payPalProfile = PayPalManager.CreateProfile();
+                }
+                return this.payPalProfile;
+            }
+        }
+
         public UserManager UserManager
         {
             get
@@ -641,7 +671,8 @@ namespace SylaVan.Core.Applications
             }
             Domain master = this.MasterDomain;
             Uri url = context.Request.Url;
-            string host = master != null ? master.DomainName : url.Authority;
+            // The master domain names no port: the request's own port is kept.
+            string host = master != null ? master.DomainName + (url.IsDefaultPort ? string.Empty : ":" + url.Port) : url.Authority;
             string target = url.Scheme + "://" + host + SystemManager.RawWebPath + "/";
             if (code != null && code.StartsWith("APP"))
             {
@@ -666,10 +697,18 @@ namespace SylaVan.Core.Applications
         /// </summary>
         public List<Application> GetAccountApplications()
         {
+            return this.GetAccountApplications(this.accountID);
+        }
+
+        /// <summary>
+        /// The applications of the given account (base data only).
+        /// </summary>
+        public List<Application> GetAccountApplications(int accountID)
+        {
             List<Application> applications = new List<Application>();
             using (SylaVan.Data.Linq.SysDataContext db = new SylaVan.Data.Linq.SysDataContext(ConfigurationManager.AppSettings["SylaVan.Database.SqlConnection.SylaVan_Sys_3_0_25"]))
             {
-                List<int> ids = db.tSys_Applications.Where(a => a.AccountID == this.accountID).Select(a => a.ApplicationID).ToList();
+                List<int> ids = db.tSys_Applications.Where(a => a.AccountID == accountID).Select(a => a.ApplicationID).ToList();
                 foreach (int applicationID in ids)
                 {
                     applications.Add(GetApplicationWithBasicData(applicationID));
@@ -846,6 +885,10 @@ namespace SylaVan.Core.Applications
         private WorkArea activeWorkArea = null;
         [NonSerialized]
         private UserManager userManager = null;
+        [NonSerialized]
+        private PayPalManager payPalManager = null;
+        [NonSerialized]
+        private com.paypal.sdk.profiles.IAPIProfile payPalProfile = null;
         [NonSerialized]
         private Culture culture = null;
         [NonSerialized]

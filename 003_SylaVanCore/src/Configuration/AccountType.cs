@@ -6,7 +6,8 @@ using System.Xml;
 namespace SylaVan.Core.Configuration
 {
     /// <summary>
-    /// An account type of the SylaVan/Accounts section, with its ads (Ads/Ad) and rents (Rents/Rent).
+    /// An account type of the SylaVan/Accounts section, with its ads (Ads/Ad), services (Services/Service)
+    /// and rents (Rents/Rent).
     /// ID, IsDefault, EnableDefaultNavigator and Desc are set by the section parser.
     /// </summary>
     public sealed class AccountType
@@ -31,6 +32,20 @@ namespace SylaVan.Core.Configuration
                 if (ad.ID != null && !this.ads.ContainsKey(ad.ID))
                 {
                     this.ads.Add(ad.ID, ad);
+                }
+            }
+            foreach (XmlNode serviceNode in node.SelectNodes("Services/*"))
+            {
+                AccountService service = new AccountService();
+                if (GetAttribute(serviceNode, "ID") != null)
+                {
+                    service.ID = int.Parse(GetAttribute(serviceNode, "ID"));
+                }
+                service.Enabled = GetAttribute(serviceNode, "Enabled") != null && bool.Parse(GetAttribute(serviceNode, "Enabled"));
+                service.Desc = GetAttribute(serviceNode, "Desc");
+                if (service.ID != -1 && !this.services.ContainsKey(service.ID))
+                {
+                    this.services.Add(service.ID, service);
                 }
             }
             foreach (XmlNode rentNode in node.SelectNodes("Rents/*"))
@@ -81,6 +96,13 @@ namespace SylaVan.Core.Configuration
         {
             get { return rents; }
         }
+        /// <summary>
+        /// Catalog services offered to the account type, by service ID (Services/Service).
+        /// </summary>
+        public Dictionary<int, AccountService> Services
+        {
+            get { return services; }
+        }
 
         private static string GetAttribute(XmlNode node, string name)
         {
@@ -97,5 +119,6 @@ namespace SylaVan.Core.Configuration
         private string desc = null;
         private Dictionary<string, AccountAd> ads = new Dictionary<string, AccountAd>();
         private Dictionary<int, AccountRent> rents = new Dictionary<int, AccountRent>();
+        private Dictionary<int, AccountService> services = new Dictionary<int, AccountService>();
     }
 }

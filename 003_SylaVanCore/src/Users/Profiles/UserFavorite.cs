@@ -37,5 +37,15 @@ namespace SylaVan.Core.Users.Profiles
         {
             this.profile = profile;
         }
+
+        /// <summary>
+        /// Removes the favourite from the user's profile (spSys_DeleteUserFavorite); the profile
+        /// reloads its favourites on the next read.
+        /// </summary>
+        public void Delete()
+        {
+            SylaVan.Data.Framework.User.DeleteFavorite(this.profile.User.Application.PackageManager.System.DBManager.SqlConnection, this.profile.User.ID, this.id);
+            this.profile.Favorites = null;
+        }
     }
 }

@@ -8,6 +8,7 @@ namespace SylaVan.Core.Web.Views
     using System.Resources;
     using System.Configuration;
     using SylaVan.Helpers;
+    using Button = SylaVan.Core.Web.Views.HeaderButton;
 
 	/// <summary>
     /// Control para el header de la view
@@ -229,7 +230,7 @@ namespace SylaVan.Core.Web.Views
 						{
                             // Without a work area and view the button keeps no URL.
                             if (this.ViewControl.WorkArea != null && this.ViewControl.View != null)
-                               this.propertiesButton.Url = this.ViewControl.WorkArea.BuildUrl(this.PropertiesUrl, 0, null, new string[] { Constants.URLWAViewID + "=" + this.ViewControl.View.ID.ToString() });
+                               this.propertiesButton.Url = this.ViewControl.WorkArea.BuildUrl(this.PropertiesUrl, 0, null, Constants.URLWAViewID + "=" + this.ViewControl.View.ID.ToString());
 						}
 						else
 							this.propertiesButton.Url = this.PropertiesUrl;
@@ -361,7 +362,7 @@ namespace SylaVan.Core.Web.Views
 							{
                                 int viewID = this.ViewControl.View.ID;
                                 string url = this.EditUrl;    
-                                this.editButton.Url = this.ViewControl.WorkArea.BuildUrl(url, 0, null, new string[] { Constants.URLWAViewID + "=" + viewID.ToString() });
+                                this.editButton.Url = this.ViewControl.WorkArea.BuildUrl(url, 0, null, Constants.URLWAViewID + "=" + viewID.ToString());
 							}
 							else
 								this.editButton.Url = this.EditUrl;

@@ -129,7 +129,7 @@ namespace SylaVan.Core.Web.WebControls
 		{
 			this.EnableViewState = false;
 
-			WorkPage.LoadScriptManager = true;
+			WorkPage.LoadToolkitScriptManager = true;
 
 			base.OnInit(e);
 		}

@@ -622,7 +622,7 @@ namespace SylaVan.Core.Web.WebControls
 
                     // The site-wide navigation setting can only turn image removal on, never off.
                     // No-image mode always turns tab icons off too.
-                    if(Settings.Navigation.RemoveTabImages)
+                    if(SylaVan.Core.Configuration.WorkAreas.Settings.Navigation.RemoveTabImages)
                     {
                         RemoveTabImages = true;
                     }

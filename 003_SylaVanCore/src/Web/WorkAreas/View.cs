@@ -4,7 +4,6 @@ using SylaVan.Core.Packages.Modules.Views;
 using SylaVan.Core.Web.Views;
 using System.Configuration;
 using System.Xml.Serialization;
-using SylaVan.Core.Servers;
 using SylaVan.Helpers;
 using XView = SylaVan.Helpers.XView;
 using SylaVan.Core.Web.WorkPages;

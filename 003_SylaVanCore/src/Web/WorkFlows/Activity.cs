@@ -278,7 +278,7 @@ namespace SylaVan.Core.Web.WorkFlows
             string pagePath = string.Empty;
             // The control is loaded only when the path normalizes to a non-null result; otherwise
             // activeView stays null.
-            if (this.WorkFlowControl.Application.PackageManager.NormalizePathFromWebPath(this.ActivityDoc.View.Path, out pagePath)
+            if (this.WorkFlowControl.Application.PackageManager.NormalizePathFromWebPath(this.ActivityDoc.View.Path, ref pagePath)
         != null)
             {
                 activeView = (ViewControl)this.WorkFlowControl.LoadControl(pagePath);
@@ -286,7 +286,7 @@ namespace SylaVan.Core.Web.WorkFlows
 				activeView.Header.Visible = false;
 				activeView.Footer.Visible = false;
                 // If is xview
-                XView xvId = activeView as XView;
+                SylaVan.Core.Web.XViews.XView xvId = activeView as SylaVan.Core.Web.XViews.XView;
                 // The operation and message settings apply only when the loaded view is an XView.
                 if (xvId != null)
                 {

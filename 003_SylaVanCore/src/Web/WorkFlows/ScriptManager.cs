@@ -146,7 +146,7 @@ namespace SylaVan.Core.Web.WorkFlows
             string path;
             string dataCopy;
 
-            foreach (Activity activity in WorkFlowControl.WorkFlowDoc.Activities.Values)
+            foreach (SylaVan.Core.Configuration.Documents.WorkFlows.Activity activity in WorkFlowControl.WorkFlowDoc.Activities.Values)
             {
                 activitiesRaw.Append(activity.ID);
                 activitiesRaw.Append("#");

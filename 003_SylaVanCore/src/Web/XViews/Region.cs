@@ -1345,7 +1345,7 @@ namespace SylaVan.Core.Web.XViews
             if (this.Page != null)
             {
                 //La pagina contiene un manejador de AJAX
-                if (ScriptManager.GetCurrent(this.Page) == null)
+                if (System.Web.UI.ScriptManager.GetCurrent(this.Page) == null)
                 {
                     //La pagina no contiene un manejador de AJAX entonces creamos uno especificamente para este container
                     ToolkitScriptManager oSManager = new ToolkitScriptManager();

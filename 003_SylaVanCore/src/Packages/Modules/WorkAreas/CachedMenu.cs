@@ -61,6 +61,11 @@ namespace SylaVan.Core.Packages.Modules.WorkAreas
         public List<WorkArea> Data = null;
 
         /// <summary>
+        /// The parent work areas of the menu's work area (its path from the root).
+        /// </summary>
+        public List<WorkArea> Parents = null;
+
+        /// <summary>
         /// Gets the cached object from the memory cache.
         /// </summary>
         public bool GetCache(ref CachedMenu obj)
@@ -144,14 +149,21 @@ namespace SylaVan.Core.Packages.Modules.WorkAreas
         public CachedMenu Deserialize(ModuleManager moduleManager)
         {
             CachedMenu result = this.Deserialize();
-            if (result != null && result.Data != null && moduleManager != null)
+            if (result != null && moduleManager != null)
             {
-                foreach (WorkArea workArea in result.Data)
+                foreach (List<WorkArea> workAreas in new List<WorkArea>[] { result.Data, result.Parents })
                 {
-                    Module module = moduleManager.GetModule(workArea.ModuleID);
-                    if (module != null)
+                    if (workAreas == null)
                     {
-                        workArea.Module = module;
+                        continue;
+                    }
+                    foreach (WorkArea workArea in workAreas)
+                    {
+                        Module module = moduleManager.GetModule(workArea.ModuleID);
+                        if (module != null)
+                        {
+                            workArea.Module = module;
+                        }
                     }
                 }
             }

@@ -40,7 +40,7 @@ namespace SylaVan.Core.Web.Administration.Views
             int applicationID = -1;
 
             // A result of -1 or less means not found, and message may then hold the reason.
-            applicationID = Application.GetApplication(tbID.Text, applicationTypeID, ref message);
+            applicationID = SylaVan.Core.Applications.Application.GetApplication(tbID.Text, applicationTypeID, ref message);
 
             if (applicationID > -1)
             {
@@ -83,7 +83,7 @@ namespace SylaVan.Core.Web.Administration.Views
             {
                 applicationTypes = new ListItemCollection();
 
-                SqlDataReader reader = Application.GetApplicationTypes();
+                SqlDataReader reader = SylaVan.Core.Applications.Application.GetApplicationTypes();
                 ListItem li;
 
                 while (reader.Read())

@@ -86,7 +86,7 @@ namespace SylaVan.Core.Web.Administration.Views
             List<AuthType> authTypes;
             TreeNode roleNode, authTypeNode;
 
-            foreach (View workArea in views)
+            foreach (SylaVan.Core.Packages.Modules.Views.View workArea in views)
             {
                 node = new TreeNode();
                 node.Value = workArea.ID.ToString();

@@ -43,7 +43,7 @@ namespace SylaVan.Core.Web.Administration.Views
 
 		protected override void OnInit(EventArgs e)
 		{
-			View	view = new View(WorkArea);
+			SylaVan.Core.Packages.Modules.Views.View	view = new SylaVan.Core.Packages.Modules.Views.View(WorkArea);
 
 			Initialize(WorkPage.Application, view);
 

@@ -8,6 +8,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Web.XViews.Forms.Fields;
+using CheckBox = System.Web.UI.WebControls.CheckBox;
 using SylaVan.Core.Web.XGrids.DisplayLayout;
 using SylaVan.Helpers;
 

@@ -98,7 +98,7 @@ namespace SylaVan.Core.Web.XViews.Forms
         /// <summary>
         /// parent form region
         /// </summary>
-        private XViews.Forms.Region Region
+        private XViews.Region Region
         {
             get
             {
@@ -110,7 +110,7 @@ namespace SylaVan.Core.Web.XViews.Forms
             }
         }
 
-        private XViews.Forms.Region region = null;
+        private XViews.Region region = null;
         
         #endregion Declarations/Members
     }

@@ -22,6 +22,7 @@ using SylaVan.Core.Configuration.Documents.Models;
 using SylaVan.Core.Configuration.Documents.Views;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
+using Field = SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Field;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Settings;
 using SylaVan.Core.Applications.Services;
 
@@ -77,7 +78,7 @@ namespace SylaVan.Core.Web.XViews.Grids
                     // unchanged and setup continues.
                     if (this.Region.ViewControl.ViewDoc.Document.Models.TryGetValue(this.Region.ViewControl.ViewDoc.ModelID, out model) == true)
                     {
-                        Table table = null;
+                        SylaVan.Core.Configuration.Documents.Models.Table table = null;
                         if (model.Tables.TryGetValue(model.DefaultTableID, out table) == true)
                             this.Region.Grid.Key = table.TablePrimaryKey;
                     }
@@ -370,16 +371,16 @@ namespace SylaVan.Core.Web.XViews.Grids
                     fieldColumn.ImagePath = field.Style.Image.Path;
                     fieldColumn.ImageRepeat = field.Style.Image.Repeat;
                     fieldColumn.ImagePosition = field.Style.Image.Position;
-                    fieldColumn.ImageWidth = field.Style.Image.Width;
-                    fieldColumn.ImageHeight = field.Style.Image.Height;
+                    fieldColumn.ImageWidth = Convert.ToString(field.Style.Image.Width);
+                    fieldColumn.ImageHeight = Convert.ToString(field.Style.Image.Height);
                 }
                 else if (field.Type == "image")
                 {
                     fieldColumn.Type = XGridColumnType.Image;
                     fieldColumn.ImageRepeat = field.Style.Image.Repeat;
                     fieldColumn.ImagePosition = field.Style.Image.Position;
-                    fieldColumn.ImageWidth = field.Style.Image.Width;
-                    fieldColumn.ImageHeight = field.Style.Image.Height;
+                    fieldColumn.ImageWidth = Convert.ToString(field.Style.Image.Width);
+                    fieldColumn.ImageHeight = Convert.ToString(field.Style.Image.Height);
                 }
 
                 fieldColumn.Visible = field.IsVisible;

@@ -39,7 +39,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
             try
             {
                 #region Create field
-                TextBox textField = new TextBox();
+                System.Web.UI.WebControls.TextBox textField = new System.Web.UI.WebControls.TextBox();
                 textField.ID = this.FieldDoc.UniqueID;
                 textField.Text = this.DefaultValue;
 
@@ -53,7 +53,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
                 StringBuilder calendarClick = new StringBuilder();
                 calendarClick.Append(this.Region.ViewControl.ScriptManager.ClientID);
                 calendarClick.Append(".OpenCalendar('");
-                calendarClick.Append(this.Region.ViewControl.Application.PackageManager.System.GetNormalizedWebPath(XView.URL_WebService_Calendar));
+                calendarClick.Append(this.Region.ViewControl.Application.PackageManager.System.GetNormalizedWebPath(SylaVan.Helpers.XView.URL_WebService_Calendar));
                 calendarClick.Append("?");
                 calendarClick.Append(Constants.URLCultureID);
                 calendarClick.Append("=");
@@ -73,7 +73,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
                 {
                     calendarClick.Append(this.Region.ViewControl.ClientID);
                     calendarClick.Append("_");
-                    calendarClick.Append(XView.GetFieldUniqueID(this.Region.RegionDoc.View.ID, this.Region.RegionID, this.FieldDoc.Link.Target.WorkAreaName));
+                    calendarClick.Append(SylaVan.Helpers.XView.GetFieldUniqueID(this.Region.RegionDoc.View.ID, this.Region.RegionID, this.FieldDoc.Link.Target.WorkAreaName));
                 }                
                 calendarClick.Append("', '");
                 calendarClick.Append(this.Region.ViewControl.ClientID);
@@ -89,7 +89,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
                     calendarClick.Append("', '");
                     calendarClick.Append(this.Region.ViewControl.ClientID);
                     calendarClick.Append("_");
-                    calendarClick.Append(XView.GetFieldUniqueID(this.Region.RegionDoc.View.ID, this.Region.RegionID, this.FieldDoc.Link.Target.ServiceID));
+                    calendarClick.Append(SylaVan.Helpers.XView.GetFieldUniqueID(this.Region.RegionDoc.View.ID, this.Region.RegionID, this.FieldDoc.Link.Target.ServiceID));
                 }
                 else
                 {

@@ -9,7 +9,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 {
     public class DecimalBox : XField
     {
-        TextBox control = null;
+        System.Web.UI.WebControls.TextBox control = null;
         /// <summary>
         /// Initializa new instance DecimalBox object, using an XRegion object and a Field document
         /// </summary>
@@ -26,7 +26,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
         {
             try
             {
-                control = new TextBox();
+                control = new System.Web.UI.WebControls.TextBox();
                 // The field document's unique ID keeps the posted value bound to this box across
                 // postbacks.
                 control.ID = FieldDoc.UniqueID;

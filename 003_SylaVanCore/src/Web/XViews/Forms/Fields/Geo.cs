@@ -14,7 +14,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
     /// </summary>
     public class Geo : XField
     {
-        private TextBox tbLatLng = null;
+        private System.Web.UI.WebControls.TextBox tbLatLng = null;
         private HtmlGenericControl divMap = null;
 
         #region Private Data
@@ -81,7 +81,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 
             try
             {
-                this.tbLatLng = new TextBox();
+                this.tbLatLng = new System.Web.UI.WebControls.TextBox();
 
                 this.tbLatLng.ID = this.FieldDoc.UniqueID;
                 this.tbLatLng.Text = this.DefaultValue;

@@ -24,7 +24,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
             try
             {
                 //creates the texbox
-                TextBox textBox = new TextBox();
+                System.Web.UI.WebControls.TextBox textBox = new System.Web.UI.WebControls.TextBox();
                 textBox.ID = this.FieldDoc.UniqueID;
                 textBox.Text = this.DefaultValue;
                 //create image
@@ -67,7 +67,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
                 // Take 16 pixels off the text box width to leave room for the button, e.g. a width
                 // of 100 gives a text box of 84. Widths of 16 or less are kept unchanged.
                 if (iw > 16) iw = iw - 16;
-                this.ConfigureFieldSize(textBox, iw);
+                this.ConfigureFieldSize(textBox, iw, null);
                 //configure the body style
                 this.ConfigureFieldBodyStyle(textBox);
                 // generate lookup scrip~t

@@ -23,7 +23,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 	public class Media : XField
 	{
 		#region private vars
-		private TextBox filePath = null;
+		private System.Web.UI.WebControls.TextBox filePath = null;
 		private FileUpload fileUpload = null;
 		private Button btnUpload = null;
 		private Label lblStatus = null;
@@ -35,7 +35,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 
 
 		#region constructor
-		internal Media(Region region, Field fieldDoc) : base(region, fieldDoc)
+		internal Media(SylaVan.Core.Web.XViews.Region region, Field fieldDoc) : base(region, fieldDoc)
 		{ }
 		#endregion
 
@@ -53,7 +53,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 		{
 			try
 			{
-				filePath = new TextBox();
+				filePath = new System.Web.UI.WebControls.TextBox();
 				// The field ID is the bare UniqueID. The other controls add suffixes (_u, _b, _s,
 				// _g, _wc, _i, _a), so their IDs do not clash.
 				filePath.ID = this.FieldDoc.UniqueID;

@@ -43,7 +43,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
         #endregion
 
         #region CONSTRUCTORS
-            internal MultiField(Region region, SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Field fieldDoc)
+            internal MultiField(SylaVan.Core.Web.XViews.Region region, SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Field fieldDoc)
                 : base(region, fieldDoc)
             {
             }

@@ -11,7 +11,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
     public class PercentageBox : XField
     {
         internal PercentageBox(Region region, Field fieldDoc) : base(region, fieldDoc) { }
-        TextBox control = null;
+        System.Web.UI.WebControls.TextBox control = null;
 
         /// <summary>
         /// The text box starts with the raw default value. It is turned into a percentage only at
@@ -21,7 +21,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
         {
             try
             {
-                control = new TextBox();
+                control = new System.Web.UI.WebControls.TextBox();
                 control.ID = FieldDoc.UniqueID;
                 control.Text = this.DefaultValue;
                 ConfigureFieldSize(control);

@@ -376,7 +376,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 				case "media" :
 					return new Media(region, fieldDoc);
 				case "image" :
-					return new Image(region, fieldDoc);
+					return new ImageBox(region, fieldDoc);
 				case "silverlight" :
 					return new SilverLight(region, fieldDoc);
 				case "geo" :

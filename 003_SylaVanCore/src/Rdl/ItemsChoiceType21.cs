@@ -1,0 +1,45 @@
+// Report Definition Language 2005 choice enum, in the form xsd.exe generates from
+// ReportDefinition.xsd: the element names of TableType.Items.
+namespace Rdl {
+    
+    
+    /// <remarks/>
+    [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition", IncludeInSchema=false)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    public enum ItemsChoiceType21 {
+        
+        /// <remarks/>
+        DataSetName,
+        
+        /// <remarks/>
+        Details,
+        
+        /// <remarks/>
+        Footer,
+        
+        /// <remarks/>
+        Header,
+        
+        /// <remarks/>
+        Height,
+        
+        /// <remarks/>
+        Left,
+        
+        /// <remarks/>
+        Style,
+        
+        /// <remarks/>
+        TableColumns,
+        
+        /// <remarks/>
+        Top,
+        
+        /// <remarks/>
+        Width,
+        
+        /// <remarks/>
+        ZIndex,
+    }
+}

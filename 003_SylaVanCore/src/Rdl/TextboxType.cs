@@ -1,0 +1,61 @@
+// Report Definition Language 2005 type, in the form xsd.exe generates from ReportDefinition.xsd
+// (the same generated set as Rdl2008.cs); only the elements that SylaVan.Core writes.
+namespace Rdl {
+    
+    
+    /// <remarks/>
+    [System.Serializable]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.microsoft.com/sqlserver/reporting/2005/01/reportdefinition")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.42")]
+    public partial class TextboxType {
+        
+        private object[] itemsField;
+        
+        private ItemsChoiceType14[] itemsElementNameField;
+        
+        private string nameField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("CanGrow", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("CanShrink", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("Height", typeof(string), DataType="normalizedString")]
+        [System.Xml.Serialization.XmlElementAttribute("Left", typeof(string), DataType="normalizedString")]
+        [System.Xml.Serialization.XmlElementAttribute("Style", typeof(StyleType))]
+        [System.Xml.Serialization.XmlElementAttribute("Top", typeof(string), DataType="normalizedString")]
+        [System.Xml.Serialization.XmlElementAttribute("Value", typeof(string), DataType="normalizedString")]
+        [System.Xml.Serialization.XmlElementAttribute("Width", typeof(string), DataType="normalizedString")]
+        [System.Xml.Serialization.XmlElementAttribute("ZIndex", typeof(uint))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
+        public object[] Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ItemsElementName")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemsChoiceType14[] ItemsElementName {
+            get {
+                return this.itemsElementNameField;
+            }
+            set {
+                this.itemsElementNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="normalizedString")]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SylaVan.Core.Web.XGrids.Fields
+{
+    /// <summary>
+    /// Marks the column fields that an XGrid creates and renders itself.
+    /// </summary>
+    public interface IXField
+    {
+    }
+}

@@ -1,0 +1,22 @@
+// Stands in for the signature API profile of the PayPal SDK (what
+// ProfileFactory.createSignatureAPIProfile returns).
+namespace com.paypal.sdk.profiles
+{
+    public class SignatureAPIProfile : IAPIProfile
+    {
+        public SignatureAPIProfile()
+        {
+            this.Environment = "sandbox";
+        }
+
+        public string APIUsername { get; set; }
+
+        public string APIPassword { get; set; }
+
+        public string APISignature { get; set; }
+
+        public string Subject { get; set; }
+
+        public string Environment { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stands in for com.paypal.soap.api.DoExpressCheckoutPaymentResponseDetailsType of the PayPal SOAP API SDK: the payments made.
+namespace com.paypal.soap.api
+{
+    public class DoExpressCheckoutPaymentResponseDetailsType
+    {
+        public string Token { get; set; }
+
+        public PaymentInfoType[] PaymentInfo { get; set; }
+    }
+}

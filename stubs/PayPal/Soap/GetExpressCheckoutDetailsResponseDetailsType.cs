@@ -1,0 +1,12 @@
+// Stands in for com.paypal.soap.api.GetExpressCheckoutDetailsResponseDetailsType of the PayPal SOAP API SDK: what a checkout holds.
+namespace com.paypal.soap.api
+{
+    public class GetExpressCheckoutDetailsResponseDetailsType
+    {
+        public string Token { get; set; }
+
+        public string InvoiceID { get; set; }
+
+        public PaymentDetailsType[] PaymentDetails { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stands in for Microsoft.Reporting.WebForms.ContentDisposition (ReportViewer): how exported
+// content is sent to the browser.
+namespace Microsoft.Reporting.WebForms
+{
+    public enum ContentDisposition
+    {
+        AlwaysAttachment = 0,
+        AlwaysInline = 1,
+        OnlyHtmlInline = 2,
+    }
+}

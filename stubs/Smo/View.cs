@@ -1,0 +1,12 @@
+// Stands in for Microsoft.SqlServer.Management.Smo.View (SMO): a view of a database.
+namespace Microsoft.SqlServer.Management.Smo
+{
+    public class View
+    {
+        public string Name { get; set; }
+
+        public string Schema { get; set; }
+
+        public bool IsSystemObject { get; set; }
+    }
+}
