@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Xml;
+using SylaVan.Core.Applications;
+using SylaVan.Core.Applications.Services.Engine;
 using SylaVan.Core.Configuration.Documents;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
@@ -105,6 +109,96 @@ namespace SylaVan.Tests
 
             Assert.Equal(SylaVan.Core.Configuration.WorkMode.Transactional, document.WorkMode);
             Assert.Equal(SylaVan.Core.Configuration.WorkMode.NotSet, document.ConvertToWorkMode("Dynamic"));
+        }
+    }
+
+    /// <summary>
+    /// A task that runs the stored procedure named by its SQLTaskID, as the document's procedure
+    /// tasks do.
+    /// </summary>
+    public class ProcedureTask : SylaVan.Core.Applications.Services.Tasks.Task
+    {
+        public override void Main()
+        {
+            bool hasOutputTables = false;
+            bool hasOutputValues = false;
+            SylaVan.Data.Task.ExecuteStoredProcedure(this.Package.DBManager.SqlConnection, this.Service.Context.ContextID, this.TaskDoc.ID,
+                this.TaskDoc.SQLTaskID, this.TaskDoc.ParametersNode, this.Service.OutputDataSet, null, ref hasOutputTables, ref hasOutputValues,
+                this.Service.MessageManager);
+            this.Service.HasOutputTables = hasOutputTables;
+            this.Service.HasOutputValues = hasOutputValues;
+        }
+    }
+
+    /// <summary>
+    /// Runs a service of a document file for the application of localhost, in the web settings
+    /// domain, as the browser's service request does.
+    /// </summary>
+    public sealed class ServiceProbe : MarshalByRefObject
+    {
+        public string[] Execute(string documentFile, string serviceID)
+        {
+            // The service request of the browser: documents are cached in the request's cache.
+            System.Web.HttpContext.Current = new System.Web.HttpContext(new System.Web.HttpRequest(string.Empty, "http://localhost/", string.Empty), new System.Web.HttpResponse(new StringWriter()));
+            Application application = Application.GetApplication(Guid.Empty, -1, "localhost");
+            ServiceResponse response = application.ServiceEngine.Execute(serviceID, "#" + documentFile, string.Empty, "Form1", string.Empty, string.Empty, string.Empty);
+            return new string[] { response.HasExceptions.ToString(), response.HasOutputTables.ToString(), response.XmlData ?? string.Empty, response.Message };
+        }
+    }
+
+    public class DocumentServiceTests : IClassFixture<SqlServerFixture>
+    {
+        private const string Xml =
+            "<Application WorkMode='transactional' DisableExternalReferences='true'><Services>" +
+            "<Service ID='SModules' DefaultTable='Modules'><Tasks>" +
+            "<Task ID='Modules' Order='1' Package='Sys' PUnit='online' PType='synchronous' SQLTaskID='spSys_GetModules' " +
+            "Type='SylaVan.Tests.ProcedureTask' Assembly='SylaVan.Tests'><Parameters /></Task>" +
+            "</Tasks></Service></Services></Application>";
+
+        /// <summary>
+        /// An ASP.NET application (the web cache needs one) whose web.config holds the appSettings
+        /// of web/web.config and whose bin is a copy of the test's output.
+        /// </summary>
+        private static ServiceProbe CreateHostedProbe(string root)
+        {
+            string directory = AppDomain.CurrentDomain.BaseDirectory;
+            while (directory != null && !File.Exists(Path.Combine(directory, "web", "web.config")))
+            {
+                directory = Path.GetDirectoryName(directory);
+            }
+            XmlDocument web = new XmlDocument();
+            web.Load(Path.Combine(directory, "web", "web.config"));
+            XmlDocument config = new XmlDocument();
+            config.AppendChild(config.CreateElement("configuration")).AppendChild(config.ImportNode(web.SelectSingleNode("/configuration/appSettings"), true));
+            Directory.CreateDirectory(Path.Combine(root, "bin"));
+            config.Save(Path.Combine(root, "web.config"));
+            foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+            {
+                File.Copy(file, Path.Combine(root, "bin", Path.GetFileName(file)));
+            }
+            return (ServiceProbe)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(ServiceProbe), "/", root);
+        }
+
+        [Fact]
+        public void ServiceRunsItsProcedureTask()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "sylavan-service-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                ServiceProbe probe = CreateHostedProbe(root);
+                File.WriteAllText(Path.Combine(root, "Service.xml"), Xml);
+
+                string[] response = probe.Execute(Path.Combine(root, "Service.xml"), "SModules");
+
+                Assert.True(response[0] == "False", response[3]);
+                Assert.Equal("True", response[1]);
+                Assert.StartsWith("<ServiceData DefaultTable='Modules' NumberOfTables='1'>", response[2]);
+                Assert.Contains("<ModuleID>", response[2]);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
         }
     }
 }
