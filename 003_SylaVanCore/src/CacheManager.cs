@@ -289,6 +289,8 @@ namespace SylaVan.Core
                 // Insert replaces any item already held under the same key. NotRemovable keeps the
                 // item from being dropped under memory pressure, so it leaves only by expiry, by a
                 // file change or by an explicit remove. This needs HttpContext.Current to be set.
+                // Mono's cache throws when Insert replaces a sliding item, so the old one goes first.
+                HttpContext.Current.Cache.Remove(key);
                 HttpContext.Current.Cache.Insert(
                     key,
                     keyData,

@@ -131,8 +131,8 @@ namespace SylaVan.Tests
     }
 
     /// <summary>
-    /// Runs a service of a document file for the application of localhost, in the web settings
-    /// domain, as the browser's service request does.
+    /// Runs a service of a document file for the application of localhost, inside an ASP.NET
+    /// application, as the browser's service request does.
     /// </summary>
     public sealed class ServiceProbe : MarshalByRefObject
     {
@@ -179,6 +179,9 @@ namespace SylaVan.Tests
             return (ServiceProbe)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(ServiceProbe), "/", root);
         }
 
+        /// <summary>
+        /// Needs MONO_IOMAP=all (the document path is mapped with backslashes), as .ci/run sets.
+        /// </summary>
         [Fact]
         public void ServiceRunsItsProcedureTask()
         {
