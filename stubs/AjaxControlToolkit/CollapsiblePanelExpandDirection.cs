@@ -3,7 +3,6 @@ namespace AjaxControlToolkit
 {
     public enum CollapsiblePanelExpandDirection
     {
-        Horizontal = 0,
         Vertical = 1,
     }
 }

@@ -12,8 +12,6 @@ namespace AjaxControlToolkit
         /// <summary>Text shown above the list while searching.</summary>
         public string PromptText { get; set; }
 
-        public string PromptCssClass { get; set; }
-
         protected override void Render(HtmlTextWriter writer)
         {
             Control target = this.NamingContainer != null && this.TargetControlID != null ? this.NamingContainer.FindControl(this.TargetControlID) : null;

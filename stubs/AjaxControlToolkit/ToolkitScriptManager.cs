@@ -7,11 +7,6 @@ namespace AjaxControlToolkit
 {
     public class ToolkitScriptManager : ScriptManager
     {
-        public ToolkitScriptManager()
-        {
-            this.CombineScripts = true;
-        }
-
         public bool CombineScripts { get; set; }
     }
 }

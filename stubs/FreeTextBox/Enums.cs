@@ -4,24 +4,19 @@ namespace FreeTextBoxControls
     /// <summary>What the Enter key inserts.</summary>
     public enum BreakMode
     {
-        Paragraph = 0,
         LineBreak = 1,
     }
 
     /// <summary>Where the editor's images and scripts come from.</summary>
     public enum ResourceLocation
     {
-        InternalResource = 0,
         ExternalFile = 1,
     }
 
     /// <summary>Look of the toolbars.</summary>
     public enum ToolbarStyleConfiguration
     {
-        NotSet = 0,
         Office2000 = 1,
         OfficeXP = 2,
-        Office2003 = 3,
-        OfficeMac = 4,
     }
 }

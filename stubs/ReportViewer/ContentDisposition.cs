@@ -4,8 +4,6 @@ namespace Microsoft.Reporting.WebForms
 {
     public enum ContentDisposition
     {
-        AlwaysAttachment = 0,
-        AlwaysInline = 1,
         OnlyHtmlInline = 2,
     }
 }

@@ -26,16 +26,11 @@ namespace Microsoft.Reporting.WebForms
             get { return this.dataSources; }
         }
 
-        public void LoadReportDefinition(TextReader report)
-        {
-            this.ReportDefinition = report.ReadToEnd();
-        }
-
         public void LoadReportDefinition(Stream report)
         {
             using (StreamReader reader = new StreamReader(report))
             {
-                this.LoadReportDefinition(reader);
+                this.ReportDefinition = reader.ReadToEnd();
             }
         }
 
@@ -73,7 +68,7 @@ namespace Microsoft.Reporting.WebForms
             encoding = "utf-8";
             fileNameExtension = "html";
             streams = new string[0];
-            warnings = new Warning[] { new Warning("rsStandIn", "Rendered as HTML by the ReportViewer stand-in; format '" + format + "' is not available.") };
+            warnings = new Warning[0];
             return Encoding.UTF8.GetBytes(html.ToString());
         }
     }

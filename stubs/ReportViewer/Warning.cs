@@ -4,14 +4,5 @@ namespace Microsoft.Reporting.WebForms
 {
     public sealed class Warning
     {
-        public Warning(string code, string message)
-        {
-            this.Code = code;
-            this.Message = message;
-        }
-
-        public string Code { get; private set; }
-
-        public string Message { get; private set; }
     }
 }

@@ -3,13 +3,10 @@ namespace Microsoft.SqlServer.Management.Smo
 {
     public class Column
     {
-        internal Column(Table parent, string name)
+        internal Column(string name)
         {
-            this.Parent = parent;
             this.Name = name;
         }
-
-        public Table Parent { get; private set; }
 
         public string Name { get; private set; }
 

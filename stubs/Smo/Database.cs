@@ -23,11 +23,6 @@ namespace Microsoft.SqlServer.Management.Smo
             get { return this.name; }
         }
 
-        public Server Parent
-        {
-            get { return this.parent; }
-        }
-
         public DatabaseOptions DatabaseOptions
         {
             get { return this.databaseOptions; }

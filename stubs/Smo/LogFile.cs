@@ -3,8 +3,6 @@ namespace Microsoft.SqlServer.Management.Smo
 {
     public class LogFile
     {
-        public string Name { get; set; }
-
         public string FileName { get; set; }
     }
 }

@@ -12,7 +12,6 @@ namespace Microsoft.SqlServer.Management.Smo
     {
         private readonly ServerConnection connectionContext;
         private readonly DatabaseCollection databases;
-        private readonly System.Collections.Generic.Dictionary<Type, string[]> defaultInitFields = new System.Collections.Generic.Dictionary<Type, string[]>();
 
         public Server(ServerConnection serverConnection)
         {
@@ -52,11 +51,10 @@ namespace Microsoft.SqlServer.Management.Smo
 
         /// <summary>
         /// Names the properties to fetch with the objects of a type when they are enumerated (a
-        /// prefetch hint: this stand-in reads every object afresh, so the hint is only kept).
+        /// prefetch hint: this stand-in reads every object afresh, so it ignores the hint).
         /// </summary>
         public void SetDefaultInitFields(Type typeObject, params string[] fields)
         {
-            this.defaultInitFields[typeObject] = fields;
         }
 
         /// <summary>

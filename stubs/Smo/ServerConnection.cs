@@ -14,16 +14,6 @@ namespace Microsoft.SqlServer.Management.Common
             this.sqlConnection = sqlConnection;
         }
 
-        public SqlConnection SqlConnectionObject
-        {
-            get { return this.sqlConnection; }
-        }
-
-        public string ConnectionString
-        {
-            get { return this.sqlConnection.ConnectionString; }
-        }
-
         /// <summary>
         /// The data source of the connection ("host,port").
         /// </summary>

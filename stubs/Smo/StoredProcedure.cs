@@ -4,10 +4,5 @@ namespace Microsoft.SqlServer.Management.Smo
 {
     public class StoredProcedure
     {
-        public string Name { get; set; }
-
-        public string Schema { get; set; }
-
-        public bool IsSystemObject { get; set; }
     }
 }

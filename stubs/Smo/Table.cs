@@ -20,11 +20,6 @@ namespace Microsoft.SqlServer.Management.Smo
 
         public string Schema { get; private set; }
 
-        public Database Parent
-        {
-            get { return this.parent; }
-        }
-
         /// <summary>
         /// The columns (information_schema.columns, with primary and foreign key membership and
         /// identity as the PostgreSQL behind the SQL Server stand-in reports them), in their order.
@@ -49,7 +44,7 @@ namespace Microsoft.SqlServer.Management.Smo
                         new System.Data.SqlClient.SqlParameter("@TableName", this.Name));
                     foreach (DataRow row in result.Tables[0].Rows)
                     {
-                        Column column = new Column(this, row[0].ToString());
+                        Column column = new Column(row[0].ToString());
                         column.DataType = new DataType(row[1].ToString());
                         column.Nullable = string.Equals(row[2].ToString(), "YES", System.StringComparison.OrdinalIgnoreCase);
                         column.InPrimaryKey = System.Convert.ToInt32(row[3]) > 0;

@@ -20,16 +20,6 @@ namespace Microsoft.SqlServer.Management.Smo
             }
         }
 
-        public int Count
-        {
-            get { return this.tables.Count; }
-        }
-
-        public Table this[string name]
-        {
-            get { return this.tables.Find(t => string.Equals(t.Name, name, System.StringComparison.OrdinalIgnoreCase)); }
-        }
-
         public IEnumerator<Table> GetEnumerator()
         {
             return this.tables.GetEnumerator();

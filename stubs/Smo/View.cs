@@ -3,10 +3,5 @@ namespace Microsoft.SqlServer.Management.Smo
 {
     public class View
     {
-        public string Name { get; set; }
-
-        public string Schema { get; set; }
-
-        public bool IsSystemObject { get; set; }
     }
 }

@@ -689,9 +689,6 @@ namespace SylaVan.Stubs.SqlServer
                         case "@@ROWCOUNT": return this.lastRowCount.ToString();
                         case "@@IDENTITY": return "scope_identity()";
                         case "@@TRANCOUNT": return this.transaction != null ? "1" : "0";
-                        case "@@ERROR": return "0";
-                        case "@@SPID": return "pg_backend_pid()";
-                        case "@@VERSION": return "'Microsoft SQL Server 2008 R2 (stand-in on ' || version() || ')'";
                         default: throw new TSqlException(137, "Must declare the scalar variable \"" + name + "\".", 15);
                     }
                 });

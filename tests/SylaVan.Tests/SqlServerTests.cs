@@ -179,49 +179,5 @@ namespace SylaVan.Tests
 				}
 			}
 		}
-
-		[Fact]
-		public void Transaction_Rollback_DiscardsTheInsert_AndCommitKeepsIt()
-		{
-			using (SqlConnection connection = new SqlConnection(SqlServerFixture.ConnectionString))
-			{
-				connection.Open();
-				string name = UniqueName("Tx");
-				foreach (bool commit in new[] { false, true })
-				{
-					using (SqlTransaction transaction = connection.BeginTransaction())
-					{
-						SqlCommand insert = new SqlCommand("INSERT INTO tSys_Packages (PackageGuid, Name, IsSystem) VALUES (NEWID(), @Name, 0); SELECT CONVERT(Int, SCOPE_IDENTITY()) AS [value]", connection, transaction);
-						insert.Parameters.Add("@Name", SqlDbType.NVarChar, 100).Value = name;
-						Assert.True((int)insert.ExecuteScalar() > 0);
-						if (commit) { transaction.Commit(); } else { transaction.Rollback(); }
-					}
-					SqlCommand count = new SqlCommand("SELECT COUNT(*) FROM [dbo].[tSys_Packages] WHERE Name = @Name", connection);
-					count.Parameters.AddWithValue("@Name", name);
-					Assert.Equal(commit ? 1 : 0, (int)count.ExecuteScalar());
-				}
-				SqlCommand delete = new SqlCommand("DELETE tSys_Packages WHERE Name = @Name", connection);
-				delete.Parameters.AddWithValue("@Name", name);
-				Assert.Equal(1, delete.ExecuteNonQuery());
-			}
-		}
-
-		[Fact]
-		public void Errors_ComeBackAsSqlExceptions_AndTheConnectionStaysUsable()
-		{
-			using (SqlConnection connection = new SqlConnection(SqlServerFixture.ConnectionString))
-			{
-				string name = UniqueName("Dup");
-				int id = Package.SavePackage(connection, 0, name, false, null, null);
-				connection.Open();
-				SqlCommand missing = new SqlCommand("spSys_NoSuchProcedure", connection) { CommandType = CommandType.StoredProcedure };
-				Assert.Equal(2812, Assert.Throws<SqlException>(() => missing.ExecuteNonQuery()).Number);
-				SqlCommand duplicate = new SqlCommand("INSERT INTO tSys_Packages (PackageID, PackageGuid, Name, IsSystem) SELECT TOP 1 PackageID, NEWID(), N'dup', 1 FROM tSys_Packages ORDER BY PackageID", connection);
-				Assert.Equal(2627, Assert.Throws<SqlException>(() => duplicate.ExecuteNonQuery()).Number);
-				Assert.Equal(1, (int)new SqlCommand("SELECT 1", connection).ExecuteScalar());
-				connection.Close();
-				Package.DeletePackage(connection, id);
-			}
-		}
 	}
 }

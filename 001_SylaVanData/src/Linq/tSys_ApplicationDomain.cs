@@ -31,8 +31,6 @@ namespace SylaVan.Data.Linq
 		
 		private bool _IgnoreDomainSuffix;
 		
-		private bool _MasterAccountDomain;
-		
 		private System.Data.Linq.Binary _TenantID;
 		
 		private System.Guid _RecordID;
@@ -218,24 +216,6 @@ namespace SylaVan.Data.Linq
 					this._IgnoreDomainSuffix = value;
 					this.SendPropertyChanged("IgnoreDomainSuffix");
 					this.OnIgnoreDomainSuffixChanged();
-				}
-			}
-		}
-		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_MasterAccountDomain", DbType="Bit NOT NULL", UpdateCheck=UpdateCheck.Never)]
-		public bool MasterAccountDomain
-		{
-			get
-			{
-				return this._MasterAccountDomain;
-			}
-			set
-			{
-				if ((this._MasterAccountDomain != value))
-				{
-					this.SendPropertyChanging();
-					this._MasterAccountDomain = value;
-					this.SendPropertyChanged("MasterAccountDomain");
 				}
 			}
 		}

@@ -1,7 +1,6 @@
 // Stands in for com.paypal.sdk.services.CallerServices of the PayPal SDK: sends an API call
 // (SetExpressCheckout, GetExpressCheckoutDetails, DoExpressCheckoutPayment, TransactionSearch).
-// A billing service is not rebuilt here: every checkout call is refused and a transaction search finds
-// nothing, so nothing is ever paid.
+// A billing service is not rebuilt here: every call is refused, so nothing is ever paid.
 using System;
 using com.paypal.sdk.profiles;
 using com.paypal.soap.api;
@@ -27,11 +26,8 @@ namespace com.paypal.sdk.services
                     response = new DoExpressCheckoutPaymentResponseType();
                     break;
                 case "TransactionSearch":
-                    TransactionSearchResponseType search = new TransactionSearchResponseType();
-                    search.PaymentTransactions = new PaymentTransactionSearchResultType[0];
-                    search.Ack = AckCodeType.Success;
-                    search.Timestamp = DateTime.UtcNow;
-                    return search;
+                    response = new TransactionSearchResponseType();
+                    break;
                 default:
                     throw new NotSupportedException("PayPal operation not available in the stand-in: " + operationName);
             }
@@ -39,11 +35,9 @@ namespace com.paypal.sdk.services
             ErrorType error = new ErrorType();
             error.ErrorCode = "10001";
             error.SeverityCode = "Error";
-            error.ShortMessage = "The payment service is not available.";
-            error.LongMessage = error.ShortMessage;
+            error.LongMessage = "The payment service is not available.";
             response.Errors = new ErrorType[] { error };
             response.Ack = AckCodeType.Failure;
-            response.Timestamp = DateTime.UtcNow;
             return response;
         }
     }

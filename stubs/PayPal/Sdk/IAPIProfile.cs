@@ -10,8 +10,6 @@ namespace com.paypal.sdk.profiles
 
         string APISignature { get; set; }
 
-        string Subject { get; set; }
-
         string Environment { get; set; }
     }
 }

@@ -4,18 +4,11 @@ namespace com.paypal.sdk.profiles
 {
     public class SignatureAPIProfile : IAPIProfile
     {
-        public SignatureAPIProfile()
-        {
-            this.Environment = "sandbox";
-        }
-
         public string APIUsername { get; set; }
 
         public string APIPassword { get; set; }
 
         public string APISignature { get; set; }
-
-        public string Subject { get; set; }
 
         public string Environment { get; set; }
     }

@@ -3,6 +3,5 @@ namespace com.paypal.soap.api
 {
     public abstract class AbstractRequestType
     {
-        public string Version { get; set; }
     }
 }

@@ -6,9 +6,5 @@ namespace com.paypal.soap.api
         public AckCodeType Ack { get; set; }
 
         public ErrorType[] Errors { get; set; }
-
-        public System.DateTime Timestamp { get; set; }
-
-        public string CorrelationID { get; set; }
     }
 }

@@ -5,10 +5,7 @@ namespace com.paypal.soap.api
     {
         Success,
         Failure,
-        Warning,
         SuccessWithWarning,
         FailureWithWarning,
-        PartialSuccess,
-        CustomCode,
     }
 }

@@ -3,8 +3,6 @@ namespace com.paypal.soap.api
 {
     public class DoExpressCheckoutPaymentResponseDetailsType
     {
-        public string Token { get; set; }
-
         public PaymentInfoType[] PaymentInfo { get; set; }
     }
 }

@@ -3,8 +3,6 @@ namespace com.paypal.soap.api
 {
     public class ErrorType
     {
-        public string ShortMessage { get; set; }
-
         public string LongMessage { get; set; }
 
         public string ErrorCode { get; set; }

@@ -3,10 +3,6 @@ namespace com.paypal.soap.api
 {
     public class GetExpressCheckoutDetailsResponseDetailsType
     {
-        public string Token { get; set; }
-
-        public string InvoiceID { get; set; }
-
         public PaymentDetailsType[] PaymentDetails { get; set; }
     }
 }

@@ -3,9 +3,6 @@ namespace com.paypal.soap.api
 {
     public enum PaymentActionCodeType
     {
-        None,
-        Authorization,
         Sale,
-        Order,
     }
 }

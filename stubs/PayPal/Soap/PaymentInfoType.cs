@@ -10,7 +10,5 @@ namespace com.paypal.soap.api
         public BasicAmountType GrossAmount { get; set; }
 
         public BasicAmountType FeeAmount { get; set; }
-
-        public System.DateTime PaymentDate { get; set; }
     }
 }

@@ -3,18 +3,10 @@ namespace com.paypal.soap.api
 {
     public enum PaymentStatusCodeType
     {
-        None,
         Completed,
-        Failed,
         Pending,
         Denied,
-        Refunded,
-        Reversed,
-        CanceledReversal,
         Processed,
-        PartiallyRefunded,
-        Voided,
         Expired,
-        InProgress,
     }
 }
