@@ -236,8 +236,11 @@ DECLARE
 	app refcursor;
 	template refcursor;
 BEGIN
+	-- WorkAreaID -1 asks for the application's default work area.
 	OPEN app FOR SELECT * FROM dbo."fnSys_WorkAreasFor"($1) w
-		WHERE w."WorkAreaID" = $2 AND dbo."fnSys_IsApplicationWorkArea"($1, w."ModuleID", w."ExtensionApplicationID");
+		WHERE (w."WorkAreaID" = $2 OR ($2 = -1 AND w."IsDefault"))
+		  AND dbo."fnSys_IsApplicationWorkArea"($1, w."ModuleID", w."ExtensionApplicationID")
+		ORDER BY w."WorkAreaOrder", w."WorkAreaID";
 	RETURN NEXT app;
 	OPEN template FOR SELECT * FROM dbo."fnSys_WorkAreasFor"($1) w WHERE w."WorkAreaID" = $2;
 	RETURN NEXT template;
