@@ -118,10 +118,7 @@ namespace SylaVan.Core.Web
         {
             get
             {
-                if (this.currentApplication == null)
-                {
-                    this.currentApplication = (Application)HttpContext.Current.Application["CurrentApplication"];
-                }
+                this.currentApplication = SylaVan.Core.Applications.Application.Current;
                 return this.currentApplication;
             }
             set
@@ -672,6 +669,10 @@ namespace SylaVan.Core.Web
             HttpApplication httpApplication = ((HttpApplication)sender);
 
             Global.FirstRequestInitialization.Initialize(httpApplication.Context);
+
+            // Friendly URLs (/<x>_<aid>_<culture>_<waid>_<module>_<workarea>/k_v/.../saas.aspx) name no file.
+            if (Request.Path.EndsWith("/" + Global.DefaultPageName) && !File.Exists(Request.PhysicalPath))
+                httpApplication.Context.RewritePath(GetSylaVanUrl(Request, SystemManager.RawWebPath, Request.Path));
 
             // Logging disk request for .aspx
             if (bool.Parse(ConfigurationManager.AppSettings["SylaVan.Log.To.Disk.Enable.Url.Request"]) == true)
