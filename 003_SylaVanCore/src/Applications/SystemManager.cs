@@ -26,7 +26,7 @@ namespace SylaVan.Core.Applications
         /// <summary>
         /// Version of the product (the package folders carry "v3.0.25").
         /// </summary>
-        public const string ProductVersionValue = "3.0.25.40101";
+        public const string ProductVersionValue = "3.0.25";
 
         #endregion
 
