@@ -931,12 +931,12 @@ CREATE TABLE dbo."tSys_ApplicationDomains" (
 	"MasterDomain" boolean NOT NULL,
 	"IgnoreSubDomain" boolean NOT NULL,
 	"IgnoreDomainSuffix" boolean NOT NULL,
-	"MasterAccountDomain" boolean NOT NULL,
 	"TenantID" bytea NOT NULL DEFAULT '\x'::bytea,
 	"RecordID" uuid NOT NULL DEFAULT gen_random_uuid(),
 	"RecordTimeStamp" bytea NOT NULL,
 	"RecordDate" timestamp NOT NULL DEFAULT LOCALTIMESTAMP,
 	"HasExtensions" boolean NOT NULL DEFAULT false,
+	"MasterAccountDomain" boolean NOT NULL DEFAULT false,
 	PRIMARY KEY ("ApplicationDomainID")
 );
 CREATE TRIGGER "tSys_ApplicationDomains_rowversion" BEFORE INSERT OR UPDATE ON dbo."tSys_ApplicationDomains" FOR EACH ROW EXECUTE FUNCTION dbo.sylavan_rowversion();
@@ -2241,7 +2241,7 @@ CREATE TABLE dbo."tSys_WorkAreas" (
 	"MenuUrl" varchar(250),
 	"MenuTarget" varchar(20),
 	"ShowMenu" boolean NOT NULL,
-	"MenuDepth" smallint NOT NULL,
+	"MenuDepth" tinyint NOT NULL,
 	"DescriptionLocalizationKey" varchar(100),
 	"ShowMenuSystem" boolean NOT NULL,
 	"ShowSideBar" boolean NOT NULL,
@@ -2364,7 +2364,7 @@ CREATE TABLE dbo."tSys_WorkAreasCacheDetail" (
 	"MenuUrl" varchar(250),
 	"MenuTarget" varchar(20),
 	"ShowMenu" boolean,
-	"MenuDepth" smallint,
+	"MenuDepth" tinyint,
 	"ShowMenuSystem" boolean,
 	"ShowSideBar" boolean,
 	"ShowBreadCrumbs" boolean,
