@@ -12,6 +12,32 @@ namespace SylaVan.Tests
 	using Xunit;
 
 	/// <summary>
+	/// The web/ folder above the test's output, and a configuration file with its appSettings.
+	/// </summary>
+	internal static class WebFolder
+	{
+		public static string Find()
+		{
+			string directory = AppDomain.CurrentDomain.BaseDirectory;
+			while (directory != null && !File.Exists(Path.Combine(directory, "web", "web.config")))
+			{
+				directory = Path.GetDirectoryName(directory);
+			}
+			Assert.True(directory != null, "web/web.config not found above " + AppDomain.CurrentDomain.BaseDirectory);
+			return Path.Combine(directory, "web");
+		}
+
+		public static void SaveAppSettings(string file)
+		{
+			XmlDocument web = new XmlDocument();
+			web.Load(Path.Combine(Find(), "web.config"));
+			XmlDocument config = new XmlDocument();
+			config.AppendChild(config.CreateElement("configuration")).AppendChild(config.ImportNode(web.SelectSingleNode("/configuration/appSettings"), true));
+			config.Save(file);
+		}
+	}
+
+	/// <summary>
 	/// Runs SylaVan.Core in an application domain whose configuration file holds the appSettings
 	/// of web/web.config (what the web platform runs with): SylaVan.Core reads its settings
 	/// through ConfigurationManager, which the test process can't change once loaded.
@@ -22,21 +48,8 @@ namespace SylaVan.Tests
 
 		public WebSettingsFixture()
 		{
-			string directory = AppDomain.CurrentDomain.BaseDirectory;
-			while (directory != null && !File.Exists(Path.Combine(directory, "web", "web.config")))
-			{
-				directory = Path.GetDirectoryName(directory);
-			}
-			Assert.True(directory != null, "web/web.config not found above " + AppDomain.CurrentDomain.BaseDirectory);
-
-			XmlDocument web = new XmlDocument();
-			web.Load(Path.Combine(directory, "web", "web.config"));
-			XmlDocument config = new XmlDocument();
-			XmlElement root = config.CreateElement("configuration");
-			config.AppendChild(root);
-			root.AppendChild(config.ImportNode(web.SelectSingleNode("/configuration/appSettings"), true));
 			this.configurationFile = Path.Combine(Path.GetTempPath(), "sylavan-core-tests-" + Guid.NewGuid().ToString("N") + ".config");
-			config.Save(this.configurationFile);
+			WebFolder.SaveAppSettings(this.configurationFile);
 
 			AppDomainSetup setup = new AppDomainSetup();
 			setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;

@@ -161,17 +161,8 @@ namespace SylaVan.Tests
         /// </summary>
         private static ServiceProbe CreateHostedProbe(string root)
         {
-            string directory = AppDomain.CurrentDomain.BaseDirectory;
-            while (directory != null && !File.Exists(Path.Combine(directory, "web", "web.config")))
-            {
-                directory = Path.GetDirectoryName(directory);
-            }
-            XmlDocument web = new XmlDocument();
-            web.Load(Path.Combine(directory, "web", "web.config"));
-            XmlDocument config = new XmlDocument();
-            config.AppendChild(config.CreateElement("configuration")).AppendChild(config.ImportNode(web.SelectSingleNode("/configuration/appSettings"), true));
             Directory.CreateDirectory(Path.Combine(root, "bin"));
-            config.Save(Path.Combine(root, "web.config"));
+            WebFolder.SaveAppSettings(Path.Combine(root, "web.config"));
             foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
             {
                 File.Copy(file, Path.Combine(root, "bin", Path.GetFileName(file)));

@@ -53,12 +53,7 @@ namespace SylaVan.Tests
 
         public WebSiteFixture()
         {
-            string directory = AppDomain.CurrentDomain.BaseDirectory;
-            while (directory != null && !File.Exists(Path.Combine(directory, "web", "saas.aspx")))
-            {
-                directory = Path.GetDirectoryName(directory);
-            }
-            string web = Path.Combine(directory, "web");
+            string web = WebFolder.Find();
             Assert.True(File.Exists(Path.Combine(web, "bin", "SylaVan.Core.dll")), "web/bin has no SylaVan.Core.dll: build the solution first");
             foreach (string file in Directory.GetFiles(web, "*", SearchOption.AllDirectories))
             {

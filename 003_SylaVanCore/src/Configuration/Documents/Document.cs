@@ -12,24 +12,27 @@ using SylaVan.Core.Packages.Management;
 using SylaVan.Core.Configuration.Documents.Documentations;
 using SylaVan.Core.Configuration.Documents.WorkFlows;
 using SylaVan.Core.Applications.Services.Tasks;
+using View = SylaVan.Core.Configuration.Documents.Views.View;
 
 namespace SylaVan.Core.Configuration.Documents
 {
+    using Core = SylaVan.Core;
+
     [Serializable]
     public class Document
     {
         [NonSerialized]
-        internal SylaVan.Core.Applications.Application Application = null;
+        internal Core.Applications.Application Application = null;
 
         [NonSerialized]
-        internal SylaVan.Core.Packages.Package Package = null;
+        internal Core.Packages.Package Package = null;
 
         [NonSerialized]
         internal MessageManager MessageManager = null;
 
         [NonSerialized]
         [System.Xml.Serialization.XmlIgnore]
-        public SylaVan.Core.Packages.Management.XmlNavigator DocNavigator = null;
+        public Core.Packages.Management.XmlNavigator DocNavigator = null;
 
         [NonSerialized]
         [System.Xml.Serialization.XmlIgnore]
@@ -183,17 +186,17 @@ namespace SylaVan.Core.Configuration.Documents
 
         #region Properties
 
-        private Dictionary<string, SylaVan.Core.Configuration.Documents.Views.View> views = null;
-        private Dictionary<string, SylaVan.Core.Configuration.Documents.Services.Service> services = null;
-        private Dictionary<string, SylaVan.Core.Configuration.Documents.Models.Model> models = null;
-        private List<SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow> workFlows = null;
-        private List<SylaVan.Core.Configuration.Documents.Documentations.Documentation> documentations = null;
+        private Dictionary<string, Core.Configuration.Documents.Views.View> views = null;
+        private Dictionary<string, Core.Configuration.Documents.Services.Service> services = null;
+        private Dictionary<string, Core.Configuration.Documents.Models.Model> models = null;
+        private List<Core.Configuration.Documents.WorkFlows.WorkFlow> workFlows = null;
+        private List<Core.Configuration.Documents.Documentations.Documentation> documentations = null;
         private bool operationsHasIncludes = false;
         private bool servicesHasIncludes = false;
         private bool viewFieldsHasIncludes = false;
         private bool servicesDisableExternalReferences = false;
 
-        public Dictionary<string, SylaVan.Core.Configuration.Documents.Views.View> Views
+        public Dictionary<string, Core.Configuration.Documents.Views.View> Views
         {
             get
             {
@@ -202,7 +205,7 @@ namespace SylaVan.Core.Configuration.Documents
                 if (this.views == null)
                 {
                     XmlNodeList viewNodes = null;
-                    this.views = new Dictionary<string, SylaVan.Core.Configuration.Documents.Views.View>();
+                    this.views = new Dictionary<string, Core.Configuration.Documents.Views.View>();
 
                     if (this.DocNavigator != null)
                     {
@@ -212,7 +215,7 @@ namespace SylaVan.Core.Configuration.Documents
                     {
                         foreach (XmlNode viewNode in viewNodes)
                         {
-                            SylaVan.Core.Configuration.Documents.Views.View view = new SylaVan.Core.Configuration.Documents.Views.View(this, viewNode);
+                            Core.Configuration.Documents.Views.View view = new Core.Configuration.Documents.Views.View(this, viewNode);
                             if (!this.views.ContainsKey(view.ID))
                             {
                                 this.views.Add(view.ID, view);
@@ -225,7 +228,7 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        public Dictionary<string, SylaVan.Core.Configuration.Documents.Services.Service> Services
+        public Dictionary<string, Core.Configuration.Documents.Services.Service> Services
         {
             get
             {
@@ -234,14 +237,14 @@ namespace SylaVan.Core.Configuration.Documents
 
                     XmlNodeList serviceNodes = this.DocNavigator.SelectNodes("Application/Services/Service");
 
-                    this.services = new Dictionary<string, SylaVan.Core.Configuration.Documents.Services.Service>();
+                    this.services = new Dictionary<string, Core.Configuration.Documents.Services.Service>();
                     if (serviceNodes != null && serviceNodes.Count > 0)
                     {
                         foreach (XmlNode serviceNode in serviceNodes)
                         {
                             if (serviceNode.NodeType == XmlNodeType.Element)
                             {
-                                SylaVan.Core.Configuration.Documents.Services.Service service = new SylaVan.Core.Configuration.Documents.Services.Service(this, serviceNode);
+                                Core.Configuration.Documents.Services.Service service = new Core.Configuration.Documents.Services.Service(this, serviceNode);
                                 if (!this.services.ContainsKey(service.ID))
                                 {
                                     this.services.Add(service.ID, service);
@@ -255,19 +258,19 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        public Dictionary<string, SylaVan.Core.Configuration.Documents.Models.Model> Models
+        public Dictionary<string, Core.Configuration.Documents.Models.Model> Models
         {
             get
             {
                 if (this.models == null)
                 {
                     XmlNodeList modelNodes = this.DocNavigator.SelectNodes("Application/Models/Model");
-                    this.models = new Dictionary<string, SylaVan.Core.Configuration.Documents.Models.Model>();
+                    this.models = new Dictionary<string, Core.Configuration.Documents.Models.Model>();
                     if (modelNodes != null && modelNodes.Count > 0)
                     {
                         foreach (XmlNode modelNode in modelNodes)
                         {
-                            SylaVan.Core.Configuration.Documents.Models.Model model = new SylaVan.Core.Configuration.Documents.Models.Model(this, modelNode);
+                            Core.Configuration.Documents.Models.Model model = new Core.Configuration.Documents.Models.Model(this, modelNode);
                             if (!this.models.ContainsKey(model.ID))
                             {
                                 this.models.Add(model.ID, model);
@@ -280,7 +283,7 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        public List<SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow> WorkFlows
+        public List<Core.Configuration.Documents.WorkFlows.WorkFlow> WorkFlows
         {
             get
             {
@@ -291,12 +294,12 @@ namespace SylaVan.Core.Configuration.Documents
                     if (this.DocNavigator != null)
                     {
                         XmlNodeList workFlowNodes = this.DocNavigator.SelectNodes("Application/WorkFlows/WorkFlow");
-                        this.workFlows = new List<SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow>();
+                        this.workFlows = new List<Core.Configuration.Documents.WorkFlows.WorkFlow>();
                         if (workFlowNodes != null && workFlowNodes.Count > 0)
                         {
                             foreach (XmlNode workFlowNode in workFlowNodes)
                             {
-                                SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow workFlow = new SylaVan.Core.Configuration.Documents.WorkFlows.WorkFlow(this, workFlowNode);
+                                Core.Configuration.Documents.WorkFlows.WorkFlow workFlow = new Core.Configuration.Documents.WorkFlows.WorkFlow(this, workFlowNode);
                                 this.workFlows.Add(workFlow);
                             }
                         }
@@ -307,7 +310,7 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        public List<SylaVan.Core.Configuration.Documents.Documentations.Documentation> Documentations
+        public List<Core.Configuration.Documents.Documentations.Documentation> Documentations
         {
             get
             {
@@ -315,12 +318,12 @@ namespace SylaVan.Core.Configuration.Documents
                 {
                     XmlNodeList documentationNodes = this.DocNavigator.SelectNodes("Application/Documentations/Documentation");
 
-                    this.documentations = new List<SylaVan.Core.Configuration.Documents.Documentations.Documentation>();
+                    this.documentations = new List<Core.Configuration.Documents.Documentations.Documentation>();
                     if (documentationNodes != null && documentationNodes.Count > 0)
                     {
                         foreach (XmlNode documentationNode in documentationNodes)
                         {
-                            SylaVan.Core.Configuration.Documents.Documentations.Documentation documentation = new SylaVan.Core.Configuration.Documents.Documentations.Documentation(this, documentationNode);
+                            Core.Configuration.Documents.Documentations.Documentation documentation = new Core.Configuration.Documents.Documentations.Documentation(this, documentationNode);
                             this.documentations.Add(documentation);
                         }
                     }
@@ -330,8 +333,8 @@ namespace SylaVan.Core.Configuration.Documents
             }
         }
 
-        private SylaVan.Core.Configuration.Documents.Views.View firstView = null;
-        public SylaVan.Core.Configuration.Documents.Views.View FirstView
+        private Core.Configuration.Documents.Views.View firstView = null;
+        public View FirstView
         {
             get
             {
@@ -339,7 +342,7 @@ namespace SylaVan.Core.Configuration.Documents
                 // once it is non-null.
                 if (firstView == null)
                 {
-                    foreach (SylaVan.Core.Configuration.Documents.Views.View view in this.Views.Values)
+                    foreach (View view in this.Views.Values)
                     {
                         firstView = view;
                         break;
@@ -371,14 +374,14 @@ namespace SylaVan.Core.Configuration.Documents
             set { webPath = value; }
         }
 
-        private SylaVan.Core.Configuration.WorkMode workMode = SylaVan.Core.Configuration.WorkMode.NotSet;
-        public SylaVan.Core.Configuration.WorkMode WorkMode
+        private Core.Configuration.WorkMode workMode = Core.Configuration.WorkMode.NotSet;
+        public Core.Configuration.WorkMode WorkMode
         {
             get
             {
                 // NotSet serves as the "not read yet" marker, so a document whose mode resolves to
                 // NotSet rereads the attribute on every access.
-                if (workMode == SylaVan.Core.Configuration.WorkMode.NotSet)
+                if (workMode == Core.Configuration.WorkMode.NotSet)
                 {
                     workMode = this.ConvertToWorkMode(XMLHelper.GetAttributeTypeStringEmpty(this.DocBase.SelectSingleNode("Application"), "WorkMode"));
                 }
@@ -794,7 +797,7 @@ namespace SylaVan.Core.Configuration.Documents
                 {
                     // An account-specific copy of the task file takes precedence over the shared
                     // one, using the same lookup as the main document.
-                    if (Core.EnableAccountViewCustomizations)
+                    if (Configuration.Core.EnableAccountViewCustomizations)
                     {
                         string strEnd = taskPhysicalPath.ToLower().Replace(SylaVan.Core.Applications.SystemManager.RawPhysicalWebPath.ToLower(), string.Empty);
                         string accountPhysicalPath = this.Application.Account.GetAccountPhysicalPath(-1, "CONFIGS", "\\" + strEnd);
@@ -930,7 +933,7 @@ namespace SylaVan.Core.Configuration.Documents
         /// navigator is built last so it sees the fully merged tree. Exceptions are reported to
         /// messageManager and are not thrown.
         /// </summary>
-        internal Document(SylaVan.Core.Applications.Application application, SylaVan.Core.Packages.Package package, string webPath, string filePath, bool enableFileValidation, MessageManager messageManager)
+        internal Document(Core.Applications.Application application, Core.Packages.Package package, string webPath, string filePath, bool enableFileValidation, MessageManager messageManager)
         {
             this.Application = application;
             this.Package = package;
@@ -946,7 +949,7 @@ namespace SylaVan.Core.Configuration.Documents
             {
                 if (this.LoadDoc())
                 {
-                    if (this.WorkMode == SylaVan.Core.Configuration.WorkMode.Dynamic)
+                    if (this.WorkMode == Core.Configuration.WorkMode.Dynamic)
                     {
                         // DynamicType and DynamicAssembly form an assembly-qualified name, for
                         // example "Ns.Gen" and "GenAsm" become "Ns.Gen, GenAsm". If Type.GetType
@@ -1031,7 +1034,7 @@ namespace SylaVan.Core.Configuration.Documents
         /// Matching is case-sensitive: only the lowercase values are recognized, and anything else,
         /// including "notset", gives NotSet.
         /// </summary>
-        public SylaVan.Core.Configuration.WorkMode ConvertToWorkMode(string mode)
+        public Core.Configuration.WorkMode ConvertToWorkMode(string mode)
         {
             switch (mode)
             {
@@ -1039,24 +1042,24 @@ namespace SylaVan.Core.Configuration.Documents
                     break;
 
                 case ("transactional"):
-                    return SylaVan.Core.Configuration.WorkMode.Transactional;
+                    return Core.Configuration.WorkMode.Transactional;
 
                 case ("dynamic"):
-                    return SylaVan.Core.Configuration.WorkMode.Dynamic;
+                    return Core.Configuration.WorkMode.Dynamic;
             }
-            return SylaVan.Core.Configuration.WorkMode.NotSet;
+            return Core.Configuration.WorkMode.NotSet;
         }
 
-        public SylaVan.Core.Configuration.Documents.Services.Task GetTask(string serviceID, string taskID)
+        public Core.Configuration.Documents.Services.Task GetTask(string serviceID, string taskID)
         {
-            SylaVan.Core.Configuration.Documents.Services.Task task = null;
+            Core.Configuration.Documents.Services.Task task = null;
             XmlNode taskNode = this.DocNavigator.SelectSingleNode("Application/Services/Service[@ID = '" + serviceID + "']/Tasks/Task[@ID = '" + taskID + "']");
 
             if (taskNode != null)
             {
                 // The Task is built with no parent; it is created from the task node of the merged
                 // document.
-                task = new SylaVan.Core.Configuration.Documents.Services.Task(null, taskNode);
+                task = new Core.Configuration.Documents.Services.Task(null, taskNode);
             }
 
             return task;
@@ -1067,7 +1070,7 @@ namespace SylaVan.Core.Configuration.Documents
             return system.WebPath + "/ui/views/samples/";
         }
 
-        public static string GetDocSampleDir(SylaVan.Core.Packages.Package system)
+        public static string GetDocSampleDir(Core.Packages.Package system)
         {
             return system.PackageVersionPhysicalPath + "\\ui\\views\\samples\\";
         }
@@ -1075,10 +1078,10 @@ namespace SylaVan.Core.Configuration.Documents
         /// <summary>
         /// A missing sample returns the text "sample not found" instead of null.
         /// </summary>
-        public static string GetDocSampleXml(SylaVan.Core.Packages.Package system, string sampleName)
+        public static string GetDocSampleXml(Core.Packages.Package system, string sampleName)
         {
             string xmlResult = string.Empty;
-            string filePath = SylaVan.Core.Configuration.Documents.Document.GetDocSampleDir(system) + sampleName;
+            string filePath = Core.Configuration.Documents.Document.GetDocSampleDir(system) + sampleName;
             if (System.IO.File.Exists(filePath))
             {
                 System.IO.StreamReader dataReader = System.IO.File.OpenText(filePath);
@@ -1094,7 +1097,7 @@ namespace SylaVan.Core.Configuration.Documents
         }
 
         public static Document GetDocument(
-            SylaVan.Core.Applications.Application application,
+            Core.Applications.Application application,
             string webPath,
             bool enableFileValidation,
             ref string[] cacheFileDependencies,
@@ -1130,8 +1133,8 @@ namespace SylaVan.Core.Configuration.Documents
         }
 
         private static Document GetDocumentHelper(
-            SylaVan.Core.Applications.Application application,
-            SylaVan.Core.Packages.Package package,
+            Core.Applications.Application application,
+            Core.Packages.Package package,
             string webPath,
             string filePath,
             bool enableFileValidation,
@@ -1151,7 +1154,7 @@ namespace SylaVan.Core.Configuration.Documents
                 // file under CONFIGS, that copy replaces both the physical and the web path. The
                 // account path is found by stripping the raw physical web root from the lowercased
                 // file path.
-                if (Core.EnableAccountViewCustomizations)
+                if (Configuration.Core.EnableAccountViewCustomizations)
                 {
                     string strEnd = filePath.ToLower().Replace(SylaVan.Core.Applications.SystemManager.RawPhysicalWebPath.ToLower(), string.Empty);
                     string accountPhysicalPath = application.Account.GetAccountPhysicalPath(-1, "CONFIGS", "\\" + strEnd);
