@@ -1,7 +1,8 @@
 #!/bin/sh
 # Creates the two SylaVan databases on the local PostgreSQL cluster from the files beside this script:
-# SylaVan_Sys_3_0_25 and SylaVan_Pms_3_0_25, each from db/tsql.sql (when present) and then its folder's *.sql in
-# name order. Runs as root or as postgres; idempotent (both databases are dropped and made again).
+# SylaVan_Sys_3_0_25 and SylaVan_Pms_3_0_25, each from db/tsql.sql (when present), then its folder's *.sql in
+# name order, then db/identities.sql. Runs as root or as postgres; idempotent (both databases are dropped and
+# made again).
 set -e
 DIR=$(cd "$(dirname "$0")" && pwd)
 export PGOPTIONS="-c client_min_messages=warning"
@@ -47,6 +48,7 @@ for DB in SylaVan_Sys_3_0_25 SylaVan_Pms_3_0_25; do
 	FILES=""
 	if [ -f "$DIR/tsql.sql" ]; then FILES="$DIR/tsql.sql"; fi
 	for F in $(ls "$DIR/$DB"/*.sql 2>/dev/null | LC_ALL=C sort); do FILES="$FILES $F"; done
+	if [ -f "$DIR/identities.sql" ]; then FILES="$FILES $DIR/identities.sql"; fi
 	for F in $FILES; do
 		echo "  loading $(basename "$(dirname "$F")")/$(basename "$F")"
 		as_postgres psql -q -X -v ON_ERROR_STOP=1 -d "$DB" -f "$F" >/dev/null

@@ -144,16 +144,3 @@ INSERT INTO dbo."tSys_Localizations" ("ModuleID", "Culture", "Key", "Value", "St
 	(0, 'en', 'LCL_HEADER_TABUI', 'Tabs', 0, 0),
 	(0, 'en', 'LCL_WAV_ERROR_LOADING_CONTROL', 'The view could not be loaded.', 0, 0),
 	(0, 'en', 'LCL_WAV_SIGNIN_LOGIN', 'Sign in', 0, 0);
-
--- Identity columns continue after the ids written above.
-DO $$
-DECLARE
-	c record;
-BEGIN
-	FOR c IN SELECT table_name, column_name FROM information_schema.columns
-		WHERE table_schema = 'dbo' AND is_identity = 'YES' LOOP
-		EXECUTE format('SELECT setval(pg_get_serial_sequence(%L, %L), greatest(coalesce((SELECT max(%I) FROM dbo.%I), 0), 1), (SELECT count(*) > 0 FROM dbo.%I WHERE %I >= 1))',
-			'dbo."' || c.table_name || '"', c.column_name, c.column_name, c.table_name, c.table_name, c.column_name);
-	END LOOP;
-END
-$$;

@@ -1,11 +1,33 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Web;
 using System.Web.Hosting;
 using Xunit;
 
 namespace SylaVan.Tests
 {
+    /// <summary>
+    /// One request to the hosted site and its answer: page (with its query), verb, cookies and url-encoded form in;
+    /// status, Location, cookies set and body out.
+    /// </summary>
+    [Serializable]
+    public sealed class Exchange
+    {
+        public string Page;
+        public string Verb = "GET";
+        public string Cookies = string.Empty;
+        public string Form;
+        public int Status = 200;
+        public string Location;
+        public string SetCookies = string.Empty;
+        public string Body;
+    }
+
     /// <summary>
     /// Processes a page request of the hosted site, as the web server does.
     /// </summary>
@@ -13,10 +35,17 @@ namespace SylaVan.Tests
     {
         public string Get(string page)
         {
+            return this.Send(new Exchange { Page = page }).Body;
+        }
+
+        public Exchange Send(Exchange exchange)
+        {
             StringWriter writer = new StringWriter();
-            Request request = new Request(page, writer);
+            string[] pageAndQuery = exchange.Page.Split(new[] { '?' }, 2);
+            Request request = new Request(pageAndQuery[0], pageAndQuery.Length > 1 ? pageAndQuery[1] : string.Empty, writer, exchange);
             System.Web.HttpRuntime.ProcessRequest(request);
-            return request.Done.WaitOne(120000) ? writer.ToString() : "no end of request for " + page;
+            exchange.Body = request.Done.WaitOne(120000) ? writer.ToString() : "no end of request for " + exchange.Page;
+            return exchange;
         }
 
         /// <summary>
@@ -26,9 +55,13 @@ namespace SylaVan.Tests
         private sealed class Request : SimpleWorkerRequest
         {
             public readonly ManualResetEvent Done = new ManualResetEvent(false);
+            private readonly Exchange exchange;
+            private readonly byte[] body;
 
-            public Request(string page, TextWriter output) : base(page, string.Empty, output)
+            public Request(string page, string query, TextWriter output, Exchange exchange) : base(page, query, output)
             {
+                this.exchange = exchange;
+                this.body = exchange.Form == null ? new byte[0] : Encoding.UTF8.GetBytes(exchange.Form);
             }
 
             public override string GetServerName()
@@ -36,9 +69,138 @@ namespace SylaVan.Tests
                 return "localhost";
             }
 
+            public override string GetHttpVerbName()
+            {
+                return this.exchange.Verb;
+            }
+
+            public override string GetKnownRequestHeader(int index)
+            {
+                switch (index)
+                {
+                    case HeaderCookie: return this.exchange.Cookies;
+                    case HeaderHost: return "localhost";
+                    case HeaderContentType: return this.exchange.Form == null ? null : "application/x-www-form-urlencoded";
+                    case HeaderContentLength: return this.exchange.Form == null ? null : this.body.Length.ToString();
+                    default: return base.GetKnownRequestHeader(index);
+                }
+            }
+
+            public override byte[] GetPreloadedEntityBody()
+            {
+                return this.body;
+            }
+
+            public override bool IsEntireEntityBodyIsPreloaded()
+            {
+                return true;
+            }
+
+            public override void SendStatus(int statusCode, string statusDescription)
+            {
+                this.exchange.Status = statusCode;
+            }
+
+            public override void SendKnownResponseHeader(int index, string value)
+            {
+                if (index == HeaderLocation)
+                {
+                    this.exchange.Location = value;
+                }
+                else if (index == HeaderSetCookie)
+                {
+                    this.exchange.SetCookies += value + "\n";
+                }
+            }
+
+            public override void SendUnknownResponseHeader(string name, string value)
+            {
+                if (string.Equals(name, "Set-Cookie", StringComparison.OrdinalIgnoreCase))
+                {
+                    this.exchange.SetCookies += value + "\n";
+                }
+            }
+
             public override void EndOfRequest()
             {
                 this.Done.Set();
+            }
+        }
+    }
+
+    /// <summary>
+    /// A user's browser on the hosted site: keeps the cookies, follows redirects, and posts a page's form back
+    /// with its hidden fields (view state, event validation) and the fields given.
+    /// </summary>
+    public sealed class Browser
+    {
+        private readonly PageProbe probe;
+        private readonly Dictionary<string, string> cookies = new Dictionary<string, string>();
+
+        public Browser(PageProbe probe)
+        {
+            this.probe = probe;
+        }
+
+        /// <summary>The last page's address (after redirects) and its html.</summary>
+        public string Page { get; private set; }
+
+        public string Html { get; private set; }
+
+        public string Get(string page)
+        {
+            return this.Send(page, null);
+        }
+
+        /// <summary>
+        /// Posts the last page's form back to it: its hidden fields, then the fields given (a null value leaves a
+        /// field out); eventTarget raises a control's postback event as __doPostBack does.
+        /// </summary>
+        public string PostBack(IDictionary<string, string> fields, string eventTarget = "")
+        {
+            Dictionary<string, string> form = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(this.Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
+            {
+                Match name = Regex.Match(input.Value, "name=\"([^\"]*)\"");
+                Match value = Regex.Match(input.Value, "value=\"([^\"]*)\"");
+                if (name.Success)
+                {
+                    form[name.Groups[1].Value] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : string.Empty;
+                }
+            }
+            form["__EVENTTARGET"] = eventTarget;
+            foreach (KeyValuePair<string, string> field in fields)
+            {
+                form[field.Key] = field.Value;
+            }
+            return this.Send(this.Page, string.Join("&", form.Where(f => f.Value != null).Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value))));
+        }
+
+        private string Send(string page, string form)
+        {
+            for (int redirects = 0; ; redirects++)
+            {
+                Exchange answer = this.probe.Send(new Exchange
+                {
+                    Page = page,
+                    Verb = form == null ? "GET" : "POST",
+                    Form = form,
+                    Cookies = string.Join("; ", this.cookies.Select(c => c.Key + "=" + c.Value)),
+                });
+                foreach (string cookie in answer.SetCookies.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] pair = cookie.Split(';')[0].Split(new[] { '=' }, 2);
+                    this.cookies[pair[0].Trim()] = pair.Length > 1 ? pair[1] : string.Empty;
+                }
+                if (answer.Status < 300 || answer.Status >= 400 || answer.Location == null || redirects == 5)
+                {
+                    this.Page = page;
+                    this.Html = answer.Body;
+                    return answer.Body;
+                }
+                Uri location = new Uri(new Uri("http://localhost/" + page), answer.Location);
+                page = location.PathAndQuery.TrimStart('/');
+                form = null;
             }
         }
     }
