@@ -53,7 +53,7 @@ if [ "${SYLAVAN_NO_BUILD:-0}" != 1 ]; then
 	(cd "$ROOT" && dotnet build SylaVan.sln -nologo -v q)
 fi
 mkdir -p "$WEB/bin"
-for PART in 003_SylaVanCore 006_SylaVanPackagesPmsServices 007_SylaVanPackagesPmsWeb; do
+for PART in 003_SylaVanCore SylaVan.Services 006_SylaVanPackagesPmsServices 007_SylaVanPackagesPmsWeb; do
 	for F in "$ROOT/$PART"/bin/Debug/net48/*.dll "$ROOT/$PART"/bin/Debug/net48/*.pdb; do
 		if [ -f "$F" ]; then cp -u "$F" "$WEB/bin/"; fi
 	done

@@ -113,24 +113,6 @@ namespace SylaVan.Tests
     }
 
     /// <summary>
-    /// A task that runs the stored procedure named by its SQLTaskID, as the document's procedure
-    /// tasks do.
-    /// </summary>
-    public class ProcedureTask : SylaVan.Core.Applications.Services.Tasks.Task
-    {
-        public override void Main()
-        {
-            bool hasOutputTables = false;
-            bool hasOutputValues = false;
-            SylaVan.Data.Task.ExecuteStoredProcedure(this.Package.DBManager.SqlConnection, this.Service.Context.ContextID, this.TaskDoc.ID,
-                this.TaskDoc.SQLTaskID, this.TaskDoc.ParametersNode, this.Service.OutputDataSet, null, ref hasOutputTables, ref hasOutputValues,
-                this.Service.MessageManager);
-            this.Service.HasOutputTables = hasOutputTables;
-            this.Service.HasOutputValues = hasOutputValues;
-        }
-    }
-
-    /// <summary>
     /// Runs a service of a document file for the application of localhost, inside an ASP.NET
     /// application, as the browser's service request does.
     /// </summary>
@@ -148,12 +130,28 @@ namespace SylaVan.Tests
 
     public class DocumentServiceTests : IClassFixture<SqlServerFixture>
     {
+        // A generated service document: the task's parameters come from its task file (Path), the
+        // values from the task's mappings. The Pms procedure answers in SYSMESSAGE with the target
+        // account it did not find.
         private const string Xml =
-            "<Application WorkMode='transactional' DisableExternalReferences='true'><Services>" +
-            "<Service ID='SModules' DefaultTable='Modules'><Tasks>" +
-            "<Task ID='Modules' Order='1' Package='Sys' PUnit='online' PType='synchronous' SQLTaskID='spSys_GetModules' " +
-            "Type='SylaVan.Tests.ProcedureTask' Assembly='SylaVan.Tests'><Parameters /></Task>" +
+            "<Application WorkMode='transactional'><Services>" +
+            "<Service ID='SAccountsTransferTransactions'><Tasks>" +
+            "<Task Package='Pms' PUnit='online' PType='synchronous' ID='AccountsTransferTransactions' Order='1' Enable='true' " +
+            "Path='#{0}' Type='SylaVan.Services.Procedures.ExecuteProc' Assembly='SylaVan.Services'><Mappings>" +
+            "<Map FieldIn='' FieldOut='' Parameter='@ContextID' RegionID='$CONTEXT$' />" +
+            "<Map FieldIn='TargetAccountID' FieldOut='' Parameter='@TargetAccountID' RegionID='Form1' DefaultValue='-9001' />" +
+            "<Map FieldIn='' FieldOut='SYSMESSAGE' Parameter='@SYSMESSAGE' RegionID='Form1' />" +
+            "</Mappings></Task>" +
             "</Tasks></Service></Services></Application>";
+
+        private const string TaskXml =
+            "<Tasks><Task Package='Pms' ID='AccountsTransferTransactions'><Parameters>" +
+            "<Parameter ID='@ContextID' Type='int' Direction='input' Value='' />" +
+            "<Parameter ID='@SourceAccountID' Type='int' Direction='input' Value='' />" +
+            "<Parameter ID='@TargetAccountID' Type='int' Direction='input' Value='' />" +
+            "<Parameter ID='@TransactionSelection' Type='nvarchar(max)' Direction='input' Value='' />" +
+            "<Parameter ID='@SYSMESSAGE' Type='nvarchar(max)' Direction='inputoutput' Value='' />" +
+            "</Parameters></Task></Tasks>";
 
         /// <summary>
         /// An ASP.NET application (the web cache needs one) whose web.config holds the appSettings
@@ -174,20 +172,20 @@ namespace SylaVan.Tests
         /// Needs MONO_IOMAP=all (the document path is mapped with backslashes), as .ci/run sets.
         /// </summary>
         [Fact]
-        public void ServiceRunsItsProcedureTask()
+        public void ServiceRunsItsStoredProcedureThroughExecuteProc()
         {
             string root = Path.Combine(Path.GetTempPath(), "sylavan-service-" + Guid.NewGuid().ToString("N"));
             try
             {
                 ServiceProbe probe = CreateHostedProbe(root);
-                File.WriteAllText(Path.Combine(root, "Service.xml"), Xml);
+                File.WriteAllText(Path.Combine(root, "Task.xml"), TaskXml);
+                File.WriteAllText(Path.Combine(root, "Service.xml"), string.Format(Xml, Path.Combine(root, "Task.xml")));
 
-                string[] response = probe.Execute(Path.Combine(root, "Service.xml"), "SModules");
+                string[] response = probe.Execute(Path.Combine(root, "Service.xml"), "SAccountsTransferTransactions");
 
                 Assert.True(response[0] == "False", response[3]);
-                Assert.Equal("True", response[1]);
-                Assert.StartsWith("<ServiceData DefaultTable='Modules' NumberOfTables='1'>", response[2]);
-                Assert.Contains("<ModuleID>", response[2]);
+                Assert.Contains("<ParameterName>@SYSMESSAGE</ParameterName>", response[2]);
+                Assert.Contains("Account -9001 not found.", response[2]);
             }
             finally
             {
