@@ -1,14 +1,12 @@
 // Stands in for Microsoft.SqlServer.Management.Smo.Column (SMO).
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public class Column
+    public class Column : NamedSmoObject
     {
         internal Column(string name)
         {
             this.Name = name;
         }
-
-        public string Name { get; private set; }
 
         public DataType DataType { get; set; }
 

@@ -11,6 +11,9 @@ namespace Microsoft.SqlServer.Management.Smo
         private readonly string name;
         private readonly DatabaseOptions databaseOptions = new DatabaseOptions();
         private TableCollection tables;
+        private SmoCollection<View> views;
+        private SmoCollection<StoredProcedure> storedProcedures;
+        private SmoCollection<User> users;
 
         internal Database(Server parent, string name)
         {
@@ -21,6 +24,11 @@ namespace Microsoft.SqlServer.Management.Smo
         public string Name
         {
             get { return this.name; }
+        }
+
+        public Server Parent
+        {
+            get { return this.parent; }
         }
 
         public DatabaseOptions DatabaseOptions
@@ -48,6 +56,66 @@ namespace Microsoft.SqlServer.Management.Smo
                     this.tables = new TableCollection(this);
                 }
                 return this.tables;
+            }
+        }
+
+        /// <summary>
+        /// The views (information_schema.views), with their queries, read on first use.
+        /// </summary>
+        public SmoCollection<View> Views
+        {
+            get
+            {
+                if (this.views == null)
+                {
+                    this.views = new SmoCollection<View>();
+                    foreach (DataRow row in this.ExecuteWithResults("SELECT table_schema, table_name, view_definition FROM information_schema.views " +
+                        "WHERE table_schema NOT IN ('pg_catalog', 'information_schema', 'sys') ORDER BY table_name").Tables[0].Rows)
+                    {
+                        this.views.Add(new View(this, row[1].ToString(), row[0].ToString(), row[2].ToString()));
+                    }
+                }
+                return this.views;
+            }
+        }
+
+        /// <summary>
+        /// The stored procedures (information_schema.routines; the trigger functions of the SQL Server
+        /// stand-in's rowversion columns are none), read on first use.
+        /// </summary>
+        public SmoCollection<StoredProcedure> StoredProcedures
+        {
+            get
+            {
+                if (this.storedProcedures == null)
+                {
+                    this.storedProcedures = new SmoCollection<StoredProcedure>();
+                    foreach (DataRow row in this.ExecuteWithResults("SELECT routine_schema, routine_name, routine_definition FROM information_schema.routines " +
+                        "WHERE routine_schema NOT IN ('pg_catalog', 'information_schema', 'sys', 'public') AND data_type <> 'trigger' ORDER BY routine_name").Tables[0].Rows)
+                    {
+                        this.storedProcedures.Add(new StoredProcedure(this, row[1].ToString(), row[0].ToString(), row[2].ToString()));
+                    }
+                }
+                return this.storedProcedures;
+            }
+        }
+
+        /// <summary>
+        /// The users that can sign in to the server (pg_roles); its superusers are system objects.
+        /// </summary>
+        public SmoCollection<User> Users
+        {
+            get
+            {
+                if (this.users == null)
+                {
+                    this.users = new SmoCollection<User>();
+                    foreach (DataRow row in this.ExecuteWithResults("SELECT rolname, rolsuper FROM pg_roles WHERE rolcanlogin ORDER BY rolname").Tables[0].Rows)
+                    {
+                        this.users.Add(new User(row[0].ToString(), (bool)row[1]));
+                    }
+                }
+                return this.users;
             }
         }
 

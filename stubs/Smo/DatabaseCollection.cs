@@ -45,8 +45,8 @@ namespace Microsoft.SqlServer.Management.Smo
         }
 
         /// <summary>
-        /// The databases of the server (sys.databases); when the server doesn't list them, the
-        /// ones already reached through this collection.
+        /// The databases of the server (the catalog pg_database of the PostgreSQL behind the SQL Server
+        /// stand-in); when the server doesn't list them, the ones already reached through this collection.
         /// </summary>
         public IEnumerator<Database> GetEnumerator()
         {
@@ -56,7 +56,7 @@ namespace Microsoft.SqlServer.Management.Smo
                 using (SqlConnection connection = new SqlConnection(this.server.ConnectionContext.GetConnectionString("master")))
                 {
                     connection.Open();
-                    using (SqlCommand command = new SqlCommand("SELECT name FROM sys.databases ORDER BY name", connection))
+                    using (SqlCommand command = new SqlCommand("SELECT datname FROM pg_database WHERE NOT datistemplate AND datallowconn ORDER BY datname", connection))
                     using (SqlDataReader reader = command.ExecuteReader())
                     {
                         while (reader.Read())

@@ -1,4 +1,4 @@
-// Stands in for the SMO enums AttachOptions and TerminationClause.
+// Stands in for the SMO enums AttachOptions, TerminationClause and SqlServerVersion.
 namespace Microsoft.SqlServer.Management.Smo
 {
     public enum AttachOptions
@@ -9,5 +9,11 @@ namespace Microsoft.SqlServer.Management.Smo
     public enum TerminationClause
     {
         RollbackTransactionsImmediately = 1
+    }
+
+    public enum SqlServerVersion
+    {
+        Version80 = 1,
+        Version90 = 2
     }
 }

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Specialized;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Common;
+using Microsoft.SqlServer.Management.Sdk.Sfc;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
@@ -55,6 +56,19 @@ namespace Microsoft.SqlServer.Management.Smo
         /// </summary>
         public void SetDefaultInitFields(Type typeObject, params string[] fields)
         {
+        }
+
+        /// <summary>
+        /// The table or view that a Urn names; null when there is none.
+        /// </summary>
+        public NamedSmoObject GetSmoObject(Urn urn)
+        {
+            Database database = this.databases[urn.GetAttribute("Database", "Name")];
+            if (database == null)
+            {
+                return null;
+            }
+            return urn.Type == "View" ? (NamedSmoObject)database.Views[urn.GetAttribute("View", "Name")] : database.Tables[urn.GetAttribute("Table", "Name")];
         }
 
         /// <summary>

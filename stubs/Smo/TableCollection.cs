@@ -1,14 +1,10 @@
 // Stands in for Microsoft.SqlServer.Management.Smo.TableCollection (SMO).
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public class TableCollection : IEnumerable<Table>
+    public class TableCollection : SmoCollection<Table>
     {
-        private readonly List<Table> tables = new List<Table>();
-
         internal TableCollection(Database database)
         {
             DataSet result = database.ExecuteWithResults(
@@ -16,18 +12,8 @@ namespace Microsoft.SqlServer.Management.Smo
                 "AND table_schema NOT IN ('pg_catalog', 'information_schema', 'sys') ORDER BY table_name");
             foreach (DataRow row in result.Tables[0].Rows)
             {
-                this.tables.Add(new Table(database, row[1].ToString(), row[0].ToString()));
+                this.Add(new Table(database, row[1].ToString(), row[0].ToString()));
             }
-        }
-
-        public IEnumerator<Table> GetEnumerator()
-        {
-            return this.tables.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return this.GetEnumerator();
         }
     }
 }

@@ -59,7 +59,7 @@ namespace Microsoft.SqlServer.Management.Smo
                     for (int i = 0; i < table.Columns.Count; i++)
                     {
                         Column column = table.Columns[i];
-                        script.Append((i > 0 ? ", " : string.Empty) + "[" + column.Name + "] " + column.DataType.Name + (column.Nullable ? " NULL" : " NOT NULL"));
+                        script.Append((i > 0 ? ", " : string.Empty) + "[" + column.Name + "] " + column.DataType.ToScript() + (column.Nullable ? " NULL" : " NOT NULL"));
                     }
                     script.AppendLine(");");
                 }
