@@ -1,5 +1,5 @@
-// Stands in for SQL Server: one client connection speaking TDS (pre-login, login, SQL batches, RPC, transactions),
-// whose statements run on PostgreSQL (one PostgreSQL database per SQL Server database name) through Npgsql.
+// Stands in for SQL Server: one client connection speaking TDS (pre-login, login, SQL batches, RPC, transactions,
+// bulk loads), whose statements run on PostgreSQL (one PostgreSQL database per SQL Server database name) through Npgsql.
 namespace SylaVan.Stubs.SqlServer
 {
     using System;
@@ -49,6 +49,8 @@ namespace SylaVan.Stubs.SqlServer
         private bool noCount;
         private bool inProcedure;
         private string lastSql;
+        private bool formatOnly;
+        private string bulkTable;
 
         #endregion
 
@@ -104,6 +106,9 @@ namespace SylaVan.Stubs.SqlServer
                             break;
                         case 0x0E:
                             this.TransactionRequest(payload);
+                            break;
+                        case 0x07:
+                            this.BulkLoad(payload);
                             break;
                         case 0x06:
                             this.writer.Done(TokenDone, DoneAttention, 0, 0);
@@ -609,6 +614,17 @@ namespace SylaVan.Stubs.SqlServer
                     {
                         this.noCount = tokens.Count > 2 && tokens[2].Is("ON");
                     }
+                    if (second != null && second.Is("FMTONLY"))
+                    {
+                        // SET FMTONLY ON: the SELECTs that follow answer with their columns only
+                        this.formatOnly = tokens.Count > 2 && tokens[2].Is("ON");
+                        if (tokens.Count > 3)
+                        {
+                            this.writer.Done(doneToken, DoneMore, 0, 0);
+                            this.RunStatement(tokens.Skip(3).ToList(), parameters, doneToken, more);
+                            return;
+                        }
+                    }
                     this.writer.Done(doneToken, more, 0, 0);
                     return;
                 case "BEGIN":
@@ -653,9 +669,29 @@ namespace SylaVan.Stubs.SqlServer
                 case "WHILE":
                 case "RETURN":
                     throw new TSqlException(40000, word + " is not supported by the SQL Server stand-in.");
+                case "INSERT":
+                    if (second != null && second.Is("BULK"))
+                    {
+                        // insert bulk <table> (<columns>) [with (...)]: the rows follow in a bulk load message
+                        this.bulkTable = this.Rewriter(parameters, new List<NpgsqlParameter>()).Rewrite(tokens.Skip(2).TakeWhile(t => !t.Is("(")).ToList());
+                        this.writer.Done(doneToken, more, 0, 0);
+                        return;
+                    }
+                    break;
+                case "ALTER":
+                    if (this.AlterTable(tokens, parameters))
+                    {
+                        this.writer.Done(doneToken, more, 0, 0);
+                        return;
+                    }
+                    break;
             }
             List<NpgsqlParameter> bound = new List<NpgsqlParameter>();
             string sql = this.Rewriter(parameters, bound).Rewrite(tokens);
+            if (this.formatOnly && word == "SELECT")
+            {
+                sql = "SELECT * FROM (" + sql + ") AS sylavan_fmtonly LIMIT 0";
+            }
             int command = word == "INSERT" ? 0xC3 : word == "UPDATE" ? 0xC5 : word == "DELETE" ? 0xC4 : 0xC1;
             this.RunSql(sql, bound, doneToken, more, command);
         }
@@ -705,6 +741,10 @@ namespace SylaVan.Stubs.SqlServer
                 index++;
             }
             string procedure = name.ToString().Split('.').Last();
+            if (this.SystemProcedure(procedure, tokens.Skip(index).ToList(), parameters, doneToken, more))
+            {
+                return;
+            }
             List<TdsParameter> arguments = new List<TdsParameter>();
             List<SqlToken> rest = tokens.Skip(index).ToList();
             List<List<SqlToken>> parts = new List<List<SqlToken>> { new List<SqlToken>() };
@@ -868,6 +908,151 @@ namespace SylaVan.Stubs.SqlServer
                     break;
             }
             result.Value = value ?? DBNull.Value;
+            return result;
+        }
+
+        #endregion
+
+        #region System procedures and bulk loads
+
+        /// <summary>
+        /// SQL Server's system procedures that the project's code and SqlBulkCopy call:
+        /// sp_MSforeachtable 'command' runs the command for each table ('?' is the table's name);
+        /// sp_tablecollations_100 N'schema.table' lists the table's columns (colid, name, tds_collation_100,
+        /// collation_name), in their order. False for any other procedure.
+        /// </summary>
+        private bool SystemProcedure(string procedure, List<SqlToken> arguments, Dictionary<string, TdsParameter> parameters, int doneToken, int more)
+        {
+            SqlToken text = arguments.LastOrDefault(t => t.Kind == SqlTokenKind.String);
+            if (procedure.Equals("sp_MSforeachtable", StringComparison.OrdinalIgnoreCase) && text != null)
+            {
+                foreach (string table in this.Strings("SELECT tablename FROM pg_tables WHERE schemaname = 'dbo' ORDER BY tablename"))
+                {
+                    foreach (List<SqlToken> statement in SqlRewriter.Split(SqlRewriter.Tokenize(text.Text.Replace("?", "[dbo].[" + table.Replace("]", "]]") + "]"))))
+                    {
+                        this.RunStatement(statement, parameters, TokenDoneInProc, DoneMore);
+                    }
+                }
+                this.writer.Done(doneToken, more, 0xE0, 0);
+                return true;
+            }
+            if (procedure.StartsWith("sp_tablecollations", StringComparison.OrdinalIgnoreCase) && text != null)
+            {
+                string table = "dbo." + QuoteName(this.catalog.Resolve(text.Text.Split('.').Last().Trim('[', ']')));
+                List<NpgsqlParameter> bound = new List<NpgsqlParameter> { new NpgsqlParameter { Value = table } };
+                this.RunSql("SELECT a.attnum AS colid, a.attname::varchar AS name, NULL::bytea AS tds_collation_100, NULL::varchar AS collation_name " +
+                    "FROM pg_attribute a WHERE a.attrelid = to_regclass($1) AND a.attnum > 0 AND NOT a.attisdropped ORDER BY a.attnum", bound, doneToken, more, 0xC1);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// ALTER TABLE t NOCHECK|CHECK CONSTRAINT ALL and DISABLE|ENABLE TRIGGER ALL: the table's foreign key
+        /// checks (PostgreSQL's internal constraint triggers), or its own triggers, off or on; the triggers that
+        /// keep its rowversion columns stay on. False for any other ALTER statement.
+        /// </summary>
+        private bool AlterTable(List<SqlToken> tokens, Dictionary<string, TdsParameter> parameters)
+        {
+            int count = tokens.Count;
+            if (count < 6 || !tokens[1].Is("TABLE") || !tokens[count - 1].Is("ALL"))
+            {
+                return false;
+            }
+            bool constraints = tokens[count - 2].Is("CONSTRAINT") && (tokens[count - 3].Is("NOCHECK") || tokens[count - 3].Is("CHECK"));
+            bool triggers = tokens[count - 2].Is("TRIGGER") && (tokens[count - 3].Is("DISABLE") || tokens[count - 3].Is("ENABLE"));
+            if (!constraints && !triggers)
+            {
+                return false;
+            }
+            string table = this.Rewriter(parameters, new List<NpgsqlParameter>()).Rewrite(tokens.GetRange(2, count - 5));
+            bool enable = tokens[count - 3].Is("CHECK") || tokens[count - 3].Is("ENABLE");
+            List<string> names = this.Strings("SELECT t.tgname FROM pg_trigger t JOIN pg_proc p ON p.oid = t.tgfoid WHERE t.tgrelid = to_regclass($1) " +
+                "AND t.tgisinternal = $2 AND p.proname <> 'sylavan_rowversion'", table, constraints);
+            foreach (string name in names)
+            {
+                this.Execute("ALTER TABLE " + table + (enable ? " ENABLE" : " DISABLE") + " TRIGGER " + QuoteName(name));
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A bulk load message (after "insert bulk t"): COLMETADATA, then a ROW token per row, then DONE. The
+        /// rows are inserted into the table as they come, identity values kept (their sequences move past them).
+        /// </summary>
+        private void BulkLoad(byte[] payload)
+        {
+            TdsReader reader = new TdsReader(payload);
+            long rows = 0;
+            try
+            {
+                if (this.bulkTable == null || reader.Byte() != 0x81)
+                {
+                    throw new TSqlException(4804, "The bulk load has no insert bulk statement or no column metadata.");
+                }
+                List<TdsColumn> columns = new List<TdsColumn>();
+                int count = reader.UShort();
+                for (int i = 0; i < count; i++)
+                {
+                    reader.Position += this.tdsVersion >= 0x72090002 ? 4 : 2;
+                    reader.UShort();
+                    TdsColumn column = reader.TypeInfo();
+                    column.Name = reader.BVarChar();
+                    columns.Add(column);
+                }
+                string insert = "INSERT INTO " + this.bulkTable + " (" + string.Join(", ", columns.Select(c => QuoteName(this.catalog.Resolve(c.Name))))
+                    + ") VALUES (" + string.Join(", ", columns.Select((c, i) => "$" + (i + 1))) + ")";
+                this.lastSql = insert;
+                while (!reader.AtEnd && reader.Byte() == 0xD1)
+                {
+                    List<NpgsqlParameter> bound = columns.Select(c => ToNpgsql(new TdsParameter { Type = c, Value = reader.Value(c) })).ToList();
+                    this.Guarded(() =>
+                    {
+                        using (NpgsqlCommand command = new NpgsqlCommand(insert, this.connection))
+                        {
+                            command.Parameters.AddRange(bound.ToArray());
+                            command.ExecuteNonQuery();
+                        }
+                    },
+                    bound);
+                    rows++;
+                }
+                foreach (string identity in this.Strings("SELECT attname FROM pg_attribute WHERE attrelid = to_regclass($1) AND attidentity <> ''", this.bulkTable))
+                {
+                    this.Execute("SELECT setval(pg_get_serial_sequence('" + this.bulkTable.Replace("'", "''") + "', '" + identity.Replace("'", "''") + "'), "
+                        + "(SELECT max(" + QuoteName(identity) + ") FROM " + this.bulkTable + ")) WHERE EXISTS (SELECT 1 FROM " + this.bulkTable + ")");
+                }
+                this.writer.Done(TokenDone, DoneCount, 0xC3, rows);
+            }
+            catch (Exception e)
+            {
+                this.Error(e);
+                this.writer.Done(TokenDone, DoneError, 0, 0);
+            }
+            finally
+            {
+                this.bulkTable = null;
+            }
+        }
+
+        /// <summary>The first column of a query's rows, as text.</summary>
+        private List<string> Strings(string sql, params object[] values)
+        {
+            List<string> result = new List<string>();
+            using (NpgsqlCommand command = new NpgsqlCommand(sql, this.connection))
+            {
+                foreach (object value in values)
+                {
+                    command.Parameters.Add(new NpgsqlParameter { Value = value });
+                }
+                using (NpgsqlDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        result.Add(reader.GetString(0));
+                    }
+                }
+            }
             return result;
         }
 
