@@ -307,6 +307,43 @@ namespace SylaVan.Core.Web.XGrids
         }
         #endregion
 
+        #region Row Selection
+        /// <summary>
+        /// The rows whose selection check box (a CheckBox of id "CheckRow" in the row) is checked.
+        /// </summary>
+        public List<GridViewRow> SelectedRows
+        {
+            get
+            {
+                List<GridViewRow> rows = new List<GridViewRow>();
+                foreach (GridViewRow row in this.Rows)
+                {
+                    CheckBox check = row.FindControl("CheckRow") as CheckBox;
+                    if (check != null && check.Checked)
+                    {
+                        rows.Add(row);
+                    }
+                }
+                return rows;
+            }
+        }
+
+        /// <summary>
+        /// Clears the selection check box of every row.
+        /// </summary>
+        public void UnSelectedRows()
+        {
+            foreach (GridViewRow row in this.Rows)
+            {
+                CheckBox check = row.FindControl("CheckRow") as CheckBox;
+                if (check != null)
+                {
+                    check.Checked = false;
+                }
+            }
+        }
+        #endregion
+
         #region Rendering
         protected override void Render(HtmlTextWriter writer)
         {
