@@ -57,9 +57,11 @@ namespace SylaVan.Tests
             public readonly ManualResetEvent Done = new ManualResetEvent(false);
             private readonly Exchange exchange;
             private readonly byte[] body;
+            private readonly string page;
 
             public Request(string page, string query, TextWriter output, Exchange exchange) : base(page, query, output)
             {
+                this.page = page;
                 this.exchange = exchange;
                 this.body = exchange.Form == null ? new byte[0] : Encoding.UTF8.GetBytes(exchange.Form);
             }
@@ -67,6 +69,27 @@ namespace SylaVan.Tests
             public override string GetServerName()
             {
                 return "localhost";
+            }
+
+            /// <summary>The whole page path (SimpleWorkerRequest takes what follows a page's first '/' for path info).</summary>
+            public override string GetUriPath()
+            {
+                return "/" + this.page;
+            }
+
+            public override string GetFilePath()
+            {
+                return this.GetUriPath();
+            }
+
+            public override string GetPathInfo()
+            {
+                return string.Empty;
+            }
+
+            public override string GetFilePathTranslated()
+            {
+                return Path.Combine(this.GetAppPathTranslated(), this.page);
             }
 
             public override string GetHttpVerbName()
