@@ -10,7 +10,7 @@ namespace SylaVan.Core.Explorer.Designer
     /// Static helpers for message boxes and for adding, removing, renaming, moving and sorted
     /// insertion of designer tree nodes; every node's Tag is expected to hold a BaseHandler.
     /// </summary>
-    class Helper
+    public class Helper
     {
         /// <summary>
         /// Private constructor so the class is used only through its static members.

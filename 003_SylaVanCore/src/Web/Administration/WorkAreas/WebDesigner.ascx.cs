@@ -1090,7 +1090,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             ui.ImageUrl = SystemManager.RawWebPath + "/Shared/Images/ui.gif";
             this.NT.Nodes.Add(ui);
 
-            if (Configuration.Core.EnableAccountViewCustomizations == true)
+            if (SylaVan.Core.Configuration.Core.EnableAccountViewCustomizations == true)
             {
                 TreeNode packages = new TreeNode();
                 packages.Text = "Packages - Views, Workflows and Tasks";
