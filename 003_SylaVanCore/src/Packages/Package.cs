@@ -171,9 +171,12 @@ namespace SylaVan.Core.Packages
             get { return SystemManager.RawFullWebPath + this.RelativeWebPath; }
         }
 
+        /// <summary>
+        /// With backslashes, as the callers look for "\ui\views\" in the paths they build from it.
+        /// </summary>
         public string ViewsPhysicalPath
         {
-            get { return this.PackageVersionPhysicalPath + Path.DirectorySeparatorChar + "UI" + Path.DirectorySeparatorChar + "Views"; }
+            get { return this.PackageVersionPhysicalPath + @"\UI\Views"; }
         }
 
         public string TasksPhysicalPath
