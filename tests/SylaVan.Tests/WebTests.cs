@@ -12,8 +12,8 @@ using Xunit;
 namespace SylaVan.Tests
 {
     /// <summary>
-    /// One request to the hosted site and its answer: page (with its query), verb, cookies and url-encoded form in;
-    /// status, Location, cookies set and body out.
+    /// One request to the hosted site and its answer: page (with its query), verb, cookies and url-encoded form (or a
+    /// body of another content type, with a SOAPAction header) in; status, Location, cookies set and body out.
     /// </summary>
     [Serializable]
     public sealed class Exchange
@@ -22,6 +22,8 @@ namespace SylaVan.Tests
         public string Verb = "GET";
         public string Cookies = string.Empty;
         public string Form;
+        public string ContentType = "application/x-www-form-urlencoded";
+        public string SoapAction;
         public int Status = 200;
         public string Location;
         public string SetCookies = string.Empty;
@@ -103,10 +105,20 @@ namespace SylaVan.Tests
                 {
                     case HeaderCookie: return this.exchange.Cookies;
                     case HeaderHost: return "localhost";
-                    case HeaderContentType: return this.exchange.Form == null ? null : "application/x-www-form-urlencoded";
+                    case HeaderContentType: return this.exchange.Form == null ? null : this.exchange.ContentType;
                     case HeaderContentLength: return this.exchange.Form == null ? null : this.body.Length.ToString();
                     default: return base.GetKnownRequestHeader(index);
                 }
+            }
+
+            public override string[][] GetUnknownRequestHeaders()
+            {
+                return this.exchange.SoapAction == null ? null : new[] { new[] { "SOAPAction", this.exchange.SoapAction } };
+            }
+
+            public override string GetUnknownRequestHeader(string name)
+            {
+                return string.Equals(name, "SOAPAction", StringComparison.OrdinalIgnoreCase) ? this.exchange.SoapAction : null;
             }
 
             public override byte[] GetPreloadedEntityBody()
@@ -254,6 +266,12 @@ namespace SylaVan.Tests
         }
 
         public PageProbe Probe { get; private set; }
+
+        /// <summary>The folder of the site's copy.</summary>
+        public string Root
+        {
+            get { return this.root; }
+        }
 
         public void Dispose()
         {

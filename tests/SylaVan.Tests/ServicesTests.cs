@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Web;
+using Xunit;
+
+namespace SylaVan.Tests
+{
+    /// <summary>
+    /// The administration pages Exporter, GenerateConfigurations and Migrator as the administrator uses them, and
+    /// MasterNavigator.svc and GetThumbNail.ashx as the Silverlight clients call them (db/SylaVan_Sys_3_0_25/
+    /// 965_services_seed.sql). Needs MONO_IOMAP=all.
+    /// </summary>
+    public class ServicesTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    {
+        private const string Administration = "Packages/Sys/v3.0.25/UI/Web/WorkAreas/Administration/";
+
+        private const string PmsConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog={0};User ID=sa;Password=sa;";
+
+        private readonly WebSiteFixture site;
+
+        public ServicesTests(SqlServerFixture sqlServer, WebSiteFixture site)
+        {
+            this.site = site;
+        }
+
+        private Browser SignedIn()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            Assert.Contains("ctl00_sloff", SignInTests.SignIn(browser, "admin", "admin"));
+            return browser;
+        }
+
+        private static string Message(string html)
+        {
+            Match message = Regex.Match(html, "id=\"[^\"]*lblMessage\"[^>]*>(.*?)</span>", RegexOptions.Singleline);
+            Assert.True(message.Success, "no message in " + html);
+            return message.Groups[1].Value;
+        }
+
+        /// <summary>The name of the check box of the grid row of a table.</summary>
+        private static string CheckRow(Browser browser, string table)
+        {
+            Match row = Regex.Match(browser.Html, "name=\"([^\"]*CheckRow)\"[^<]*</td><td[^>]*>" + table + "<");
+            Assert.True(row.Success, "no row " + table + " in " + browser.Page);
+            return row.Groups[1].Value;
+        }
+
+        private static int Execute(string connectionString, string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteNonQuery();
+            }
+        }
+
+        private static object Scalar(string connectionString, string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Runs psql as postgres on the local cluster (as db/setup.sh does).</summary>
+        private static void Psql(string database, string arguments)
+        {
+            using (Process psql = Process.Start(new ProcessStartInfo("runuser", "-u postgres -- psql -q -X -v ON_ERROR_STOP=1 -d " + database + " " + arguments) { UseShellExecute = false }))
+            {
+                psql.WaitForExit(120000);
+                Assert.Equal(0, psql.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void ExporterWritesTheDatabaseScriptAndTheCheckedTablesAsCsv()
+        {
+            Browser browser = this.SignedIn();
+            browser.Get(Administration + "Exporter.aspx?aid=1&waid=1");
+
+            Assert.Contains("db2005_script_*.sql", Message(browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "btnExportScript"), "x" } })));
+            Assert.Contains("CREATE TABLE [dbo].[tSys_Modules](", File.ReadAllText(Path.Combine(this.site.Root, "Shared", "Exports", "db2005_script", "db2005_script_all.sql")));
+
+            browser.Get(Administration + "Exporter.aspx?aid=1&waid=1");
+            string message = Message(browser.PostBack(new Dictionary<string, string>
+            {
+                { CheckRow(browser, "tSys_Modules"), "on" },
+                { SignInTests.Field(browser, "rblExportDataType"), "0" },
+                { SignInTests.Field(browser, "rblCSVSeparator"), "," },
+                { SignInTests.Field(browser, "btnExport"), "x" },
+            }));
+            Assert.Contains("<A href='/Shared/Exports/csv/tSys_Modules.csv'>", message);
+            string csv = File.ReadAllText(Path.Combine(this.site.Root, "Shared", "Exports", "csv", "tSys_Modules.csv"));
+            Assert.StartsWith("ModuleID,ModuleGuid,PackageID,ModuleName,", csv);
+            Assert.Matches("\r\n1,[0-9a-f-]{36},1,HOME,", csv);
+        }
+
+        [Fact]
+        public void GenerateConfigurationsMakesATablesDocumentsAndWorkAreas()
+        {
+            string name = "DEPARTMENTS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            Browser browser = this.SignedIn();
+            browser.Get(Administration + "GenerateConfigurations.aspx?aid=1&waid=1");
+            browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "rblPackages"), "Pms" } }, SignInTests.Field(browser, "rblPackages"));
+
+            string message = Message(browser.PostBack(new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "ddlObjectName"), "tPms_Departments" },
+                { SignInTests.Field(browser, "ddlModuleID"), "1" },
+                { SignInTests.Field(browser, "ddlParentID"), "6000" },
+                { SignInTests.Field(browser, "tbWorkAreaName"), name },
+                { SignInTests.Field(browser, "tbMenuDescription1"), "Departments" },
+                { SignInTests.Field(browser, "tbDescription1"), "Departments of the hotel" },
+                { SignInTests.Field(browser, "cbGenerateBaseWorkArea"), "on" },
+                { SignInTests.Field(browser, "cbGenerateSearchWorkArea"), "on" },
+                { SignInTests.Field(browser, "btnGenerateWorkAreas"), "x" },
+            }));
+
+            Assert.StartsWith("Successfully generated", message);
+            string document = File.ReadAllText(Path.Combine(this.site.Root, "Packages", "Pms", "v3.0.25", "UI", "Views", "Departments", "Search.xml"));
+            Assert.Contains("<View ID=\"Departments_Search1\"", document);
+            Assert.Contains("<Table ID=\"tPms_Departments\" />", document);
+            Assert.True(File.Exists(Path.Combine(this.site.Root, "Packages", "Pms", "v3.0.25", "UI", "Tasks", "Departments", "DepartmentsSelectByCustomFields.xml")));
+            Assert.Equal(@"\pms\ui\views\departments\search.xml", Scalar(SqlServerFixture.ConnectionString,
+                "SELECT v.ConfigPath FROM tSys_WorkAreaViews v JOIN tSys_WorkAreas w ON w.WorkAreaID = v.WorkAreaID " +
+                "JOIN tSys_WorkAreas p ON p.WorkAreaID = w.ParentWorkAreaID WHERE w.Name = '" + name + "_SEARCH' AND p.Name = '" + name + "' AND p.ParentWorkAreaID = 6000"));
+        }
+
+        [Fact]
+        public void MigratorCopiesTheRowsOfAContextIntoAnotherDatabase()
+        {
+            const string target = "SylaVan_Pms_3_0_25_6001";
+            string db = Path.Combine(Path.GetDirectoryName(WebFolder.Find()), "db");
+            string source = string.Format(PmsConnectionString, "SylaVan_Pms_3_0_25");
+            string code = Guid.NewGuid().ToString("N").Substring(0, 10);
+            Psql("postgres", "-c 'DROP DATABASE IF EXISTS \"" + target + "\" WITH (FORCE)' -c 'CREATE DATABASE \"" + target + "\" TEMPLATE template0'");
+            Psql(target, "-f " + Path.Combine(db, "tsql.sql") + " -f " + Path.Combine(db, "SylaVan_Pms_3_0_25", "10_tables.sql"));
+            try
+            {
+                Execute(source, "DELETE FROM tPms_Departments WHERE ContextID = 6001; DELETE FROM tPms_Sys_Contexts WHERE ContextID = 6001");
+                Execute(source, "INSERT INTO tPms_Sys_Contexts (ContextID, Name, IsActive, ActiveCompanyID, ActivePropertyID, TenantID) VALUES (6001, 'From', 1, 1, 1, 0x01)");
+                Execute(source, "INSERT INTO tPms_Departments (ContextID, Code, IsActive, Description) VALUES (6001, 'A" + code + "', 1, 'Front desk'), (6001, 'B" + code + "', 1, 'Kitchen')");
+                Execute(string.Format(PmsConnectionString, target), "INSERT INTO tPms_Sys_Contexts (ContextID, Name, IsActive, TenantID) VALUES (6002, 'To', 1, 0x02)");
+
+                Browser browser = this.SignedIn();
+                browser.Get(Administration + "Migrator.aspx?aid=1&waid=1");
+                string message = Message(browser.PostBack(new Dictionary<string, string>
+                {
+                    { SignInTests.Field(browser, "ddlDatabaseFrom"), "SylaVan_Pms_3_0_25" },
+                    { SignInTests.Field(browser, "ddlDatabaseTo"), target },
+                    { SignInTests.Field(browser, "tbContextFrom"), "6001" },
+                    { SignInTests.Field(browser, "tbContextTo"), "6002" },
+                    { SignInTests.Field(browser, "btnMigrator"), "x" },
+                }));
+
+                Assert.Contains("Copied 2 Rows from SylaVan_Pms_3_0_25.tPms_Departments to " + target + ".tPms_Departments", message);
+                Assert.Equal(2, Convert.ToInt32(Scalar(string.Format(PmsConnectionString, target),
+                    "SELECT COUNT(*) FROM tPms_Departments WHERE ContextID = 6002 AND Code LIKE '_" + code + "' AND TenantID = 0x02")));
+                Assert.Equal(1, Convert.ToInt32(Scalar(string.Format(PmsConnectionString, target), "SELECT ActivePropertyID FROM tPms_Sys_Contexts WHERE ContextID = 6002")));
+            }
+            finally
+            {
+                Execute(source, "DELETE FROM tPms_Departments WHERE ContextID = 6001; DELETE FROM tPms_Sys_Contexts WHERE ContextID = 6001");
+                SqlConnection.ClearAllPools();
+                Psql("postgres", "-c 'DROP DATABASE IF EXISTS \"" + target + "\" WITH (FORCE)'");
+            }
+        }
+
+        [Theory]
+        [InlineData("1", "", "1;-1;1;0;1;HOME;Home;HOME;;/_1_en-US_1___/saas.aspx;#")]
+        [InlineData("2", "1", "(HOME/Home, 1)")]
+        [InlineData("3", "*.png", "<item><source>/Shared/Accounts/A1/Images/harbour.png</source><title>harbour</title>")]
+        public void MasterNavigatorAnswersGetNavDataAsTheSilverlightClientsAsk(string requestType, string requestData, string expected)
+        {
+            Directory.CreateDirectory(Path.Combine(this.site.Root, "Shared", "Accounts", "A1", "Images"));
+            using (Bitmap image = new Bitmap(400, 200))
+            {
+                image.Save(Path.Combine(this.site.Root, "Shared", "Accounts", "A1", "Images", "harbour.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            string clientData = "2747fbd9-a27d-4bde-9a8f-152935814197;1;-1;en-US;" + requestType + ";" + HttpUtility.UrlEncode(requestData);
+
+            Exchange answer = this.site.Probe.Send(new Exchange
+            {
+                Page = "Packages/Sys/v3.0.25/UI/Web/Services/MasterNavigator.svc",
+                Verb = "POST",
+                ContentType = "text/xml; charset=utf-8",
+                SoapAction = "\"urn:MasterNavigator/GetNavData\"",
+                Form = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetNavData xmlns=\"\"><clientData>"
+                    + clientData + "</clientData></GetNavData></s:Body></s:Envelope>",
+            });
+
+            Match result = Regex.Match(answer.Body, "<GetNavDataResult>(.*)</GetNavDataResult>");
+            Assert.True(result.Success, answer.Body);
+            Assert.Contains(expected, HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
+        }
+
+        [Theory]
+        [InlineData("/Shared/Accounts/A1/Images/pier.png", 200, 100, 50)]
+        [InlineData("/Shared/Accounts/A1/Images/none.png", 404, 0, 0)]
+        [InlineData("../../etc/passwd", 404, 0, 0)]
+        public void GetThumbNailShrinksAnImageOfTheSite(string file, int status, int width, int height)
+        {
+            Directory.CreateDirectory(Path.Combine(this.site.Root, "Shared", "Accounts", "A1", "Images"));
+            using (Bitmap image = new Bitmap(400, 200))
+            {
+                image.Save(Path.Combine(this.site.Root, "Shared", "Accounts", "A1", "Images", "pier.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+
+            Exchange answer = this.site.Probe.Send(new Exchange { Page = "Handlers/GetThumbNail.ashx?file=" + HttpUtility.UrlEncode(file) });
+
+            Assert.Equal(status, answer.Status);
+            if (status == 200)
+            {
+                // the PNG's header: its width and height, each four bytes, high byte first
+                Assert.Contains("IHDR\0\0\0" + (char)width + "\0\0\0" + (char)height, answer.Body);
+            }
+        }
+    }
+}
