@@ -398,10 +398,13 @@ namespace SylaVan.Core.Servers
             RemotingServices.Disconnect(conn);
         }
 
+#if SYLAVAN_PEER_SERVER
+        // PeerConnection comes into the build with PeerServer (README, "Left out of the build").
         internal void OnPeerRequestEnd(PeerConnection conn)
         {
             RemotingServices.Disconnect(conn);
         }
+#endif
 
         void OnStart(object unused)
         {
