@@ -6,9 +6,7 @@ using System.Configuration;
 using System.Data;
 
 using SylaVan.Core.Configuration;
-using SylaVan.Core.Providers;
 using SylaVan.Core.Tenants;
-using SylaVan.Data.DataHelpers.Web;
 using SylaVan.Explorer.Helpers;
 
 namespace SylaVan.Explorer

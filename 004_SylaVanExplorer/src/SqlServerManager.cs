@@ -7,7 +7,6 @@ using System.Collections.Specialized;
 using Microsoft.SqlServer.Management.Smo;
 using System.Diagnostics;
 using SylaVan.Core.Packages;
-using ICSharpCode.SharpDevelop.Gui;
 using SylaVan.Core.Configuration;
 using SylaVan.Helpers;
 using SylaVan.Core.Applications;

@@ -51,6 +51,40 @@ namespace Microsoft.SqlServer.Management.Smo
             }
         }
 
+        /// <summary>
+        /// The procedures of the database (its functions in schema dbo), read on each use.
+        /// </summary>
+        public List<StoredProcedure> StoredProcedures
+        {
+            get { return this.ReadNames("SELECT DISTINCT routine_name FROM information_schema.routines WHERE routine_schema = 'dbo' ORDER BY routine_name").ConvertAll(name => new StoredProcedure(this, name)); }
+        }
+
+        /// <summary>
+        /// The schemas of the database, read on each use.
+        /// </summary>
+        public List<Schema> Schemas
+        {
+            get { return this.ReadNames("SELECT schema_name FROM information_schema.schemata ORDER BY schema_name").ConvertAll(name => new Schema(this, name)); }
+        }
+
+        /// <summary>
+        /// The users of the database (the server's roles), read on each use.
+        /// </summary>
+        public List<User> Users
+        {
+            get { return this.ReadNames("SELECT rolname FROM pg_catalog.pg_roles ORDER BY rolname").ConvertAll(name => new User(this, name)); }
+        }
+
+        private List<string> ReadNames(string sql)
+        {
+            List<string> names = new List<string>();
+            foreach (DataRow row in this.ExecuteWithResults(sql).Tables[0].Rows)
+            {
+                names.Add(row[0].ToString());
+            }
+            return names;
+        }
+
         public void ExecuteNonQuery(string sql)
         {
             Common.ServerConnection.ExecuteNonQuery(this.ConnectionString, sql);

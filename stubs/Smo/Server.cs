@@ -30,6 +30,22 @@ namespace Microsoft.SqlServer.Management.Smo
         }
 
         /// <summary>
+        /// The logins of the server (its roles that may log in), read on each use.
+        /// </summary>
+        public System.Collections.Generic.List<Login> Logins
+        {
+            get
+            {
+                System.Collections.Generic.List<Login> list = new System.Collections.Generic.List<Login>();
+                foreach (System.Data.DataRow row in ServerConnection.ExecuteWithResults(this.connectionContext.GetConnectionString("master"), "SELECT rolname FROM pg_catalog.pg_roles WHERE rolcanlogin ORDER BY rolname").Tables[0].Rows)
+                {
+                    list.Add(new Login(this, row[0].ToString()));
+                }
+                return list;
+            }
+        }
+
+        /// <summary>
         /// Attaching database files is a SQL Server feature; an existing database of that name is
         /// accepted, anything else throws.
         /// </summary>

@@ -6,10 +6,13 @@ using System.Text;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Diagnostics;
+#if SYLAVAN_DESIGNER
 using SylaVan.Explorer.Designer;
+#endif
 using SylaVan.Explorer.Configurations;
 using SylaVan.Explorer.Support;
 using SylaVan.Explorer.Helpers;
+using SylaVan.Core.P2P;
 
 namespace SylaVan.Explorer.Browser
 {
@@ -616,11 +619,14 @@ namespace SylaVan.Explorer.Browser
                 {
                     url = this.WindowManager.ActiveBrowser.Url.ToString();
                 }
+#if SYLAVAN_DESIGNER
+                // The designer comes into the build with its own issue (README, "Left out of the build").
                 Designer.Designer designer = new Designer.Designer(this.Explorer, false,url);
                 // Explorer is the MDI parent, so the designer opens as a child of the main window,
                 // not as a separate top-level form.
                 designer.MdiParent = this.Explorer;
                 designer.Show();
+#endif
             }
             finally
             {

@@ -1,8 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
-using SylaVan.Core.Collections;
 using System.Collections.Generic;
-using SylaVan.Core.Handlers;
+using SylaVan.Core.P2P;
 using System.Runtime.Serialization;
 
 namespace SylaVan.Explorer.Configurations
