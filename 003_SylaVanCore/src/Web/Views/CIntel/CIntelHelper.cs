@@ -8,6 +8,7 @@ using System.Text;
  using SylaVan.Helpers;
  using System.Web;
 using SylaVan.Core.WebServices.Yahoo.API;
+using WebSearchResponse = SylaVan.Core.WebServices.Yahoo.API.WebSearchResponse;
  using SylaVan.Core.WebServices.Google;
 using System.Web.UI.WebControls;
  using SylaVan.Core.net.bing.api;
