@@ -5,7 +5,8 @@
 #   2. the build (dotnet build SylaVan.sln; SYLAVAN_NO_BUILD=1 skips it) and the assemblies in web/bin,
 #   3. YUI 2 from the npm package yui2 into Packages/Sys/v3.0.25/UI/ClientScripts/Yui (skipped when npm fails:
 #      the page works without it),
-#   4. the SQL Server stand-in (stubs/SqlServer/start.sh, 127.0.0.1:1433),
+#   4. the SQL Server stand-in (stubs/SqlServer/start.sh, 127.0.0.1:1433) and the search engines' stand-in
+#      (stubs/SearchEngines/start.sh, 127.0.0.1:8095, that the CIntel views' search proxies call),
 #   5. the ASP.NET host serving web/ on 127.0.0.1:$PORT (default 8088) with MONO_IOMAP=all, in the background:
 #      xsp4 where it runs. Debian 12's xsp4 4.2 does not run on its Mono 6.8 (TypeLoadException on the removed
 #      Mono.Security.Protocol.Tls types), so there Mono's FastCGI server (mono-fastcgi-server4, on
@@ -79,8 +80,9 @@ if [ ! -f "$YUI/YAHOO.js" ]; then
 	fi
 fi
 
-# 4. The SQL Server stand-in.
+# 4. The SQL Server stand-in and the search engines' stand-in.
 bash "$ROOT/stubs/SqlServer/start.sh"
+bash "$ROOT/stubs/SearchEngines/start.sh"
 
 # 5. The ASP.NET host.
 if answers "$PORT"; then
