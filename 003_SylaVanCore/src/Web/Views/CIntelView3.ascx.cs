@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
@@ -12,7 +13,7 @@ using SylaVan.Helpers;
 
 namespace SylaVan.Core.Web.Views
 {
-    public class CIntelView3 : ViewControl
+    public class CIntelView3 : CIntelViewBase
     {
         #region Inerite objects
 
@@ -739,7 +740,23 @@ namespace SylaVan.Core.Web.Views
                     sImageWidth, sImageHeight, iMaxDescLength,
                     sImagePath);
 
-                lvData.DataSource = applicationsManager.Data.Items;
+                // The web search (the CIntel controller over the search engines' services), with the first page of the
+                // directory: the engines' hits follow the directory's in the list; the query, its type and the terms
+                // related to it go to the page (the meta texts).
+                List<CIntelDataItem> items = new List<CIntelDataItem>(applicationsManager.Data.Items);
+                if (startPosition == 1)
+                {
+                    CIntelController controller = new CIntelController(this);
+                    controller.Model = new CIntelModel();
+                    controller.ContentManager.LoadData(_sQueryData, this.CIntelType, controller.CurrentLanguage, numberOfResults, numberOfResults, numberOfResults, numberOfResults);
+                    controller.ContentAnalysisManager.LoadTerms(_sQueryData, this.SettingAllowedTerms ?? string.Empty, controller.CurrentLanguage, numberOfResults, false);
+                    items.AddRange(controller.Model.Data.Items);
+                    WorkPage.CivQuery = _sQueryData;
+                    WorkPage.CivType = this.CIntelType;
+                    WorkPage.CivTerms = string.Join(", ", controller.Model.Data.Terms.ToArray());
+                }
+
+                lvData.DataSource = items;
                 lvData.DataBind();
 
                 lvFilters.DataSource = applicationsManager.Data.Filters;
