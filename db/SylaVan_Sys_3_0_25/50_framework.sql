@@ -1091,11 +1091,35 @@ RETURNS SETOF refcursor LANGUAGE sql AS $$
 	SELECT dbo."fnSys_SearchDirectory"($1, $2, $3, $4, $5, $6, $7, NULL);
 $$;
 
+-- The directory layout of version 4 (ApplicationsManager.LoadApplicationsAndFilters4): the page of applications, then
+-- the first-level filters (Category1 and its count), then the second-level ones (Category1/Category2 pairs and their
+-- counts), of all matches.
 CREATE OR REPLACE FUNCTION dbo."spSys_SearchApplications4"("Query" text DEFAULT NULL, "IQuery" text DEFAULT NULL,
 	"Type" text DEFAULT NULL, "StartPosition" integer DEFAULT NULL, "NumberOfResults" integer DEFAULT NULL,
 	"Filter1" text DEFAULT NULL, "Filter2" text DEFAULT NULL, "Culture" text DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE sql AS $$
-	SELECT dbo."fnSys_SearchDirectory"($1, $2, $3, $4, $5, $6, $7, NULL);
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE
+	items refcursor;
+	level1 refcursor;
+	level2 refcursor;
+BEGIN
+	SELECT c INTO items FROM dbo."fnSys_SearchDirectory"($1, $2, $3, $4, $5, $6, $7, NULL) c LIMIT 1;
+	RETURN NEXT items;
+	OPEN level1 FOR SELECT v."Category1" AS "Filter1", count(*) AS "NumberOfResults"
+		FROM dbo."vwSys_FrameworkDirectory" v
+		WHERE v."Category1" IS NOT NULL
+		  AND v."ApplicationID" IN (SELECT dbo."fnSys_DirectoryMatches"($1, $2, nullif($3, ''), $6, $7))
+		GROUP BY v."Category1"
+		ORDER BY count(*) DESC, v."Category1";
+	RETURN NEXT level1;
+	OPEN level2 FOR SELECT v."Category1" AS "Filter1", v."Category2" AS "Filter2", count(*) AS "NumberOfResults"
+		FROM dbo."vwSys_FrameworkDirectory" v
+		WHERE v."Category1" IS NOT NULL AND v."Category2" IS NOT NULL
+		  AND v."ApplicationID" IN (SELECT dbo."fnSys_DirectoryMatches"($1, $2, nullif($3, ''), $6, $7))
+		GROUP BY v."Category1", v."Category2"
+		ORDER BY count(*) DESC, v."Category1", v."Category2";
+	RETURN NEXT level2;
+END
 $$;
 
 -- The hotel applications; their stays live in the Pms database, so DateStart/DateEnd do not narrow the list here.
