@@ -329,7 +329,8 @@ RETURNS SETOF dbo."vwSys_WorkAreaViews" LANGUAGE sql STABLE AS $$
 	ORDER BY v."SectionID", v."ViewOrder", v."WorkAreaViewID";
 $$;
 
--- The work areas of an application; with OnlyPublic only those the anonymous role (20) may see.
+-- The work areas of an application, its own (extension) ones first; with OnlyPublic only those the anonymous role
+-- (20) may see.
 CREATE OR REPLACE FUNCTION dbo."spSys_GetApplicationWorkAreas"("ApplicationID" integer DEFAULT NULL,
 	"OnlyPublic" boolean DEFAULT NULL)
 RETURNS SETOF dbo."vwSys_FrameworkWorkAreas" LANGUAGE sql STABLE AS $$
@@ -337,7 +338,7 @@ RETURNS SETOF dbo."vwSys_FrameworkWorkAreas" LANGUAGE sql STABLE AS $$
 	WHERE dbo."fnSys_IsApplicationWorkArea"($1, w."ModuleID", w."ExtensionApplicationID")
 	  AND (NOT coalesce($2, false) OR EXISTS (SELECT 1 FROM dbo."tSys_WorkAreaAuths" a
 		WHERE a."WorkAreaID" = w."WorkAreaID" AND a."RoleID" = 20 AND (a."ApplicationID" IS NULL OR a."ApplicationID" = $1)))
-	ORDER BY w."NestLevel", w."WorkAreaOrder", w."WorkAreaID";
+	ORDER BY (w."ExtensionApplicationID" = $1) DESC NULLS LAST, w."NestLevel", w."WorkAreaOrder", w."WorkAreaID";
 $$;
 
 -- The work areas under a parent (-1: without a parent) in an application of the account.

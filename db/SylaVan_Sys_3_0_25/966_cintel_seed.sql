@@ -1,13 +1,22 @@
--- The content, directory and CIntel views of the first application (95_web_seed.sql), ids 7000-7999:
---   Site (7000), the root of module HOME: Home (95_web_seed) goes under it, so that the default work area has
---   siblings for the site map (SiteMapView draws the siblings of the default work area that have a parent);
---   Search (7001, on cintel.master): CIntelView3, the directory's matches and the search engines' hits;
+-- The content, directory and CIntel views, in an application of their own (7000, "cintel", of the administration
+-- account; reached as saas.aspx?aid=7000 or /_7000_..._/saas.aspx, it has no domain of its own), ids 7000-7999.
+-- Its work areas extend the module HOME (ExtensionApplicationID 7000, so the first application does not see them):
+--   Site (7000), their root;
+--   Search (7001, on cintel.master), the application's default work area: CIntelView3, the directory's matches and
+--   the search engines' hits;
 --   Directory (7002): DirView2, with Hotels (7003, a directory view whose default query is "hotel");
---   Site map (7004): SiteMapView and ServiceView, with About (7005): a content view whose html holds the
---   @SYSFULLWEBPATH, @ACCOUNTWEBPATH and @ACCOUNTID placeholders.
+--   Site map (7004): SiteMapView (the siblings of the default work area, with their children) and ServiceView, with
+--   About (7005): a content view whose html holds the @SYSFULLWEBPATH, @ACCOUNTWEBPATH and @ACCOUNTID placeholders.
 -- The directory that the views search (spSys_SearchApplications4): twelve applications of type APP with their
 -- categories (Category1/Category2, the filters), city and domain. Work areas and views are open to the anonymous
 -- (20) and registered (10) users and to the administrators (1).
+
+INSERT INTO dbo."tSys_Applications" ("ApplicationID", "SetupGuid", "ApplicationUniqueID", "ApplicationCode",
+	"ApplicationName", "AccountID", "ContextID", "DayQuota", "ApplicationWorkAreaTemplateID", "ApplicationTypeID",
+	"ApplicationStatusID", "Data", "DefaultCulture", "TimeZone", "ShowFooter", "StartWorkAreaID", "Description")
+VALUES
+	(7000, gen_random_uuid(), gen_random_uuid(), 'cintel', 'SylaVan search', 1, 1, 0, 1, 1, 1, '', 'en-US', 'UTC', true,
+	7001, 'Search the directory and the web');
 
 -- Work areas, their template (cintel.master for Search) and authorizations.
 INSERT INTO dbo."tSys_WorkAreaTemplates" ("TemplateID", "AccountID", "ModuleID", "TemplateName", "TemplatePage",
@@ -16,25 +25,22 @@ INSERT INTO dbo."tSys_WorkAreaTemplates" ("TemplateID", "AccountID", "ModuleID",
 	(7001, 1, 1, 'CIntel', 'cintel.master', 'SylaVan search', 'XHTML 1.0 Transitional', 'search, directory',
 	'Search the directory and the web', '', '', true, '', '', '', '', 'The content intelligence template', 1);
 
-INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "ParentWorkAreaID",
-	"WorkAreaOrder", "IsRoot", "IsDefault", "Name", "TitleLocalizationKey", "DescriptionLocalizationKey",
+INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "ExtensionApplicationID", "TypeID",
+	"ParentWorkAreaID", "WorkAreaOrder", "IsRoot", "IsDefault", "Name", "TitleLocalizationKey", "DescriptionLocalizationKey",
 	"MenuLocalizationKey", "TemplateID", "ShowMenu", "MenuDepth", "ShowMenuSystem", "ShowSideBar", "ShowBreadCrumbs",
 	"ShowTab") VALUES
-	(7000, gen_random_uuid(), 1, 1, NULL, 0, true, false, 'Site', 'LCL_WA_SITE', NULL, 'LCL_WA_SITE', 1,
+	(7000, gen_random_uuid(), 1, 7000, 1, NULL, 0, true, false, 'Site', 'LCL_WA_SITE', NULL, 'LCL_WA_SITE', 1,
 	true, 1, true, false, true, false),
-	(7001, gen_random_uuid(), 1, 1, 7000, 2, false, false, 'Search', 'LCL_WA_SEARCH', 'LCL_WA_SEARCH_DESC',
+	(7001, gen_random_uuid(), 1, 7000, 1, 7000, 0, false, true, 'Search', 'LCL_WA_SEARCH', 'LCL_WA_SEARCH_DESC',
 	'LCL_WA_SEARCH', 7001, true, 1, true, false, true, false),
-	(7002, gen_random_uuid(), 1, 1, 7000, 3, false, false, 'Directory', 'LCL_WA_DIRECTORY', 'LCL_WA_DIRECTORY_DESC',
+	(7002, gen_random_uuid(), 1, 7000, 1, 7000, 3, false, false, 'Directory', 'LCL_WA_DIRECTORY', 'LCL_WA_DIRECTORY_DESC',
 	'LCL_WA_DIRECTORY', 1, true, 1, true, false, true, false),
-	(7003, gen_random_uuid(), 1, 1, 7002, 1, false, false, 'Hotels', 'LCL_WA_HOTELS', NULL, 'LCL_WA_HOTELS', 1,
+	(7003, gen_random_uuid(), 1, 7000, 1, 7002, 1, false, false, 'Hotels', 'LCL_WA_HOTELS', NULL, 'LCL_WA_HOTELS', 1,
 	true, 1, true, false, true, false),
-	(7004, gen_random_uuid(), 1, 1, 7000, 4, false, false, 'SiteMap', 'LCL_WA_SITEMAP', 'LCL_WA_SITEMAP_DESC',
+	(7004, gen_random_uuid(), 1, 7000, 1, 7000, 4, false, false, 'SiteMap', 'LCL_WA_SITEMAP', 'LCL_WA_SITEMAP_DESC',
 	'LCL_WA_SITEMAP', 1, true, 1, true, false, true, false),
-	(7005, gen_random_uuid(), 1, 1, 7004, 1, false, false, 'About', 'LCL_WA_ABOUT', NULL, 'LCL_WA_ABOUT', 1,
+	(7005, gen_random_uuid(), 1, 7000, 1, 7004, 1, false, false, 'About', 'LCL_WA_ABOUT', NULL, 'LCL_WA_ABOUT', 1,
 	true, 1, true, false, true, false);
-
-UPDATE dbo."tSys_WorkAreas" SET "ParentWorkAreaID" = 7000, "IsRoot" = false,
-	"TitleLocalizationKey" = coalesce("TitleLocalizationKey", 'LCL_WA_HOME') WHERE "WorkAreaID" = 1;
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType")
 SELECT w, NULL, r, CASE WHEN r = 1 THEN '*' ELSE 'V' END
@@ -98,7 +104,7 @@ INSERT INTO dbo."tSys_WorkAreaViewSettings" ("SettingValueID", "WorkAreaViewID",
 
 -- The html of About (stored html-encoded, as ContentView decodes it), with the placeholders that ContentView fills.
 INSERT INTO dbo."tSys_ViewData" ("ApplicationID", "WorkAreaViewID", "Culture", "Version", "Type", "Data") VALUES
-	(1, 7006, 'en', 1, 0, '&lt;h2&gt;About this site&lt;/h2&gt;&lt;p&gt;The site answers at &lt;a href=&quot;@SYSFULLWEBPATH/saas.aspx&quot;&gt;@SYSFULLWEBPATH&lt;/a&gt;; the files of account @ACCOUNTID are under &lt;span class=&quot;AccountPath&quot;&gt;@ACCOUNTWEBPATH&lt;/span&gt;.&lt;/p&gt;');
+	(7000, 7006, 'en', 1, 0, '&lt;h2&gt;About this site&lt;/h2&gt;&lt;p&gt;The site answers at &lt;a href=&quot;@SYSFULLWEBPATH/saas.aspx&quot;&gt;@SYSFULLWEBPATH&lt;/a&gt;; the files of account @ACCOUNTID are under &lt;span class=&quot;AccountPath&quot;&gt;@ACCOUNTWEBPATH&lt;/span&gt;.&lt;/p&gt;');
 
 -- The directory: applications of type APP (1) of the administration account, with their domains and categories.
 INSERT INTO dbo."tSys_Applications" ("ApplicationID", "SetupGuid", "ApplicationUniqueID", "ApplicationCode",
@@ -146,7 +152,6 @@ INSERT INTO dbo."tSys_ApplicationExtensions" ("ApplicationExtensionID", "Applica
 -- keys), their buttons and links.
 INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "Value", "Status", "Type") VALUES
 	(7000, 0, 'en', 'LCL_WA_SITE', 'Site', 0, 0),
-	(7018, 0, 'en', 'LCL_WA_HOME', 'Home', 0, 0),
 	(7001, 0, 'en', 'LCL_WA_SEARCH', 'Search', 0, 0),
 	(7002, 0, 'en', 'LCL_WA_SEARCH_DESC', 'the directory and the web', 0, 0),
 	(7003, 0, 'en', 'LCL_WA_DIRECTORY', 'Directory', 0, 0),

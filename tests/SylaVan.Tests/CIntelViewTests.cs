@@ -46,8 +46,8 @@ namespace SylaVan.Tests
     /// </summary>
     public class CIntelViewTests : IClassFixture<SqlServerFixture>, IClassFixture<SearchEnginesFixture>, IClassFixture<WebSiteFixture>
     {
-        private const string Search = "_1_en-US_7001_HOME_Search_/saas.aspx";
-        private const string Directory = "_1_en-US_7002_HOME_Directory_/saas.aspx";
+        private const string Search = "_7000_en-US_7001_HOME_Search_/saas.aspx";
+        private const string Directory = "_7000_en-US_7002_HOME_Directory_/saas.aspx";
 
         private readonly WebSiteFixture site;
 
@@ -120,7 +120,7 @@ namespace SylaVan.Tests
         [Fact]
         public void SiteMapDrawsTheSiblingsOfTheDefaultWorkAreaWithTheirChildren()
         {
-            string html = this.site.Probe.Get("_1_en-US_7004_HOME_SiteMap_/saas.aspx");
+            string html = this.site.Probe.Get("_7000_en-US_7004_HOME_SiteMap_/saas.aspx");
             string map = html.Substring(html.IndexOf("SiteMapDiv"));
 
             Assert.Contains(">Search</a></td><td> - the directory and the web</td>", map);
@@ -132,7 +132,7 @@ namespace SylaVan.Tests
         [Fact]
         public void ContentViewFillsItsPlaceholders()
         {
-            string html = this.site.Probe.Get("_1_en-US_7005_HOME_About_/saas.aspx");
+            string html = this.site.Probe.Get("_7000_en-US_7005_HOME_About_/saas.aspx");
 
             Assert.Contains("the files of account 1 are under <span class=\"AccountPath\">http://localhost", html);
             Assert.Contains("/Shared/Accounts/A1</span>", html);
@@ -144,8 +144,8 @@ namespace SylaVan.Tests
         {
             string html = this.site.Probe.Get(Search);
 
-            Assert.Contains("<div class=\"CIV_Path\">SylaVan &gt; <a href=\"/_1_en-US__HOME_Search_/saas.aspx\">Search</a></div>", html);
-            Assert.Matches("href='/_1_en-US_7001_HOME_Search_/QM_HOTEL/saas.aspx' target='_blank'>[a-z ]*hotels</A>, ", html);
+            Assert.Contains("<div class=\"CIV_Path\">SylaVan search &gt; <a href=\"/_7000_en-US__HOME_Search_/saas.aspx\">Search</a></div>", html);
+            Assert.Matches("href='/_7000_en-US_7001_HOME_Search_/QM_HOTEL/saas.aspx' target='_blank'>[a-z ]*hotels</A>, ", html);
             Assert.DoesNotContain(">about</A>", html);
             Assert.Contains("title=\"Add Bookmark to E-mail this page\" >&nbsp;E-mail this page</A>", html);
             Assert.DoesNotContain("&nbsp;Print</A>", html);
