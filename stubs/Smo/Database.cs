@@ -112,10 +112,26 @@ namespace Microsoft.SqlServer.Management.Smo
                     this.users = new SmoCollection<User>();
                     foreach (DataRow row in this.ExecuteWithResults("SELECT rolname, rolsuper FROM pg_roles WHERE rolcanlogin ORDER BY rolname").Tables[0].Rows)
                     {
-                        this.users.Add(new User(row[0].ToString(), (bool)row[1]));
+                        this.users.Add(new User(this, row[0].ToString(), (bool)row[1]));
                     }
                 }
                 return this.users;
+            }
+        }
+
+        /// <summary>
+        /// The schemas of the database, read on each use.
+        /// </summary>
+        public List<Schema> Schemas
+        {
+            get
+            {
+                List<Schema> schemas = new List<Schema>();
+                foreach (DataRow row in this.ExecuteWithResults("SELECT schema_name FROM information_schema.schemata ORDER BY schema_name").Tables[0].Rows)
+                {
+                    schemas.Add(new Schema(this, row[0].ToString()));
+                }
+                return schemas;
             }
         }
 

@@ -14,6 +14,26 @@ namespace Microsoft.SqlServer.Management.Smo
             this.definition = definition;
         }
 
+        public bool IsEncrypted { get; set; }
+
+        public bool TextMode { get; set; }
+
+        /// <summary>
+        /// Encrypting a procedure's text is a SQL Server feature: an encrypted procedure is refused.
+        /// </summary>
+        public void Alter()
+        {
+            if (this.IsEncrypted)
+            {
+                throw new NotSupportedException("Cannot encrypt procedure '" + this.Name + "': the server keeps procedures as plain text.");
+            }
+        }
+
+        public void Drop()
+        {
+            this.Parent.ExecuteNonQuery("DROP PROCEDURE [" + this.Schema + "].[" + this.Name.Replace("]", "]]") + "]");
+        }
+
         internal override string UrnType
         {
             get { return "StoredProcedure"; }

@@ -1,12 +1,16 @@
-// Stands in for Microsoft.SqlServer.Management.Smo.User (SMO): a user of a database.
+// Stands in for Microsoft.SqlServer.Management.Smo.User (SMO): a user of a database (a role of the PostgreSQL
+// server behind the SQL Server stand-in that may log in).
 using System.Collections.Specialized;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
     public class User : NamedSmoObject
     {
-        internal User(string name, bool isSystemObject)
+        private readonly Database parent;
+
+        internal User(Database parent, string name, bool isSystemObject)
         {
+            this.parent = parent;
             this.Name = name;
             this.IsSystemObject = isSystemObject;
         }
@@ -15,6 +19,11 @@ namespace Microsoft.SqlServer.Management.Smo
         /// Whether the server made the user (its superusers and built-in roles).
         /// </summary>
         public bool IsSystemObject { get; private set; }
+
+        public void Drop()
+        {
+            this.parent.ExecuteNonQuery("DROP USER [" + this.Name.Replace("]", "]]") + "]");
+        }
 
         public StringCollection Script(ScriptingOptions options)
         {
