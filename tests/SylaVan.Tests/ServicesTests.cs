@@ -4,16 +4,21 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Net;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Web;
+using System.Xml;
 using Xunit;
 
 namespace SylaVan.Tests
 {
     /// <summary>
-    /// The administration pages Exporter, GenerateConfigurations and Migrator as the administrator uses them, and
-    /// MasterNavigator.svc and GetThumbNail.ashx as the Silverlight clients call them (db/SylaVan_Sys_3_0_25/
-    /// 965_services_seed.sql). Needs MONO_IOMAP=all.
+    /// The administration pages Exporter, GenerateConfigurations, Migrator and Update as the administrator uses them,
+    /// Master.asmx through the project's SOAP client, and MasterNavigator.svc and GetThumbNail.ashx as the
+    /// Silverlight clients call them (db/SylaVan_Sys_3_0_25/965_services_seed.sql). Needs MONO_IOMAP=all and the
+    /// address of the setting SylaVan.WebServices.Master.URL free (no web host running there).
     /// </summary>
     public class ServicesTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
     {
@@ -77,6 +82,114 @@ namespace SylaVan.Tests
             {
                 psql.WaitForExit(120000);
                 Assert.Equal(0, psql.ExitCode);
+            }
+        }
+
+        /// <summary>
+        /// The site served over HTTP at the address of the master service's setting (what the site's own SOAP client
+        /// calls), each request handed to the test's probe.
+        /// </summary>
+        private sealed class Relay : IDisposable
+        {
+            private readonly HttpListener listener = new HttpListener();
+
+            public Relay(PageProbe probe)
+            {
+                XmlDocument config = new XmlDocument();
+                config.Load(Path.Combine(WebFolder.Find(), "web.config"));
+                Uri master = new Uri(config.SelectSingleNode("/configuration/appSettings/add[@key='SylaVan.WebServices.Master.URL']/@value").Value);
+                this.Url = master.ToString();
+                this.listener.Prefixes.Add(master.GetLeftPart(UriPartial.Authority) + "/");
+                this.listener.Start();
+                new Thread(() =>
+                {
+                    while (this.listener.IsListening)
+                    {
+                        HttpListenerContext context;
+                        try
+                        {
+                            context = this.listener.GetContext();
+                        }
+                        catch (HttpListenerException)
+                        {
+                            return;
+                        }
+                        string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                        Exchange answer = probe.Send(new Exchange
+                        {
+                            Page = context.Request.Url.PathAndQuery.TrimStart('/'),
+                            Verb = context.Request.HttpMethod,
+                            Form = body.Length > 0 ? body : null,
+                            ContentType = context.Request.ContentType,
+                            SoapAction = context.Request.Headers["SOAPAction"],
+                        });
+                        byte[] bytes = Encoding.UTF8.GetBytes(answer.Body);
+                        context.Response.StatusCode = answer.Status;
+                        context.Response.ContentType = "text/xml; charset=utf-8";
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        context.Response.Close();
+                    }
+                }) { IsBackground = true }.Start();
+            }
+
+            /// <summary>The master service's address.</summary>
+            public string Url { get; private set; }
+
+            public void Dispose()
+            {
+                this.listener.Close();
+            }
+        }
+
+        /// <summary>
+        /// The master service's list of updates: a new Pms version, and the installed Sys version.
+        /// </summary>
+        private void WriteUpdatesManifest()
+        {
+            Directory.CreateDirectory(Path.Combine(this.site.Root, "Updates"));
+            File.WriteAllText(Path.Combine(this.site.Root, "Updates", "updates.manifest.xml"),
+                "<Updates><Update PackageName=\"Pms\" FileName=\"pms_3_0_26.zip\" TargetUrl=\"http://localhost/Installs/pms_3_0_26.zip\" Replace=\"false\" " +
+                "Enable=\"true\" Activate=\"true\" Order=\"1\" Description=\"Hotel package 3.0.26\"><Version MajorVersion=\"3\" MinorVersion=\"0\" BuildNumber=\"26\"/>" +
+                "<Migration/><Dependencies/><Data/></Update><Update PackageName=\"Sys\" FileName=\"sys_3_0_25.zip\" TargetUrl=\"http://localhost/sys.zip\" Replace=\"false\" " +
+                "Enable=\"true\" Activate=\"true\" Order=\"2\" Description=\"Installed\"><Version MajorVersion=\"3\" MinorVersion=\"0\" BuildNumber=\"25\"/>" +
+                "<Migration/><Dependencies/><Data/></Update></Updates>");
+        }
+
+        [Fact]
+        public void MasterServiceAnswersTheProxysGetUpdatesWithTheUpdatesNotInstalled()
+        {
+            this.WriteUpdatesManifest();
+            using (Relay relay = new Relay(this.site.Probe))
+            {
+                SylaVan.Helpers.Proxies.Master master = new SylaVan.Helpers.Proxies.Master();
+                master.SetUrl(relay.Url);
+                master.SecurityHeaderValue = new SylaVan.Helpers.Proxies.SecurityHeader { Password = string.Empty };
+
+                SylaVan.Helpers.Proxies.Update[] updates = master.GetUpdates("00-00-00-00-00-00", "3.0.25.UP",
+                    "<Packages ApplicationGuid='2747fbd9-a27d-4bde-9a8f-152935814197' ApplicationName='SylaVan'><Package ID='1' Name='Sys'><Versions>" +
+                    "<Version MajorVersion='3' MinorVersion='0' BuildNumber='25' IsActive='True' /></Versions></Package></Packages>");
+
+                SylaVan.Helpers.Proxies.Update update = Assert.Single(updates);
+                Assert.Equal("Pms", update.PackageName);
+                Assert.Equal(26, update.ActiveVersion.BuildNumber);
+                Assert.Equal("http://localhost/Installs/pms_3_0_26.zip", update.TargetUrl);
+                Assert.Equal("<Data />", update.Data);
+            }
+        }
+
+        [Fact]
+        public void UpdateListsTheUpdatesThatTheMasterServiceOffers()
+        {
+            this.WriteUpdatesManifest();
+            using (new Relay(this.site.Probe))
+            {
+                Browser browser = this.SignedIn();
+                string html = browser.Get(Administration + "Update.aspx?aid=1&waid=1");
+
+                Assert.Contains("1 New Update is Available", html);
+                Assert.Contains("Package <B>Pms</B>", html);
+                Assert.Contains("<B>v3.0.26</B>", html);
+                Assert.DoesNotContain("Package <B>Sys</B>", html);
             }
         }
 

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="SylaVan.Core.WebServices.Master" %>
