@@ -1,13 +1,13 @@
 -- Web services, exports, updates and the data migrator (the administration pages Exporter, GenerateConfigurations,
 -- Migrator and Update, Master.asmx): the first application's own work area DATA (an extension work area of
--- application 1, under HOME), which GenerateConfigurations offers as the parent of the work areas it makes, and
+-- application 1, a root beside HOME), which GenerateConfigurations offers as the parent of the work areas it makes, and
 -- the English texts of the pages' keys. Rights as in 95_web_seed.sql: roles 1 (administrators) and 10
 -- (registered users).
 
 INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "ExtensionApplicationID", "TypeID",
 	"ParentWorkAreaID", "WorkAreaOrder", "IsRoot", "IsDefault", "Name", "TemplateID", "ShowMenu", "MenuDepth",
 	"ShowMenuSystem", "ShowSideBar", "ShowBreadCrumbs", "ShowTab", "TitleLocalizationKey", "MenuLocalizationKey") VALUES
-	(6000, gen_random_uuid(), 1, 1, 1, 1, 6000, false, false, 'DATA', 1, true, 1, true, false, true, false, '$DATA', '@DATA');
+	(6000, gen_random_uuid(), 1, 1, 1, NULL, 6000, true, false, 'DATA', 1, true, 1, true, false, true, false, '$DATA', '@DATA');
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaAuthID", "WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(6000, 6000, NULL, 1, '*'),
