@@ -63,6 +63,20 @@ namespace Microsoft.SqlServer.Management.Smo
         }
 
         /// <summary>
+        /// DROP of a view or procedure (kind), or its CREATE statement; behind an existence test the CREATE
+        /// goes through sp_executesql, since it must start its batch.
+        /// </summary>
+        internal void AddModuleScript(StringCollection script, ScriptingOptions options, string objectType, string kind, string create)
+        {
+            if (options.ScriptDrops)
+            {
+                script.Add(this.IfExists(options, this.Name, objectType, "DROP " + kind + " " + this.QualifiedName(options)));
+                return;
+            }
+            script.Add(options.IncludeIfNotExists ? this.IfExists(options, this.Name, objectType, "EXEC dbo.sp_executesql @statement = N'" + create.Replace("'", "''") + "'") : create);
+        }
+
+        /// <summary>
         /// The statement as it is, or behind a test that the object (of sys.objects type objectType)
         /// exists, for drops, or doesn't, for creates.
         /// </summary>

@@ -41,18 +41,12 @@ namespace Microsoft.SqlServer.Management.Smo
 
         /// <summary>
         /// DROP PROCEDURE, or the procedure's text as the server keeps it (a body alone gets its CREATE
-        /// PROCEDURE line); behind an existence test it goes through sp_executesql.
+        /// PROCEDURE line).
         /// </summary>
         internal override void AddScript(StringCollection script, ScriptingOptions options)
         {
-            if (options.ScriptDrops)
-            {
-                script.Add(this.IfExists(options, this.Name, "P", "DROP PROCEDURE " + this.QualifiedName(options)));
-                return;
-            }
-            string create = this.definition.TrimStart().StartsWith("CREATE", StringComparison.OrdinalIgnoreCase) ? this.definition.Trim()
-                : "CREATE PROCEDURE " + this.QualifiedName(options) + Environment.NewLine + "AS" + Environment.NewLine + this.definition.Trim();
-            script.Add(options.IncludeIfNotExists ? this.IfExists(options, this.Name, "P", "EXEC dbo.sp_executesql @statement = N'" + create.Replace("'", "''") + "'") : create);
+            this.AddModuleScript(script, options, "P", "PROCEDURE", this.definition.TrimStart().StartsWith("CREATE", StringComparison.OrdinalIgnoreCase) ? this.definition.Trim()
+                : "CREATE PROCEDURE " + this.QualifiedName(options) + Environment.NewLine + "AS" + Environment.NewLine + this.definition.Trim());
         }
     }
 }

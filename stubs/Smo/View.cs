@@ -32,18 +32,11 @@ namespace Microsoft.SqlServer.Management.Smo
         }
 
         /// <summary>
-        /// DROP VIEW, or CREATE VIEW with the query as the server keeps it (behind an existence test it
-        /// goes through sp_executesql, since CREATE VIEW must start its batch).
+        /// DROP VIEW, or CREATE VIEW with the query as the server keeps it.
         /// </summary>
         internal override void AddScript(StringCollection script, ScriptingOptions options)
         {
-            if (options.ScriptDrops)
-            {
-                script.Add(this.IfExists(options, this.Name, "V", "DROP VIEW " + this.QualifiedName(options)));
-                return;
-            }
-            string create = "CREATE VIEW " + this.QualifiedName(options) + Environment.NewLine + "AS" + Environment.NewLine + this.definition.Trim();
-            script.Add(options.IncludeIfNotExists ? this.IfExists(options, this.Name, "V", "EXEC dbo.sp_executesql @statement = N'" + create.Replace("'", "''") + "'") : create);
+            this.AddModuleScript(script, options, "V", "VIEW", "CREATE VIEW " + this.QualifiedName(options) + Environment.NewLine + "AS" + Environment.NewLine + this.definition.Trim());
         }
     }
 }
