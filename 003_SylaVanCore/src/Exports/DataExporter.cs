@@ -162,10 +162,8 @@ namespace SylaVan.Core.Exports
             List<string> files = new List<string>();
             foreach (string tableName in tableNames)
             {
-                DataSet data = new DataSet("Data");
-                data.Tables.Add(this.Read(tableName));
                 System.IO.StringWriter xml = new System.IO.StringWriter(CultureInfo.InvariantCulture);
-                data.WriteXml(xml, XmlWriteMode.WriteSchema);
+                this.Read(tableName).DataSet.WriteXml(xml, XmlWriteMode.WriteSchema);
                 this.ExportManager.SaveFile("xml", tableName + ".xml", xml.ToString());
                 files.Add(tableName + ".xml");
             }
