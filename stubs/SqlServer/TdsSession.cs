@@ -348,7 +348,15 @@ namespace SylaVan.Stubs.SqlServer
             List<List<SqlToken>> statements;
             try
             {
-                statements = SqlRewriter.Split(SqlRewriter.Tokenize(sql));
+                List<SqlToken> tokens = SqlRewriter.Tokenize(sql);
+                if (tokens.Count > 1 && (tokens[0].Is("CREATE") || tokens[0].Is("ALTER")) && tokens.Take(4).Any(t => t.Is("PROC") || t.Is("PROCEDURE")))
+                {
+                    // CREATE [OR ALTER] PROCEDURE is the whole batch
+                    this.StoreProcedure(sql);
+                    this.writer.Done(doneToken, 0, 0, 0);
+                    return true;
+                }
+                statements = SqlRewriter.Split(tokens);
             }
             catch (TSqlException e)
             {
@@ -822,7 +830,8 @@ namespace SylaVan.Stubs.SqlServer
 
         /// <summary>
         /// Runs an action on PostgreSQL. Inside a transaction a failed statement is undone alone (savepoint),
-        /// as SQL Server does; a parameter whose text type PostgreSQL cannot infer is retried as text.
+        /// as SQL Server does; a parameter whose text type PostgreSQL cannot infer (or that makes an operator
+        /// ambiguous) is retried as text.
         /// </summary>
         private void Guarded(Action action, List<NpgsqlParameter> bound)
         {
@@ -837,7 +846,7 @@ namespace SylaVan.Stubs.SqlServer
                 {
                     action();
                 }
-                catch (PostgresException e) when (e.SqlState == "42P18" && bound.Any(p => p.NpgsqlDbType == NpgsqlDbType.Unknown))
+                catch (PostgresException e) when ((e.SqlState == "42P18" || e.SqlState == "42725") && bound.Any(p => p.NpgsqlDbType == NpgsqlDbType.Unknown))
                 {
                     if (savepoint)
                     {
@@ -1035,6 +1044,57 @@ namespace SylaVan.Stubs.SqlServer
             }
         }
 
+        /// <summary>
+        /// Keeps a T-SQL procedure (CREATE [OR ALTER] PROCEDURE) as written in the database's sys.sql_modules,
+        /// where a call finds it when no function of that name exists.
+        /// </summary>
+        private void StoreProcedure(string definition)
+        {
+            string name = TSqlProcedure.Parse(definition).Name;
+            this.Execute("CREATE SCHEMA IF NOT EXISTS sys; CREATE TABLE IF NOT EXISTS sys.sql_modules (object_name text PRIMARY KEY, definition text NOT NULL)");
+            using (NpgsqlCommand command = new NpgsqlCommand("INSERT INTO sys.sql_modules (object_name, definition) VALUES ($1, $2) " +
+                "ON CONFLICT (object_name) DO UPDATE SET definition = EXCLUDED.definition", this.connection))
+            {
+                command.Parameters.Add(new NpgsqlParameter { Value = name });
+                command.Parameters.Add(new NpgsqlParameter { Value = definition });
+                command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The T-SQL procedure of that name kept in sys.sql_modules; null when there is none.</summary>
+        private TSqlProcedure LoadProcedure(string name)
+        {
+            if (this.Strings("SELECT 'sys.sql_modules' WHERE to_regclass('sys.sql_modules') IS NOT NULL").Count == 0)
+            {
+                return null;
+            }
+            List<string> definitions = this.Strings("SELECT definition FROM sys.sql_modules WHERE lower(object_name) = lower($1)", name);
+            return definitions.Count == 0 ? null : TSqlProcedure.Parse(definitions[0]);
+        }
+
+        /// <summary>The value of a T-SQL expression with the variables as its parameters (variables of text types as text).</summary>
+        private object Evaluate(List<SqlToken> expression, Dictionary<string, TdsParameter> variables)
+        {
+            List<NpgsqlParameter> bound = new List<NpgsqlParameter>();
+            string sql = "SELECT " + this.Rewriter(variables, bound).Rewrite(expression);
+            foreach (NpgsqlParameter parameter in bound.Where(p => p.NpgsqlDbType == NpgsqlDbType.Unknown))
+            {
+                parameter.NpgsqlDbType = NpgsqlDbType.Text;
+            }
+            object value = null;
+            this.lastSql = sql;
+            this.Guarded(() =>
+            {
+                using (NpgsqlCommand command = new NpgsqlCommand(sql, this.connection))
+                {
+                    command.Parameters.AddRange(bound.ToArray());
+                    value = command.ExecuteScalar();
+                }
+            },
+            bound);
+            return value == DBNull.Value ? null : value;
+        }
+
         /// <summary>The first column of a query's rows, as text.</summary>
         private List<string> Strings(string sql, params object[] values)
         {
@@ -1064,6 +1124,12 @@ namespace SylaVan.Stubs.SqlServer
         private int CallProcedure(string procedure, List<TdsParameter> parameters, Dictionary<string, object> outputs)
         {
             ProcedureInfo info = ProcedureInfo.Load(this.connection, procedure);
+            TSqlProcedure stored = info == null ? this.LoadProcedure(procedure) : null;
+            if (stored != null)
+            {
+                return stored.Run(parameters, outputs, (tokens, variables) => this.RunStatement(tokens, variables, TokenDoneInProc, DoneMore), this.Evaluate,
+                    (sql, named) => { if (!this.RunBatch(sql, named)) { throw new TSqlException(50000, "The procedure's statement failed: " + sql); } });
+            }
             if (info == null)
             {
                 throw new TSqlException(2812, "Could not find stored procedure '" + procedure + "'.");
