@@ -1,5 +1,7 @@
 using System;
 using System.Data.SqlClient;
+using System.Text;
+using System.Xml;
 
 using SylaVan.Core.Applications.Services.Tasks;
 
@@ -11,23 +13,29 @@ namespace SylaVan.Services.Procedures
     /// task filters by account), with the task's parameters as the service has filled them from
     /// the mappings. Its result sets come back as tables of the service's output (the first one
     /// named after the task) and its output and inputoutput parameters as rows of the results
-    /// table; a grid region's data source is set up to run it instead.
+    /// table; a grid region's data source is set up to run it instead. Compiling the service
+    /// (re)creates the procedure from the task file: its parameters and its Source as the body,
+    /// unless the installation's master settings disable compilation.
     /// </summary>
     public class ExecuteProc : Task
     {
         #region Task methods
 
         /// <summary>
-        /// Runs the procedure; a service that only compiles runs nothing.
+        /// Runs the procedure; a service that only compiles (re)creates it instead.
         /// </summary>
         public override void Main()
         {
+            SqlConnection connection = this.TaskDoc.FilterByAccount ? this.Package.DBManager.SqlAccountConnection : this.Package.DBManager.SqlConnection;
             if (this.Service.EnableCompileOnly)
             {
+                if (!this.Service.Application.SystemManager.Master.DisableCompilation && this.TaskDoc.Source.Trim() != string.Empty)
+                {
+                    this.Compile(connection);
+                }
                 return;
             }
 
-            SqlConnection connection = this.TaskDoc.FilterByAccount ? this.Package.DBManager.SqlAccountConnection : this.Package.DBManager.SqlConnection;
             bool hasOutputTables = false;
             bool hasOutputValues = false;
 
@@ -43,6 +51,39 @@ namespace SylaVan.Services.Procedures
             if (hasOutputValues)
             {
                 this.Service.HasOutputValues = true;
+            }
+        }
+
+        /// <summary>
+        /// CREATE OR ALTER PROCEDURE with the task's parameters (as the service passes them: each may be
+        /// left out, and the output and inputoutput ones are OUTPUT) and its Source as the body.
+        /// </summary>
+        private void Compile(SqlConnection connection)
+        {
+            StringBuilder sql = new StringBuilder("CREATE OR ALTER PROCEDURE [" + this.StoredProcedureAccountNamePrefix + this.TaskDoc.SQLTaskID + "]");
+            string separator = Environment.NewLine;
+            foreach (XmlNode parameter in this.TaskDoc.ParametersNode.SelectNodes("Parameter"))
+            {
+                string type = parameter.Attributes["Type"] != null ? parameter.Attributes["Type"].Value : "nvarchar(max)";
+                if (parameter.Attributes["Size"] != null)
+                {
+                    type += "(" + parameter.Attributes["Size"].Value + ")";
+                }
+                else if (parameter.Attributes["Precision"] != null)
+                {
+                    type += "(" + parameter.Attributes["Precision"].Value + (parameter.Attributes["Scale"] != null ? ", " + parameter.Attributes["Scale"].Value : string.Empty) + ")";
+                }
+                string direction = parameter.Attributes["Direction"] != null ? parameter.Attributes["Direction"].Value.ToLowerInvariant() : "input";
+                sql.Append(separator + "\t" + parameter.Attributes["ID"].Value + " " + type + " = NULL" + (direction == "input" ? string.Empty : " OUTPUT"));
+                separator = "," + Environment.NewLine;
+            }
+            sql.Append(Environment.NewLine + "AS" + Environment.NewLine + "BEGIN" + Environment.NewLine + this.TaskDoc.Source + Environment.NewLine + "END");
+
+            using (SqlConnection compileConnection = new SqlConnection(connection.ConnectionString))
+            using (SqlCommand command = new SqlCommand(sql.ToString(), compileConnection))
+            {
+                compileConnection.Open();
+                command.ExecuteNonQuery();
             }
         }
 

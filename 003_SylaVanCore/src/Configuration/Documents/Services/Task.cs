@@ -277,6 +277,19 @@ namespace SylaVan.Core.Configuration.Documents.Services
             }
         }
 
+        /// <summary>
+        /// The SQL text of the task file ("Source"): the body of the stored procedure the task runs;
+        /// empty when the task has none.
+        /// </summary>
+        public string Source
+        {
+            get
+            {
+                XmlNode sourceNode = this.taskNode.SelectSingleNode("Source");
+                return sourceNode == null ? string.Empty : sourceNode.InnerText;
+            }
+        }
+
         #endregion Properties
 
         #region Methods
