@@ -1,5 +1,6 @@
-// Stands in for SQL Server's case-insensitive names: the names of one PostgreSQL database's dbo schema,
-// read from its catalog, so that T-SQL names written in any case reach the quoted PostgreSQL names.
+// Stands in for SQL Server's case-insensitive names: the names of one PostgreSQL database's dbo schema (and of
+// its INFORMATION_SCHEMA views), read from its catalog, so that T-SQL names written in any case reach the quoted
+// PostgreSQL names.
 namespace SylaVan.Stubs.SqlServer
 {
     using System;
@@ -40,7 +41,15 @@ SELECT 'c', a.attname FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid 
 UNION ALL
 SELECT 'f', p.proname FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace WHERE n.nspname = 'dbo'
 UNION ALL
-SELECT 'o', unnest(p.proargnames) FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace WHERE n.nspname = 'dbo'";
+SELECT 'o', unnest(p.proargnames) FROM pg_proc p JOIN pg_namespace n ON n.oid = p.pronamespace WHERE n.nspname = 'dbo'
+UNION ALL
+SELECT 's', 'information_schema'
+UNION ALL
+SELECT 's', c.relname FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
+ WHERE n.nspname = 'information_schema' AND c.relkind = 'v'
+UNION ALL
+SELECT 's', a.attname FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid JOIN pg_namespace n ON n.oid = c.relnamespace
+ WHERE n.nspname = 'information_schema' AND c.relkind = 'v' AND a.attnum > 0";
             using (NpgsqlCommand command = new NpgsqlCommand(sql, connection))
             using (NpgsqlDataReader reader = command.ExecuteReader())
             {
