@@ -122,7 +122,9 @@ namespace SylaVan.Helpers
 
             using (XmlTextWriter writer = new XmlTextWriter(text))
             {
-                writer.WriteStartDocument();
+                // The declaration names the encoding the file is sent in (ExportDetails writes UTF-8), not
+                // the string writer's UTF-16.
+                writer.WriteProcessingInstruction("xml", "version=\"1.0\" encoding=\"utf-8\"");
                 writer.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
                 writer.WriteStartElement("Workbook", ss);
                 writer.WriteAttributeString("xmlns", "ss", null, ss);

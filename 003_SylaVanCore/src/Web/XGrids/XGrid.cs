@@ -217,6 +217,21 @@ namespace SylaVan.Core.Web.XGrids
             base.OnDataBinding(e);
         }
 
+        /// <summary>
+        /// Selects from the data source once the region's service has set it up (its select command,
+        /// GridManager.ExecuteService); a binding before that, such as the view's own DataBind of its
+        /// controls, finds nothing to select and leaves the grid as it is.
+        /// </summary>
+        protected override void PerformSelect()
+        {
+            SqlDataSource source = this.GetDataSource() as SqlDataSource;
+            if (source != null && string.IsNullOrEmpty(source.SelectCommand))
+            {
+                return;
+            }
+            base.PerformSelect();
+        }
+
         protected override void PerformDataBinding(IEnumerable data)
         {
             this.data.Clear();
@@ -287,6 +302,35 @@ namespace SylaVan.Core.Web.XGrids
             }
             this.countColumns = result.Count;
             return result;
+        }
+        #endregion
+
+        #region State
+        /// <summary>
+        /// The columns of band 0 are kept with the grid's own state, so that a post back rebuilds the
+        /// rows of the view state with the layout they were bound with.
+        /// </summary>
+        protected override void TrackViewState()
+        {
+            base.TrackViewState();
+            ((IStateManager)this.DisplayLayout.Bands[0].Columns).TrackViewState();
+        }
+
+        protected override object SaveViewState()
+        {
+            return new Pair(base.SaveViewState(), ((IStateManager)this.DisplayLayout.Bands[0].Columns).SaveViewState());
+        }
+
+        protected override void LoadViewState(object savedState)
+        {
+            Pair state = savedState as Pair;
+            if (state == null)
+            {
+                base.LoadViewState(savedState);
+                return;
+            }
+            ((IStateManager)this.DisplayLayout.Bands[0].Columns).LoadViewState(state.Second);
+            base.LoadViewState(state.First);
         }
         #endregion
 

@@ -115,6 +115,16 @@ namespace SylaVan.Core.Web.XGrids.Fields
             // the value that was copied from fieldProperties.
             this.ReadOnly = this.XGridColumn.IsReadOnly;
             base.InitializeCell(cell, cellType, rowState, rowIndex);
+
+            // Mono's BoundField.InitializeCell binds every data cell to OnDataBindField, which would
+            // write the value over the cell's link or image; InitializeDataCell alone binds the cells
+            // that take the value (BindCell), as BoundField does on .NET.
+            cell.DataBinding -= new EventHandler(this.OnDataBindField);
+        }
+
+        private void BindCell(object sender, EventArgs e)
+        {
+            this.OnDataBindField(sender, e);
         }
 
         protected override void InitializeDataCell(DataControlFieldCell cell, DataControlRowState rowState)
@@ -195,7 +205,7 @@ namespace SylaVan.Core.Web.XGrids.Fields
                     cell.Controls.Add(box);
                 }
             }
-            cell.DataBinding += new EventHandler(this.OnDataBindField);
+            cell.DataBinding += new EventHandler(this.BindCell);
         }
 
         private void PopUpButton_DataBind(object sender, EventArgs e)

@@ -329,6 +329,20 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 			}
 		}
 
+		/// <summary>
+		/// Renders the field without indentation: a multi-line text box writes its value after a line
+		/// break, where the page's writer would put its indentation into the value that is posted back.
+		/// </summary>
+		protected override void Render(HtmlTextWriter writer)
+		{
+			System.IO.TextWriter inner = writer.InnerWriter;
+			while (inner is HtmlTextWriter)
+			{
+				inner = ((HtmlTextWriter)inner).InnerWriter;
+			}
+			base.Render(new HtmlTextWriter(inner, string.Empty));
+		}
+
 		#endregion
 		
 		#region Protected
