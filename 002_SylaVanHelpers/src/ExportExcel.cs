@@ -174,7 +174,6 @@ namespace SylaVan.Helpers
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteEndElement();
-                writer.WriteEndDocument();
             }
 
             return text.ToString();

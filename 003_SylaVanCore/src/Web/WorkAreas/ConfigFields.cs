@@ -145,16 +145,16 @@ namespace SylaVan.Core.Web.WorkAreas
             string configXml = this.GetConfigXml(fieldGuid,
                 text,
                 order,
-                multilinerows,
-                colspan,
+                headerStyle,
+                bodyStyle,
                 type,
+                isMultiline,
                 isHeaderTop,
                 isNewLine,
-                isMultiline,
-                rowspan,
                 listData,
-                headerStyle,
-                bodyStyle);
+                multilinerows,
+                colspan,
+                rowspan);
             string metaDataGroupId = this.fieldGroupID;
             this.Application.DefaultContext.UpdateMetaData(fieldGuid, metaDataGroupId, configXml);
             this.gvwFields.EditIndex = -1;

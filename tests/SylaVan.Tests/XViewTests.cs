@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Web;
+using Xunit;
+
+namespace SylaVan.Tests
+{
+    /// <summary>
+    /// The XView of the work area MessageTemplates on the hosted site (db/SylaVan_Sys_3_0_25/960_xviews_seed.sql,
+    /// web/Packages/Sys/v3.0.25/UI/Views/MessageTemplates): the grid and its pages, sorting and search through the
+    /// grid page (Grid.aspx), the row opened in the form by its link, the form's operations through the services
+    /// page (Services.aspx) and the grid's exports, as the client scripts ask for them. Needs MONO_IOMAP=all.
+    /// </summary>
+    public class XViewTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    {
+        private const string WorkArea = "saas.aspx?wid=1000";
+        private const string Pages = "Packages/Sys/v3.0.25/UI/Web/WorkAreas/";
+
+        // The name prefix of the calling view's fields (what XView.js posts as viewCtrlID / TargetViewControlUniqueID).
+        private const string Prefix = "view$";
+
+        private readonly WebSiteFixture site;
+
+        public XViewTests(SqlServerFixture sqlServer, WebSiteFixture site)
+        {
+            this.site = site;
+        }
+
+        /// <summary>
+        /// The grid page's answer for the view's grid: "pager$#-#$fixcols$#-#$rawdata$#-#$html".
+        /// </summary>
+        private string Grid(string query, params string[] fields)
+        {
+            Exchange answer = this.site.Probe.Send(new Exchange
+            {
+                Page = Pages + "Grid.aspx?aid=1&wid=1000&wvid=1000&TargetViewControlUniqueID=view&TargetClientID=grid&TargetRegionID=Grid1" + query,
+                Verb = "POST",
+                Form = string.Join("&", fields),
+            });
+            Assert.Equal(200, answer.Status);
+            return answer.Body;
+        }
+
+        /// <summary>
+        /// The keys of the grid's rows in an html answer, in their order.
+        /// </summary>
+        private static string[] Rows(string html)
+        {
+            return Regex.Matches(html, "GCellClick\\(&#39;MessageTemplateID&#39;, &#39;(\\d+)&#39;\\);return false;\" href").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+        }
+
+        /// <summary>
+        /// Runs a service of the view's document through the services page with the form's fields, as an operation
+        /// button does; gives back the ServiceResponse's XML.
+        /// </summary>
+        private string Operation(string serviceID, IDictionary<string, string> form)
+        {
+            string fields = string.Join("&", form.Select(f => HttpUtility.UrlEncode(Prefix + "MessageTemplates_Form1_" + f.Key) + "=" + HttpUtility.UrlEncode(f.Value)));
+            Exchange answer = this.site.Probe.Send(new Exchange
+            {
+                Page = Pages + "Services.aspx?aid=1",
+                Verb = "POST",
+                Form = "applicationGuid=2747fbd9-a27d-4bde-9a8f-152935814197&viewDocID=MessageTemplates&viewCtrlID=" + HttpUtility.UrlEncode(Prefix) +
+                    "&viewData=&serviceID=" + serviceID + "&servicePath=" + HttpUtility.UrlEncode(@"\Sys\UI\Views\MessageTemplates\MessageTemplates.xml") +
+                    "&regionID=Form1&serviceData=&" + fields,
+            });
+            Assert.Equal(200, answer.Status);
+            return answer.Body;
+        }
+
+        private static Dictionary<string, string> Template(string id, string code, string body)
+        {
+            return new Dictionary<string, string>
+            {
+                { "MessageTemplateID", id }, { "ContextID", "1" }, { "AccountID", "1" }, { "Code", code }, { "Culture", "en" },
+                { "Body", body }, { "IsActive", "1" }, { "IsContextTemplate", "0" }, { "Description", "XView test " + code },
+            };
+        }
+
+        /// <summary>
+        /// The name prefix of the view's controls on the last page ("ctl00$ctl02$"), read from its search field.
+        /// </summary>
+        private static string ViewPrefix(string html)
+        {
+            Match field = Regex.Match(html, "name=\"([^\"]*\\$)MessageTemplates_Search1_Code\"");
+            Assert.True(field.Success, "no search field");
+            return field.Groups[1].Value;
+        }
+
+        private static object Scalar(string sql, string code)
+        {
+            using (SqlConnection connection = new SqlConnection(SqlServerFixture.ConnectionString))
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                command.Parameters.AddWithValue("@Code", code);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// The value that a service's answer gives back for an output field (ReturnResultValues).
+        /// </summary>
+        private static string Output(string response, string field)
+        {
+            string data = HttpUtility.HtmlDecode(Regex.Match(response, "<XmlData>(.*)</XmlData>", RegexOptions.Singleline).Groups[1].Value);
+            Match value = Regex.Match(data, "<ParameterValue>([^<]*)</ParameterValue><ParameterOutputField>" + field + "</ParameterOutputField>");
+            return value.Success ? value.Groups[1].Value : null;
+        }
+
+        [Fact]
+        public void TheGridListsTheFirstPageOfRowsWithItsSearchFormAndPager()
+        {
+            string html = this.site.Probe.Get(WorkArea);
+
+            Assert.Equal(new[] { "1000", "1001", "1002", "1003", "1004" }, Rows(html));
+            Assert.Contains("$$MESSAGETEMPLATES_GRID1.Pager(&#39;2&#39;)", html);
+            Assert.Contains(ViewPrefix(html) + "MessageTemplates_Form1_Body", html);
+            Assert.Contains("$MESSAGETEMPLATES.gridManager.AddGrid('G_MESSAGETEMPLATES_GRID1'", html);
+        }
+
+        [Fact]
+        public void TheGridPageAnswersWithTheRequestedPage()
+        {
+            string[] answer = Regex.Split(this.Grid("&GridPageIndex=2"), Regex.Escape("$#-#$"));
+
+            Assert.Equal("false", answer[0]);
+            Assert.Equal(new[] { "1005", "1006", "1007", "1008", "1009" }, Rows(answer[3]));
+            Assert.DoesNotContain("<html", answer[3]);
+        }
+
+        [Fact]
+        public void TheGridPageSortsByAColumn()
+        {
+            Assert.Equal("1004", Rows(this.Grid("&GridSortExpression=Code&GridSortDirection=D"))[0]);
+        }
+
+        [Fact]
+        public void TheGridPageFiltersWithTheSearchRegionsValues()
+        {
+            string html = this.Grid("&GridPageIndex=0&RegionID=Grid1&SvcID=SMessageTemplatesSelectByCustomFields", "view%24MESSAGETEMPLATES_Search1_Code=CASE_");
+
+            Assert.Equal(new[] { "1006", "1007" }, Rows(html));
+        }
+
+        [Fact]
+        public void TheRowsLinkOpensTheRowInTheForm()
+        {
+            string html = this.site.Probe.Get(WorkArea);
+            Assert.Contains("MessageTemplateID|1|HOME|MessageTemplates|MessageTemplates|SMessageTemplatesSelect|", html);
+
+            html = this.site.Probe.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=MessageTemplates&RegionID=Form1&SvcID=SMessageTemplatesSelect&_MessageTemplates_Form1_MessageTemplateID=1002");
+            Assert.Matches("<input[^>]*(MessageTemplates_Form1_Code\"[^>]*value=\"PASSWORD_RECOVERY\"|value=\"PASSWORD_RECOVERY\"[^>]*MessageTemplates_Form1_Code\")", html);
+            Assert.Matches("<textarea[^>]*MessageTemplates_Form1_Body\"[^>]*>\r?\nYour password is", html);
+        }
+
+        [Fact]
+        public void TheFormAddsSavesAndDeletesARow()
+        {
+            string code = "XV_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+            string response = this.Operation("SMessageTemplatesInsert", Template(string.Empty, code, "Added"));
+            Assert.Contains("<HasExceptions>false</HasExceptions>", response);
+            string id = Output(response, "MessageTemplateID");
+            Assert.Equal(Convert.ToString(Scalar("SELECT MessageTemplateID FROM tSys_MessageTemplates WHERE Code = @Code", code)), id);
+
+            response = this.Operation("SMessageTemplatesUpdate", Template(id, code, "Saved"));
+            Assert.Contains("<HasExceptions>false</HasExceptions>", response);
+            Assert.Equal("Saved", Scalar("SELECT Body FROM tSys_MessageTemplates WHERE Code = @Code", code));
+
+            response = this.Operation("SMessageTemplatesSelect", new Dictionary<string, string> { { "MessageTemplateID", id } });
+            Assert.Contains("&lt;Body&gt;Saved&lt;/Body&gt;", response);
+
+            this.Operation("SMessageTemplatesDelete", new Dictionary<string, string> { { "MessageTemplateID", id } });
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tSys_MessageTemplates WHERE Code = @Code", code)));
+        }
+
+        [Fact]
+        public void ARequiredFieldLeftEmptyHasTheViewsMessageAndSavesNothing()
+        {
+            string html = this.site.Probe.Get(WorkArea);
+            Assert.Contains("MessageTemplatesInsert#FORM1#BODY#1#1", html);
+            Assert.Contains("isrequired#This+field+is+required.", html);
+
+            string code = "XV_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string response = this.Operation("SMessageTemplatesInsert", Template(string.Empty, code, string.Empty));
+            Assert.StartsWith("Found error", Output(response, "SYSMESSAGE"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tSys_MessageTemplates WHERE Code = @Code", code)));
+        }
+
+        [Theory]
+        [InlineData("btnExportToCSV", "MessageTemplateID,ContextID,AccountID,Code,Culture,Body,IsActive,IsContextTemplate,Description\r\n1000,1,1,WELCOME,en,")]
+        [InlineData("btnExportToExcel", "<?xml version=\"1.0\" encoding=\"utf-8\"?><?mso-application progid=\"Excel.Sheet\"?><Workbook")]
+        public void TheExportsDownloadTheGridsRows(string button, string start)
+        {
+            Browser browser = new Browser(this.site.Probe);
+            string prefix = ViewPrefix(browser.Get(WorkArea));
+
+            string file = browser.PostBack(new Dictionary<string, string> { { prefix + "MessageTemplates_Search1_Code", "WELCOME" } }, prefix + button);
+            Assert.Contains(start, file);
+            Assert.Contains("Welcome message (Spanish)", file);
+            Assert.DoesNotContain("PASSWORD_RECOVERY", file);
+        }
+
+        [Fact]
+        public void APostBackOfTheRowMenuKeepsTheGridsLayoutAndRows()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            string prefix = ViewPrefix(browser.Get(WorkArea));
+
+            string html = browser.PostBack(new Dictionary<string, string> { { prefix.Replace("$", "_") + "G_MESSAGETEMPLATES_GRID1_RightClickedRow", "1" } }, prefix + "RowMenu1$Item1");
+            Assert.Equal(new[] { "1000", "1001", "1002", "1003", "1004" }, Rows(html));
+            Assert.Contains(">ID</span>", html);
+            Assert.DoesNotContain("could not be loaded", html);
+        }
+
+        [Fact]
+        public void TheStandInReadsAPrimaryKeyFromTheInformationSchema()
+        {
+            using (SqlConnection connection = new SqlConnection(SqlServerFixture.ConnectionString))
+            {
+                Assert.Equal("MessageTemplateID", SylaVan.Helpers.SQLMetaDataHelper.GetTablePrimaryKey(connection, "tSys_MessageTemplates"));
+            }
+        }
+    }
+}
