@@ -1,8 +1,8 @@
 -- The XView data views of the first application (95_web_seed.sql): the view type XView (the user control
--- web/Packages/Sys/v3.0.25/UI/Views/XView.ascx) and the work area MessageTemplates (child of Home, reached at
--- saas.aspx?wid=1000) with the XView MessageTemplates in its middle section, whose configuration document is
--- web/Packages/Sys/v3.0.25/UI/Views/MessageTemplates/MessageTemplates.xml (search, grid and form of the message
--- templates; its services run the procedures of 31_xviews.sql). Work area and view are open to the signed-in
+-- web/Packages/Sys/v3.0.25/UI/Views/XView.ascx) and the work area MessageTemplates (a root work area of the module
+-- HOME, reached at saas.aspx?wid=1000) with the XView MessageTemplates in its middle section, whose configuration
+-- document is web/Packages/Sys/v3.0.25/UI/Views/MessageTemplates/MessageTemplates.xml (search, grid and form of the
+-- message templates; its services run the procedures of 31_xviews.sql). Work area and view are open to the signed-in
 -- (10) and anonymous (20) users: they see, add, edit and delete templates ("V*"). Some message templates to list,
 -- and the English texts that the view shows. Explicit ids 1000-1999.
 
@@ -10,10 +10,10 @@ INSERT INTO dbo."tSys_Views" ("ViewID", "ViewGuid", "PackageID", "Name", "Path",
 	"IsAdmin", "IsSystem") VALUES
 	(1000, gen_random_uuid(), 1, 'XView', 'Sys/UI/Views/XView.ascx', 'XML defined data view', true, false, true);
 
-INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "ParentWorkAreaID",
-	"WorkAreaOrder", "IsRoot", "IsDefault", "Name", "TemplateID", "ShowMenu", "MenuDepth", "ShowMenuSystem",
-	"ShowSideBar", "ShowBreadCrumbs", "ShowTab") VALUES
-	(1000, gen_random_uuid(), 1, 1, 1, 10, false, false, 'MessageTemplates', 1, true, 1, true, false, true, false);
+INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "WorkAreaOrder", "IsRoot",
+	"IsDefault", "Name", "TemplateID", "ShowMenu", "MenuDepth", "ShowMenuSystem", "ShowSideBar", "ShowBreadCrumbs",
+	"ShowTab") VALUES
+	(1000, gen_random_uuid(), 1, 1, 10, true, false, 'MessageTemplates', 1, true, 1, true, false, true, false);
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(1000, NULL, 1, '*'),
