@@ -72,7 +72,8 @@ SELECT v.* FROM (VALUES
 	(1017, 0, 'en', 'LCL_WEBMANAGER_LOADMESSAGES_PART1', 'Messages of the service', 0, 0),
 	(1018, 0, 'en', 'LCL_WEBMANAGER_LOADMESSAGES_PART2', 'Error:', 0, 0),
 	(1019, 0, 'en', 'LCL_FOOTER_REQUEST', 'Request help', 0, 0),
-	(1020, 0, 'en', 'LCL_BUTTONS_REQUEST_HELP', 'Request help', 0, 0)
+	(1020, 0, 'en', 'LCL_BUTTONS_REQUEST_HELP', 'Request help', 0, 0),
+	(1021, 0, 'en', 'LCL_XGRID_EMPTY', 'No rows found.', 0, 0)
 ) AS v("LocalID", "ModuleID", "Culture", "Key", "Value", "Status", "Type")
 WHERE NOT EXISTS (SELECT 1 FROM dbo."tSys_Localizations" l
 	WHERE l."ModuleID" = v."ModuleID" AND l."Culture" = v."Culture" AND l."Key" = v."Key")
