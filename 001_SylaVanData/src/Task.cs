@@ -74,6 +74,8 @@ namespace SylaVan.Data
                     outputDataSource.CancelSelectOnNullParameter = false;
                     outputDataSource.SelectCommand = storedProcedureName;
                     outputDataSource.SelectCommandType = SqlDataSourceCommandType.StoredProcedure;
+                    outputDataSource.Selecting -= GiveMaxSizeToOutputStrings;
+                    outputDataSource.Selecting += GiveMaxSizeToOutputStrings;
                 }
                 else
                 {
@@ -124,6 +126,32 @@ namespace SylaVan.Data
         }
 
         #region Functions
+        /// <summary>
+        /// Mono's SqlDataSource leaves the size -1 (nvarchar(max)) of a parameter off its command,
+        /// which SqlClient refuses for an output string; such a parameter is sent as max.
+        /// </summary>
+        private static void GiveMaxSizeToOutputStrings(object sender, SqlDataSourceSelectingEventArgs e)
+        {
+            // The event is raised by the data source's view (Mono) or by the data source.
+            SqlDataSourceView view = sender as SqlDataSourceView;
+            SqlDataSource source = sender as SqlDataSource;
+            ParameterCollection parameters = view != null ? view.SelectParameters : source != null ? source.SelectParameters : null;
+            if (parameters == null || e.Command == null)
+                return;
+            foreach (Parameter parameter in parameters)
+            {
+                if (parameter.Size != -1 || parameter.Direction == ParameterDirection.Input)
+                    continue;
+                string name = "@" + parameter.Name;
+                foreach (System.Data.Common.DbParameter command in e.Command.Parameters)
+                {
+                    if (String.Equals(command.ParameterName, name, StringComparison.OrdinalIgnoreCase)
+                        || String.Equals(command.ParameterName, parameter.Name, StringComparison.OrdinalIgnoreCase))
+                        command.Size = -1;
+                }
+            }
+        }
+
         private static void AddParameter(
             int contextID, SqlDataSource outputDataSource, ref bool hasOutputValues,
             int index, SqlParameter[] sqlParameters, string[] outputFields, string[] fieldContainers, XmlNode parameter)

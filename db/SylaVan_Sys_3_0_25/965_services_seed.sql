@@ -9,6 +9,22 @@ INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "Ext
 	"ShowMenuSystem", "ShowSideBar", "ShowBreadCrumbs", "ShowTab", "TitleLocalizationKey", "MenuLocalizationKey") VALUES
 	(6000, gen_random_uuid(), 1, 1, 1, NULL, 6000, true, false, 'DATA', 1, true, 1, true, false, true, false, '$DATA', '@DATA');
 
+-- The XView (XView.ascx, 960_xviews_seed.sql) at the view ID that GenerateConfigurations gives the views of the
+-- work areas it makes (400, GenerateConfigurations.aspx.cs).
+INSERT INTO dbo."tSys_Views" ("ViewID", "ViewGuid", "PackageID", "Name", "Path", "Description", "IsActive",
+	"IsAdmin", "IsSystem") VALUES
+	(400, gen_random_uuid(), 1, 'XView', 'Sys/UI/Views/XView.ascx', 'XML defined data view', true, false, true)
+ON CONFLICT DO NOTHING;
+
+-- The administrators' role as the configuration exporter and GenerateConfigurations name it (role 0, "Admins", in
+-- the tasks' and work areas' authorizations they write), with the administrator in it.
+INSERT INTO dbo."tSys_Roles" ("RoleID", "AccountID", "RoleName", "RoleDescription") VALUES
+	(0, 1, 'Admins', 'Administrators of the generated work areas')
+ON CONFLICT DO NOTHING;
+
+INSERT INTO dbo."tSys_Authorizations" ("AuthorizationID", "UserID", "ApplicationID", "RoleID") VALUES
+	(6000, 1, 1, 0);
+
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaAuthID", "WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(6000, 6000, NULL, 1, '*'),
 	(6001, 6000, NULL, 10, 'V');

@@ -179,9 +179,12 @@ namespace SylaVan.Core.Packages
             get { return this.PackageVersionPhysicalPath + @"\UI\Views"; }
         }
 
+        /// <summary>
+        /// Where the task files are: the configuration documents name them "\Package\Services\Tasks\...".
+        /// </summary>
         public string TasksPhysicalPath
         {
-            get { return this.PackageVersionPhysicalPath + Path.DirectorySeparatorChar + "UI" + Path.DirectorySeparatorChar + "Tasks"; }
+            get { return this.PackageVersionPhysicalPath + @"\Services\Tasks"; }
         }
 
         public string WorkflowsPhysicalPath
@@ -196,7 +199,7 @@ namespace SylaVan.Core.Packages
 
         public string TasksWebPath
         {
-            get { return this.WebPath + "/UI/Tasks"; }
+            get { return this.WebPath + "/Services/Tasks"; }
         }
 
         public string WorkflowWebPath

@@ -523,7 +523,7 @@ namespace SylaVan.Core.Packages
                     package = GetPackage(packageName);
                     // Resolves against the package version folder: "crm\Forms\a.xml" becomes the
                     // crm PackageVersionPhysicalPath + "\Forms\a.xml".
-                    newPath = package.PackageVersionPhysicalPath + oldPath.Remove(0, index);
+                    newPath = ExistingCase(package.PackageVersionPhysicalPath + oldPath.Remove(0, index));
                 }
             }
             catch (System.Exception ex)
@@ -533,6 +533,31 @@ namespace SylaVan.Core.Packages
             }
 
             return package;
+        }
+
+        /// <summary>
+        /// The path as the file system spells it: a folder or file that doesn't exist as written is the
+        /// one whose name differs only in case (the paths are written without regard to case, as Windows
+        /// reads them); the path as written when there is none.
+        /// </summary>
+        private static string ExistingCase(string path)
+        {
+            string[] parts = path.Replace('\\', '/').Split('/');
+            string existing = parts[0] == string.Empty ? "/" : parts[0];
+            for (int i = 1; i < parts.Length && !global::System.IO.File.Exists(path); i++)
+            {
+                string next = global::System.IO.Path.Combine(existing, parts[i]);
+                if (!global::System.IO.File.Exists(next) && !global::System.IO.Directory.Exists(next) && global::System.IO.Directory.Exists(existing))
+                {
+                    next = Array.Find(global::System.IO.Directory.GetFileSystemEntries(existing), e => string.Equals(global::System.IO.Path.GetFileName(e), parts[i], StringComparison.OrdinalIgnoreCase));
+                    if (next == null)
+                    {
+                        return path;
+                    }
+                }
+                existing = next;
+            }
+            return global::System.IO.File.Exists(path) ? path : existing;
         }
 
         /// <summary>
