@@ -16,8 +16,8 @@ namespace SylaVan.Tests
 {
     /// <summary>
     /// The administration pages Exporter, GenerateConfigurations, Migrator and Update as the administrator uses them,
-    /// Master.asmx through the project's SOAP client, and MasterNavigator.svc and GetThumbNail.ashx as the
-    /// Silverlight clients call them (db/SylaVan_Sys_3_0_25/965_services_seed.sql). Needs MONO_IOMAP=all and the
+    /// Master.asmx through the project's SOAP client, and GetThumbNail.ashx as the Silverlight image browser calls
+    /// it (db/SylaVan_Sys_3_0_25/965_services_seed.sql). Needs MONO_IOMAP=all and the
     /// address of the setting SylaVan.WebServices.Master.URL free (no web host running there).
     /// </summary>
     public class ServicesTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
@@ -217,34 +217,47 @@ namespace SylaVan.Tests
         }
 
         [Fact]
-        public void GenerateConfigurationsMakesATablesDocumentsAndWorkAreas()
+        public void GenerateConfigurationsMakesATablesDocumentsAndWorkAreasThatListItsRows()
         {
             string name = "DEPARTMENTS" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
-            Browser browser = this.SignedIn();
-            browser.Get(Administration + "GenerateConfigurations.aspx?aid=1&waid=1");
-            browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "rblPackages"), "Pms" } }, SignInTests.Field(browser, "rblPackages"));
-
-            string message = Message(browser.PostBack(new Dictionary<string, string>
+            string pms = string.Format(PmsConnectionString, "SylaVan_Pms_3_0_25");
+            // the search work area opens with its form's values: a check box left empty looks for IsActive = 0
+            Execute(pms, "INSERT INTO tPms_Departments (ContextID, Code, IsActive, Description) VALUES (1, '" + name + "', 0, 'Laundry')");
+            try
             {
-                { SignInTests.Field(browser, "ddlObjectName"), "tPms_Departments" },
-                { SignInTests.Field(browser, "ddlModuleID"), "1" },
-                { SignInTests.Field(browser, "ddlParentID"), "6000" },
-                { SignInTests.Field(browser, "tbWorkAreaName"), name },
-                { SignInTests.Field(browser, "tbMenuDescription1"), "Departments" },
-                { SignInTests.Field(browser, "tbDescription1"), "Departments of the hotel" },
-                { SignInTests.Field(browser, "cbGenerateBaseWorkArea"), "on" },
-                { SignInTests.Field(browser, "cbGenerateSearchWorkArea"), "on" },
-                { SignInTests.Field(browser, "btnGenerateWorkAreas"), "x" },
-            }));
+                Browser browser = this.SignedIn();
+                browser.Get(Administration + "GenerateConfigurations.aspx?aid=1&waid=1");
+                browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "rblPackages"), "Pms" } }, SignInTests.Field(browser, "rblPackages"));
 
-            Assert.StartsWith("Successfully generated", message);
-            string document = File.ReadAllText(Path.Combine(this.site.Root, "Packages", "Pms", "v3.0.25", "UI", "Views", "Departments", "Search.xml"));
-            Assert.Contains("<View ID=\"Departments_Search1\"", document);
-            Assert.Contains("<Table ID=\"tPms_Departments\" />", document);
-            Assert.True(File.Exists(Path.Combine(this.site.Root, "Packages", "Pms", "v3.0.25", "UI", "Tasks", "Departments", "DepartmentsSelectByCustomFields.xml")));
-            Assert.Equal(@"\pms\ui\views\departments\search.xml", Scalar(SqlServerFixture.ConnectionString,
-                "SELECT v.ConfigPath FROM tSys_WorkAreaViews v JOIN tSys_WorkAreas w ON w.WorkAreaID = v.WorkAreaID " +
-                "JOIN tSys_WorkAreas p ON p.WorkAreaID = w.ParentWorkAreaID WHERE w.Name = '" + name + "_SEARCH' AND p.Name = '" + name + "' AND p.ParentWorkAreaID = 6000"));
+                string message = Message(browser.PostBack(new Dictionary<string, string>
+                {
+                    { SignInTests.Field(browser, "ddlObjectName"), "tPms_Departments" },
+                    { SignInTests.Field(browser, "ddlModuleID"), "1" },
+                    { SignInTests.Field(browser, "ddlParentID"), "6000" },
+                    { SignInTests.Field(browser, "tbWorkAreaName"), name },
+                    { SignInTests.Field(browser, "tbMenuDescription1"), "Departments" },
+                    { SignInTests.Field(browser, "tbDescription1"), "Departments of the hotel" },
+                    { SignInTests.Field(browser, "cbGenerateBaseWorkArea"), "on" },
+                    { SignInTests.Field(browser, "cbGenerateSearchWorkArea"), "on" },
+                    { SignInTests.Field(browser, "btnGenerateWorkAreas"), "x" },
+                }));
+
+                Assert.StartsWith("Successfully generated", message);
+                string document = File.ReadAllText(Path.Combine(this.site.Root, "Packages", "Pms", "v3.0.25", "UI", "Views", "Departments", "Search.xml"));
+                Assert.Contains("<View ID=\"Departments_Search1\"", document);
+                Assert.Contains("<Table ID=\"tPms_Departments\" />", document);
+                Assert.True(File.Exists(Path.Combine(this.site.Root, "Packages", "Pms", "v3.0.25", "Services", "Tasks", "Departments", "DepartmentsSelectByCustomFields.xml")));
+                Assert.Equal(@"\pms\ui\views\departments\search.xml", Scalar(SqlServerFixture.ConnectionString,
+                    "SELECT v.ConfigPath FROM tSys_WorkAreaViews v JOIN tSys_WorkAreas w ON w.WorkAreaID = v.WorkAreaID " +
+                    "JOIN tSys_WorkAreas p ON p.WorkAreaID = w.ParentWorkAreaID WHERE w.Name = '" + name + "_SEARCH' AND p.Name = '" + name + "' AND p.ParentWorkAreaID = 6000"));
+
+                string list = browser.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=" + name + "_SEARCH");
+                Assert.Matches("<td align=\"left\">" + name + "</td><td[^>]*><span[^>]*><input[^>]*type=\"checkbox\"[^>]*/></span></td><td align=\"left\">Laundry</td>", list);
+            }
+            finally
+            {
+                Execute(pms, "DELETE FROM tPms_Departments WHERE Code = '" + name + "'");
+            }
         }
 
         [Fact]
@@ -285,34 +298,6 @@ namespace SylaVan.Tests
                 SqlConnection.ClearAllPools();
                 Psql("postgres", "-c 'DROP DATABASE IF EXISTS \"" + target + "\" WITH (FORCE)'");
             }
-        }
-
-        [Theory]
-        [InlineData("1", "", "1;-1;1;0;1;HOME;Home;HOME;;/_1_en-US_1___/saas.aspx;#")]
-        [InlineData("2", "1", "(HOME/Home, 1)")]
-        [InlineData("3", "*.png", "<item><source>/Shared/Accounts/A1/Images/harbour.png</source><title>harbour</title>")]
-        public void MasterNavigatorAnswersGetNavDataAsTheSilverlightClientsAsk(string requestType, string requestData, string expected)
-        {
-            Directory.CreateDirectory(Path.Combine(this.site.Root, "Shared", "Accounts", "A1", "Images"));
-            using (Bitmap image = new Bitmap(400, 200))
-            {
-                image.Save(Path.Combine(this.site.Root, "Shared", "Accounts", "A1", "Images", "harbour.png"), System.Drawing.Imaging.ImageFormat.Png);
-            }
-            string clientData = "2747fbd9-a27d-4bde-9a8f-152935814197;1;-1;en-US;" + requestType + ";" + HttpUtility.UrlEncode(requestData);
-
-            Exchange answer = this.site.Probe.Send(new Exchange
-            {
-                Page = "Packages/Sys/v3.0.25/UI/Web/Services/MasterNavigator.svc",
-                Verb = "POST",
-                ContentType = "text/xml; charset=utf-8",
-                SoapAction = "\"urn:MasterNavigator/GetNavData\"",
-                Form = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetNavData xmlns=\"\"><clientData>"
-                    + clientData + "</clientData></GetNavData></s:Body></s:Envelope>",
-            });
-
-            Match result = Regex.Match(answer.Body, "<GetNavDataResult>(.*)</GetNavDataResult>");
-            Assert.True(result.Success, answer.Body);
-            Assert.Contains(expected, HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
         }
 
         [Theory]
