@@ -674,6 +674,11 @@ namespace SylaVan.Core.Web
             if (Request.Path.EndsWith("/" + Global.DefaultPageName) && !File.Exists(Request.PhysicalPath))
                 httpApplication.Context.RewritePath(GetSylaVanUrl(Request, SystemManager.RawWebPath, Request.Path));
 
+            // Paths that name the system package's folder by the token $sys_version$, some in lower case
+            // (Culture.RedirectToConfigure, Media): the file of the site that they name.
+            if (Request.Path.Contains("$sys_version$"))
+                httpApplication.Context.RewritePath(GetSitePath(Request.Path.Replace("$sys_version$", "v" + SystemManager.ProductVersion)), string.Empty, Request.QueryString.ToString());
+
             // Logging disk request for .aspx
             if (bool.Parse(ConfigurationManager.AppSettings["SylaVan.Log.To.Disk.Enable.Url.Request"]) == true)
             {
@@ -716,6 +721,26 @@ namespace SylaVan.Core.Web
                          ex);
                 }
             }
+        }
+
+        /// <summary>
+        /// The path of the site's file or folder that path names in any case (the host's file system tells
+        /// case apart); path itself when there is none.
+        /// </summary>
+        private string GetSitePath(string path)
+        {
+            string entry = Request.PhysicalApplicationPath;
+            StringBuilder sitePath = new StringBuilder();
+            foreach (string name in path.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                entry = Directory.Exists(entry) ? Directory.GetFileSystemEntries(entry).FirstOrDefault(e => string.Equals(Path.GetFileName(e), name, StringComparison.OrdinalIgnoreCase)) : null;
+                if (entry == null)
+                {
+                    return path;
+                }
+                sitePath.Append("/").Append(Path.GetFileName(entry));
+            }
+            return sitePath.ToString();
         }
 
         private static void CreateDirectories()

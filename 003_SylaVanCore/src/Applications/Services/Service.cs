@@ -603,6 +603,16 @@ namespace SylaVan.Core.Applications.Services
                 }
             }
 
+            //the output values of the tasks by parameter name without the "@" (a later task's value wins)
+            DataTable results = this.OutputDataSet == null ? null : this.OutputDataSet.Tables[SylaVan.Helpers.Constants.ReturnResultValuesTableName];
+            if (results != null)
+            {
+                foreach (DataRow row in results.Rows)
+                {
+                    this.TaskOutputValues[row[SylaVan.Helpers.Constants.ReturnResultValuesTableParameterName].ToString().TrimStart('@')] = row[SylaVan.Helpers.Constants.ReturnResultValuesTableParameterValue].ToString();
+                }
+            }
+
             return OutputDataSet;
         }
 

@@ -153,21 +153,39 @@ namespace SylaVan.Core.Packages.Modules.WorkAreas
             {
                 foreach (List<WorkArea> workAreas in new List<WorkArea>[] { result.Data, result.Parents })
                 {
-                    if (workAreas == null)
-                    {
-                        continue;
-                    }
-                    foreach (WorkArea workArea in workAreas)
-                    {
-                        Module module = moduleManager.GetModule(workArea.ModuleID);
-                        if (module != null)
-                        {
-                            workArea.Module = module;
-                        }
-                    }
+                    Attach(workAreas, moduleManager);
                 }
             }
             return result;
+        }
+
+        /// <summary>
+        /// Gives deserialized work areas, and the siblings and children they were stored with, their
+        /// modules back, and marks them deserialized.
+        /// </summary>
+        private static void Attach(List<WorkArea> workAreas, ModuleManager moduleManager)
+        {
+            if (workAreas == null)
+            {
+                return;
+            }
+            foreach (WorkArea workArea in workAreas)
+            {
+                Module module = moduleManager.GetModule(workArea.ModuleID);
+                if (module != null)
+                {
+                    workArea.Module = module;
+                }
+                workArea.IsDeserialized = true;
+                if (!workArea.IsSiblingsNull)
+                {
+                    Attach(workArea.Siblings, moduleManager);
+                }
+                if (!workArea.IsChildsNull)
+                {
+                    Attach(workArea.Childs, moduleManager);
+                }
+            }
         }
 
         public bool FileCacheExists()

@@ -484,7 +484,7 @@ namespace SylaVan.Core.Web.Administration.Views
             if (ddlSignUpCurrency.SelectedValue  == string.Empty )
             {
                 lblSignUpCurrencyVal.Text = WorkArea.Localize("LCL_SIGN_UP_VAL_CURRENCY_INVALID");
-                errors.Add( ddlSignUpCurrency.Text, WorkArea.Localize("LCL_SIGN_UP_VAL_CURRENCY_INVALID"));
+                errors.Add(lblSignUpCurrency.Text, WorkArea.Localize("LCL_SIGN_UP_VAL_CURRENCY_INVALID"));
                 isvalid = false;
             }
             if (ddlSignUpCountry.SelectedValue == string.Empty)

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace SylaVan.Tests
+{
+    /// <summary>
+    /// Navigation and cultures on the hosted site: the menus, dashboard and bread crumbs of Home and of Services
+    /// with its children (db/SylaVan_Sys_3_0_25/962_signin_seed.sql), the sign-in that a registered users' work
+    /// area asks for, and the culture selector with the application's second culture. Needs MONO_IOMAP=all.
+    /// </summary>
+    public class NavigationTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    {
+        private const string Members = "saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=Members";
+
+        private readonly WebSiteFixture site;
+
+        public NavigationTests(SqlServerFixture sqlServer, WebSiteFixture site)
+        {
+            this.site = site;
+        }
+
+        private static string Text(string html, string id)
+        {
+            Match control = Regex.Match(html, "id=\"" + id + "\"(.*?)</(table|div)>", RegexOptions.Singleline);
+            Assert.True(control.Success, "no " + id);
+            return Regex.Replace(control.Groups[1].Value, "<[^>]*>|\\s+", " ");
+        }
+
+        [Fact]
+        public void MenusDashboardAndBreadCrumbsFollowTheWorkAreasAndRights()
+        {
+            Browser browser = new Browser(this.site.Probe);
+
+            string dashboard = browser.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=Services");
+            SignInTests.SignIn(browser, "admin", "admin");
+            string menu = Text(browser.Get(Members), "ctl00_Menu1");
+            string crumbs = Text(browser.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=News"), "ctl00_BreadCrumbs1");
+
+            Assert.Contains("Sign up your business for a CRM application", dashboard);
+            Assert.Contains("Sign up your hotel for a property management application", dashboard);
+            Assert.DoesNotContain("The pages of the registered users", dashboard);
+            Assert.Matches("CRM\\s+Hotels\\s+Members", menu);
+            Assert.Matches("Services\\s*>\\s*Members", crumbs);
+        }
+
+        [Fact]
+        public void ARegisteredUsersWorkAreaAsksForASignInThatLeadsIntoIt()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            browser.Get(Members);
+            Assert.DoesNotContain("Only registered users see this page.", browser.Html);
+
+            browser.PostBack(new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "tbID"), "admin" },
+                { SignInTests.Field(browser, "tbPassword"), "admin" },
+                { SignInTests.Field(browser, "btnSignIn"), "Sign in" },
+            });
+
+            Assert.Contains("Only registered users see this page.", browser.Get(Members));
+        }
+
+        [Fact]
+        public void TheCultureSelectorSwitchesToTheTextsOfTheSecondCulture()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            browser.Get("saas.aspx");
+
+            string html = browser.PostBack(new Dictionary<string, string> { { "ctl00$sc", "es-ES" } }, "ctl00$sc");
+
+            Assert.Contains(">Iniciar sesión</a>", html);
+            Assert.Contains("<option selected=\"selected\" value=\"es-ES\">", html);
+        }
+
+        /// <summary>
+        /// The selector's "Languages" entry opens CultureEdit (a path of the system package in lower case,
+        /// by the token $sys_version$): the application's cultures for its administrator, a message for others.
+        /// </summary>
+        [Theory]
+        [InlineData(false, "Sign in as the account's administrator to choose its languages.")]
+        [InlineData(true, "<input [^>]*checked=\"checked\"[^>]*value=\"es-ES\"")]
+        public void LanguagesOpensTheCulturesOfTheApplication(bool signIn, string expected)
+        {
+            Browser browser = new Browser(this.site.Probe);
+            if (signIn)
+            {
+                SignInTests.SignIn(browser, "admin", "admin");
+            }
+            browser.Get("saas.aspx");
+
+            string html = browser.PostBack(new Dictionary<string, string> { { "ctl00$sc", "CFG" } }, "ctl00$sc");
+
+            Assert.Contains("cultureedit.aspx", browser.Page);
+            Assert.Matches(expected, html);
+        }
+    }
+}
