@@ -165,7 +165,6 @@ namespace SylaVan.Helpers
 
             XmlReaderSettings settings = new XmlReaderSettings();
             settings.ValidationType = ValidationType.Schema;
-            settings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
             settings.DtdProcessing = DtdProcessing.Prohibit;
             settings.XmlResolver = null;
             settings.ValidationEventHandler += delegate(object sender, ValidationEventArgs e)

@@ -1,4 +1,18 @@
--- The designer's seed (ids 5000-5999): texts of the module HOME for the designer's localization folders, one
+-- The designer's seed (ids 5000-5999). English texts of the system module for the buttons of the web designer,
+-- its master page editor (WebDesigner2) and the configuration editor.
+INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "Value", "Status", "Type") VALUES
+	(5100, 0, 'en', 'LCL_BUTTONS_REFRESH', 'Refresh', 0, 0),
+	(5101, 0, 'en', 'LCL_BUTTONS_DELETE', 'Delete', 0, 0),
+	(5102, 0, 'en', 'LCL_BUTTONS_GENERATE_CONFIGURATIONS', 'Generate configurations', 0, 0),
+	(5103, 0, 'en', 'LCL_BUTTONS_EXPORT', 'Export', 0, 0),
+	(5104, 0, 'en', 'LCL_BUTTONS_EXIT', 'Exit', 0, 0),
+	(5105, 0, 'en', 'LCL_BUTTONS_RESET', 'Reset', 0, 0),
+	(5106, 0, 'en', 'LCL_CONFIGEDITOR_NAVIGATOR', 'Folder', 0, 0),
+	(5107, 0, 'en', 'LCL_CONFIGEDITOR_SAVE', 'Save', 0, 0),
+	(5108, 0, 'en', 'LCL_CONFIGEDITOR_SAVEAS', 'Save as', 0, 0),
+	(5109, 0, 'en', 'LCL_CONFIGEDITOR_LINKS', 'Files of this document', 0, 0);
+
+-- Texts of the module HOME for the designer's localization folders, one
 -- of the module (LCL_DESIGNER_MODULE_TITLE, in English and Spanish) and one of its work area Home
 -- (LCL_DESIGNER_HOME_TITLE, linked to it in tSys_Localization_WorkAreas).
 INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "Value", "Status", "Type") VALUES
@@ -8,3 +22,32 @@ INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "
 
 INSERT INTO dbo."tSys_Localization_WorkAreas" ("LocalAreaID", "WorkAreaID", "LocalID") VALUES
 	(5000, 1, 5002);
+
+-- The work area Designer (under Home, administrators only): its menu opens the web designer
+-- (Packages/Sys/v3.0.25/UI/Web/WorkAreas/Administration/WebDesigner.aspx), and its middle section holds an XView
+-- (Packages/Sys/v3.0.25/UI/Views/XView.ascx) of the view document Sys/UI/Views/designer/sample.xml, validated
+-- against the application schema (EnableValidation), so that what the designer saves shows there.
+INSERT INTO dbo."tSys_Views" ("ViewID", "ViewGuid", "PackageID", "Name", "Path", "Description", "IsActive",
+	"IsAdmin", "IsSystem") VALUES
+	(5000, gen_random_uuid(), 1, 'XView', 'Sys/UI/Views/XView.ascx', 'View of a view document', true, false, true);
+
+INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "ParentWorkAreaID",
+	"WorkAreaOrder", "IsRoot", "IsDefault", "Name", "TemplateID", "MenuUrl", "ShowMenu", "MenuDepth", "ShowMenuSystem",
+	"ShowSideBar", "ShowBreadCrumbs", "ShowTab") VALUES
+	(5000, gen_random_uuid(), 1, 1, 1, 1, false, false, 'Designer', 1,
+	'/Packages/Sys/v3.0.25/UI/Web/WorkAreas/Administration/WebDesigner.aspx?aid=1&wid=5000', true, 1, true, false, true,
+	false);
+
+INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
+	(5000, NULL, 1, '*');
+
+INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "WorkAreaID", "Name", "SectionID",
+	"ViewTemplateID", "ViewOrder", "ViewID", "ConfigPath", "ShowHeader", "ShowHeaderTitle", "ShowBody", "ShowFooter",
+	"ShowPrint", "ShowMove", "ShowHelp", "ShowHelpDoc", "ShowRequest", "ShowConfig", "HasCustomSettings",
+	"DefaultCulture", "EnableLocalization", "EnableLog", "EnableValidation", "Width", "Height", "Version",
+	"FilterByApplication", "FilterByContext") VALUES
+	(5000, gen_random_uuid(), 5000, 'DesignerSample', 2, 1, 1, 5000, 'Sys/UI/Views/designer/sample.xml', false, false,
+	true, false, false, false, false, false, false, false, false, 'en', false, false, true, 800, 600, 1, false, false);
+
+INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewID", "ApplicationID", "RoleID", "AuthType") VALUES
+	(5000, NULL, 1, 'V*');

@@ -567,7 +567,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             string absoluteNewMasterFile = System.Web.HttpContext.Current.Server.MapPath(Application.Account.GetAccountPath(Application.ID, "MASTER_PAGES", WorkArea.Template.TemplatePath));
 
             string directory = absoluteNewMasterFile;
-            directory = directory.Substring(0, directory.LastIndexOf("\\"));
+            directory = Path.GetDirectoryName(directory);
             Directory.CreateDirectory(directory);
 
             string data = tbEditBoxHiddenField.Value;
@@ -618,7 +618,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             }
 
             string directory = absoluteNewStyleFile;
-            directory = directory.Substring(0, directory.LastIndexOf("\\"));
+            directory = Path.GetDirectoryName(directory);
             Directory.CreateDirectory(directory);
 
             string data = tbEditBoxHiddenField.Value;
@@ -661,11 +661,13 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 }
                 else
                 {
-                    absoluteNewConfigFile = System.Web.HttpContext.Current.Server.MapPath(Application.Account.GetAccountPath(-1, "CONFIGS", configPath));
+                    // The account's copy has the lower-case path under which the documents and the tree look
+                    // it up (Document.GetDocument, LoadPackageViews).
+                    absoluteNewConfigFile = System.Web.HttpContext.Current.Server.MapPath(Application.Account.GetAccountPath(-1, "CONFIGS", configPath.ToLower()));
                 }
 
                 string directory = absoluteNewConfigFile;
-                directory = directory.Substring(0, directory.LastIndexOf("\\"));
+                directory = Path.GetDirectoryName(directory);
                 Directory.CreateDirectory(directory);
 
                 if (File.Exists(absoluteNewConfigFile))
@@ -1074,8 +1076,6 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
         void LoadNavigationTree()
         {
             this.NT.Nodes.Clear();
-
-            System.Windows.Forms.TreeView tree = new System.Windows.Forms.TreeView();
 
             // create the root nodes
             TreeNode account = new TreeNode();
@@ -1547,7 +1547,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                         accountChildNode.Text = "Custom";
                         accountChildNode.ImageUrl = SystemManager.RawWebPath + "/Shared/Images/WebDesigner/task.gif";
 
-                        relativeFileUrl = "/" + accountConfigurationPath.ToLower().Replace(SystemManager.RawPhysicalWebPath.ToLower(), string.Empty).Replace("\\", "/");
+                        relativeFileUrl = Application.Account.GetAccountPath(-1, "CONFIGS", "/" + newFile3.Replace("\\", "/"));
                         path = relativeFileUrl + " (custom)";
                         fileUrl = "$" + relativeFileUrl;
                         value = "CONFIG_ACTIVE";
@@ -1602,7 +1602,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                         accountChildNode.Text = "Custom";
                         accountChildNode.ImageUrl = SystemManager.RawWebPath + "/Shared/Images/WebDesigner/workflow.gif";
 
-                        relativeFileUrl = "/" + accountConfigurationPath.ToLower().Replace(SystemManager.RawPhysicalWebPath.ToLower(), string.Empty).Replace("\\", "/");
+                        relativeFileUrl = Application.Account.GetAccountPath(-1, "CONFIGS", "/" + newFile3.Replace("\\", "/"));
                         path = relativeFileUrl + " (custom)";
                         fileUrl = "$" + relativeFileUrl;
                         value = "CONFIG_ACTIVE";
@@ -1657,7 +1657,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                         accountChildNode.Text = "Custom";
                         accountChildNode.ImageUrl = SystemManager.RawWebPath + "/Shared/Images/WebDesigner/view.gif";
 
-                        relativeFileUrl = "/" + accountConfigurationPath.ToLower().Replace(SystemManager.RawPhysicalWebPath.ToLower(), string.Empty).Replace("\\", "/");
+                        relativeFileUrl = Application.Account.GetAccountPath(-1, "CONFIGS", "/" + newFile3.Replace("\\", "/"));
                         path = relativeFileUrl + " (custom)";
                         fileUrl = "$" + relativeFileUrl;
                         value = "CONFIG_ACTIVE";
@@ -1712,7 +1712,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                         accountChildNode.Text = "Custom";
                         accountChildNode.ImageUrl = SystemManager.RawWebPath + "/Shared/Images/WebDesigner/report.gif";
 
-                        relativeFileUrl = "/" + accountConfigurationPath.ToLower().Replace(SystemManager.RawPhysicalWebPath.ToLower(), string.Empty).Replace("\\", "/");
+                        relativeFileUrl = Application.Account.GetAccountPath(-1, "CONFIGS", "/" + newFile3.Replace("\\", "/"));
                         path = relativeFileUrl + " (custom)";
                         fileUrl = "$" + relativeFileUrl;
                         value = "CONFIG_ACTIVE";

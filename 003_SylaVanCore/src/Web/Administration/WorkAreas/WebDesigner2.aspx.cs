@@ -240,9 +240,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 			try
 			{
 				string storePath = newMasterPagePath;
-				// MapPath returns a physical path with backslashes. If there is no backslash,
-				// LastIndexOf gives -1, Substring throws, and the catch block runs.
-				storePath = storePath.Substring(0, storePath.LastIndexOf("\\"));
+				storePath = Path.GetDirectoryName(storePath);
 				// Is new file, need to create directory
 				if (!Directory.Exists(storePath))
 				{
@@ -729,7 +727,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 			}
 
 			string storePath = newStylePath;
-			storePath = storePath.Substring(0, storePath.LastIndexOf("\\"));
+			storePath = Path.GetDirectoryName(storePath);
 			// CreateDirectory does nothing when the folder already exists, so no existence check
 			// is needed.
 			System.IO.Directory.CreateDirectory(storePath);
