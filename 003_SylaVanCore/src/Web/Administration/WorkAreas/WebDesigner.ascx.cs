@@ -547,10 +547,10 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 
         void DeleteAccountMasterPage()
         {
-            string activeTemplateFile = System.Web.HttpContext.Current.Server.MapPath(Application.Account.GetAccountPath(Application.ID, "MASTER_PAGES", WorkArea.Template.TemplatePath)).ToLower();
-            string accountDirectory = System.Web.HttpContext.Current.Server.MapPath(Application.Account.WebPath).ToLower();
+            string activeTemplateFile = System.Web.HttpContext.Current.Server.MapPath(Application.Account.GetAccountPath(Application.ID, "MASTER_PAGES", WorkArea.Template.TemplatePath));
+            string accountDirectory = System.Web.HttpContext.Current.Server.MapPath(Application.Account.WebPath);
 
-            if (activeTemplateFile.Contains(accountDirectory))
+            if (activeTemplateFile.ToLower().Contains(accountDirectory.ToLower()))
             {
                 if (File.Exists(activeTemplateFile))
                 {

@@ -677,13 +677,13 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 		// Reset master page and deletes master page from memory
 		private void ResetMasterPage()
 		{
-			// Both paths are lowercased so the containment check below ignores case differences
-			// between the two mapped paths.
-			string masterPagePath = HttpContext.Current.Server.MapPath(Application.Account.GetAccountPath(Application.ID, "MASTER_PAGES", WorkArea.Template.TemplatePath)).ToLower();
-			string appPath = HttpContext.Current.Server.MapPath(Application.Account.WebPath).ToLower();
+			string masterPagePath = HttpContext.Current.Server.MapPath(Application.Account.GetAccountPath(Application.ID, "MASTER_PAGES", WorkArea.Template.TemplatePath));
+			string appPath = HttpContext.Current.Server.MapPath(Application.Account.WebPath);
 
-			// String comparison to prevent hackers from deleting system files trough this link
-			if (masterPagePath.Contains(appPath))
+			// String comparison to prevent hackers from deleting system files trough this link; both
+			// paths are compared lowercased, so case differences between them don't count, and the
+			// files are deleted under their own names.
+			if (masterPagePath.ToLower().Contains(appPath.ToLower()))
 			{
 				// The composite, body and head files are each removed only if present, so a reset
 				// with no saved master page changes nothing and still reloads.
