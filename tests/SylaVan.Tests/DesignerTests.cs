@@ -188,8 +188,9 @@ namespace SylaVan.Tests
         {
             Assert.Contains("HOME", this.probe.Open("User Interface"));
             Assert.Contains("Home", this.probe.Open("User Interface", "HOME"));
-            Assert.Equal(new[] { "Views", "Localizations" }, this.probe.Open("User Interface", "HOME", "Home"));
+            Assert.Equal(new[] { "Views", "Child WorkAreas", "Localizations" }, this.probe.Open("User Interface", "HOME", "Home"));
             Assert.Contains("Welcome", this.probe.Open("User Interface", "HOME", "Home", "Views"));
+            Assert.Contains("Designer", this.probe.Open("User Interface", "HOME", "Home", "Child WorkAreas"));
 
             this.probe.Open("User Interface", "HOME", "Home");
             Assert.Contains("web Home WorkAreaEdit.aspx?aid=0&waid=1 1 1", this.probe.Calls());

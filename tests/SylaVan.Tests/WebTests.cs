@@ -22,6 +22,7 @@ namespace SylaVan.Tests
         public string Verb = "GET";
         public string Cookies = string.Empty;
         public string Form;
+        public string ContentType = "application/x-www-form-urlencoded";
         public int Status = 200;
         public string Location;
         public string SetCookies = string.Empty;
@@ -103,7 +104,7 @@ namespace SylaVan.Tests
                 {
                     case HeaderCookie: return this.exchange.Cookies;
                     case HeaderHost: return "localhost";
-                    case HeaderContentType: return this.exchange.Form == null ? null : "application/x-www-form-urlencoded";
+                    case HeaderContentType: return this.exchange.Form == null ? null : this.exchange.ContentType;
                     case HeaderContentLength: return this.exchange.Form == null ? null : this.body.Length.ToString();
                     default: return base.GetKnownRequestHeader(index);
                 }
@@ -172,14 +173,15 @@ namespace SylaVan.Tests
 
         public string Get(string page)
         {
-            return this.Send(page, null);
+            return this.Send(page, null, null);
         }
 
         /// <summary>
         /// Posts the last page's form back to it: its hidden fields, then the fields given (a null value leaves a
-        /// field out); eventTarget raises a control's postback event as __doPostBack does.
+        /// field out); eventTarget raises a control's postback event as __doPostBack does. With fileField, the form
+        /// goes as multipart/form-data with a file of that field (fileName, fileText), as a file input sends it.
         /// </summary>
-        public string PostBack(IDictionary<string, string> fields, string eventTarget = "")
+        public string PostBack(IDictionary<string, string> fields, string eventTarget = "", string fileField = null, string fileName = null, string fileText = null)
         {
             Dictionary<string, string> form = new Dictionary<string, string>();
             foreach (Match input in Regex.Matches(this.Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
@@ -196,10 +198,22 @@ namespace SylaVan.Tests
             {
                 form[field.Key] = field.Value;
             }
-            return this.Send(this.Page, string.Join("&", form.Where(f => f.Value != null).Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value))));
+            if (fileField == null)
+            {
+                return this.Send(this.Page, string.Join("&", form.Where(f => f.Value != null).Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value))), null);
+            }
+            string boundary = "----SylaVanTests" + Guid.NewGuid().ToString("N");
+            StringBuilder body = new StringBuilder();
+            foreach (KeyValuePair<string, string> field in form.Where(f => f.Value != null))
+            {
+                body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field.Key + "\"\r\n\r\n" + field.Value + "\r\n");
+            }
+            body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: text/xml\r\n\r\n" + fileText + "\r\n");
+            body.Append("--" + boundary + "--\r\n");
+            return this.Send(this.Page, body.ToString(), "multipart/form-data; boundary=" + boundary);
         }
 
-        private string Send(string page, string form)
+        private string Send(string page, string form, string contentType)
         {
             for (int redirects = 0; ; redirects++)
             {
@@ -208,6 +222,7 @@ namespace SylaVan.Tests
                     Page = page,
                     Verb = form == null ? "GET" : "POST",
                     Form = form,
+                    ContentType = contentType ?? "application/x-www-form-urlencoded",
                     Cookies = string.Join("; ", this.cookies.Select(c => c.Key + "=" + c.Value)),
                 });
                 foreach (string cookie in answer.SetCookies.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
