@@ -329,7 +329,8 @@ RETURNS SETOF dbo."vwSys_WorkAreaViews" LANGUAGE sql STABLE AS $$
 	ORDER BY v."SectionID", v."ViewOrder", v."WorkAreaViewID";
 $$;
 
--- The work areas of an application; with OnlyPublic only those the anonymous role (20) may see.
+-- The work areas of an application, its own (extension) ones first; with OnlyPublic only those the anonymous role
+-- (20) may see.
 CREATE OR REPLACE FUNCTION dbo."spSys_GetApplicationWorkAreas"("ApplicationID" integer DEFAULT NULL,
 	"OnlyPublic" boolean DEFAULT NULL)
 RETURNS SETOF dbo."vwSys_FrameworkWorkAreas" LANGUAGE sql STABLE AS $$
@@ -337,7 +338,7 @@ RETURNS SETOF dbo."vwSys_FrameworkWorkAreas" LANGUAGE sql STABLE AS $$
 	WHERE dbo."fnSys_IsApplicationWorkArea"($1, w."ModuleID", w."ExtensionApplicationID")
 	  AND (NOT coalesce($2, false) OR EXISTS (SELECT 1 FROM dbo."tSys_WorkAreaAuths" a
 		WHERE a."WorkAreaID" = w."WorkAreaID" AND a."RoleID" = 20 AND (a."ApplicationID" IS NULL OR a."ApplicationID" = $1)))
-	ORDER BY w."NestLevel", w."WorkAreaOrder", w."WorkAreaID";
+	ORDER BY (w."ExtensionApplicationID" = $1) DESC NULLS LAST, w."NestLevel", w."WorkAreaOrder", w."WorkAreaID";
 $$;
 
 -- The work areas under a parent (-1: without a parent) in an application of the account.
@@ -1091,11 +1092,35 @@ RETURNS SETOF refcursor LANGUAGE sql AS $$
 	SELECT dbo."fnSys_SearchDirectory"($1, $2, $3, $4, $5, $6, $7, NULL);
 $$;
 
+-- The directory layout of version 4 (ApplicationsManager.LoadApplicationsAndFilters4): the page of applications, then
+-- the first-level filters (Category1 and its count), then the second-level ones (Category1/Category2 pairs and their
+-- counts), of all matches.
 CREATE OR REPLACE FUNCTION dbo."spSys_SearchApplications4"("Query" text DEFAULT NULL, "IQuery" text DEFAULT NULL,
 	"Type" text DEFAULT NULL, "StartPosition" integer DEFAULT NULL, "NumberOfResults" integer DEFAULT NULL,
 	"Filter1" text DEFAULT NULL, "Filter2" text DEFAULT NULL, "Culture" text DEFAULT NULL)
-RETURNS SETOF refcursor LANGUAGE sql AS $$
-	SELECT dbo."fnSys_SearchDirectory"($1, $2, $3, $4, $5, $6, $7, NULL);
+RETURNS SETOF refcursor LANGUAGE plpgsql AS $$
+DECLARE
+	items refcursor;
+	level1 refcursor;
+	level2 refcursor;
+BEGIN
+	SELECT c INTO items FROM dbo."fnSys_SearchDirectory"($1, $2, $3, $4, $5, $6, $7, NULL) c LIMIT 1;
+	RETURN NEXT items;
+	OPEN level1 FOR SELECT v."Category1" AS "Filter1", count(*) AS "NumberOfResults"
+		FROM dbo."vwSys_FrameworkDirectory" v
+		WHERE v."Category1" IS NOT NULL
+		  AND v."ApplicationID" IN (SELECT dbo."fnSys_DirectoryMatches"($1, $2, nullif($3, ''), $6, $7))
+		GROUP BY v."Category1"
+		ORDER BY count(*) DESC, v."Category1";
+	RETURN NEXT level1;
+	OPEN level2 FOR SELECT v."Category1" AS "Filter1", v."Category2" AS "Filter2", count(*) AS "NumberOfResults"
+		FROM dbo."vwSys_FrameworkDirectory" v
+		WHERE v."Category1" IS NOT NULL AND v."Category2" IS NOT NULL
+		  AND v."ApplicationID" IN (SELECT dbo."fnSys_DirectoryMatches"($1, $2, nullif($3, ''), $6, $7))
+		GROUP BY v."Category1", v."Category2"
+		ORDER BY count(*) DESC, v."Category1", v."Category2";
+	RETURN NEXT level2;
+END
 $$;
 
 -- The hotel applications; their stays live in the Pms database, so DateStart/DateEnd do not narrow the list here.

@@ -23,18 +23,14 @@ INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "
 INSERT INTO dbo."tSys_Localization_WorkAreas" ("LocalAreaID", "WorkAreaID", "LocalID") VALUES
 	(5000, 1, 5002);
 
--- The work area Designer (under Home, administrators only): its menu opens the web designer
+-- The work area Designer (a root work area of HOME, administrators only): its menu opens the web designer
 -- (Packages/Sys/v3.0.25/UI/Web/WorkAreas/Administration/WebDesigner.aspx), and its middle section holds an XView
--- (Packages/Sys/v3.0.25/UI/Views/XView.ascx) of the view document Sys/UI/Views/designer/sample.xml, validated
+-- (the XView view of 960_xviews_seed.sql) of the view document Sys/UI/Views/designer/sample.xml, validated
 -- against the application schema (EnableValidation), so that what the designer saves shows there.
-INSERT INTO dbo."tSys_Views" ("ViewID", "ViewGuid", "PackageID", "Name", "Path", "Description", "IsActive",
-	"IsAdmin", "IsSystem") VALUES
-	(5000, gen_random_uuid(), 1, 'XView', 'Sys/UI/Views/XView.ascx', 'View of a view document', true, false, true);
-
-INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "ParentWorkAreaID",
-	"WorkAreaOrder", "IsRoot", "IsDefault", "Name", "TemplateID", "MenuUrl", "ShowMenu", "MenuDepth", "ShowMenuSystem",
-	"ShowSideBar", "ShowBreadCrumbs", "ShowTab") VALUES
-	(5000, gen_random_uuid(), 1, 1, 1, 1, false, false, 'Designer', 1,
+INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "WorkAreaOrder", "IsRoot",
+	"IsDefault", "Name", "TemplateID", "MenuUrl", "ShowMenu", "MenuDepth", "ShowMenuSystem", "ShowSideBar",
+	"ShowBreadCrumbs", "ShowTab") VALUES
+	(5000, gen_random_uuid(), 1, 1, 20, true, false, 'Designer', 1,
 	'/Packages/Sys/v3.0.25/UI/Web/WorkAreas/Administration/WebDesigner.aspx?aid=1&wid=5000', true, 1, true, false, true,
 	false);
 
@@ -46,7 +42,7 @@ INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "Wor
 	"ShowPrint", "ShowMove", "ShowHelp", "ShowHelpDoc", "ShowRequest", "ShowConfig", "HasCustomSettings",
 	"DefaultCulture", "EnableLocalization", "EnableLog", "EnableValidation", "Width", "Height", "Version",
 	"FilterByApplication", "FilterByContext") VALUES
-	(5000, gen_random_uuid(), 5000, 'DesignerSample', 2, 1, 1, 5000, 'Sys/UI/Views/designer/sample.xml', false, false,
+	(5000, gen_random_uuid(), 5000, 'DesignerSample', 2, 1, 1, 1000, 'Sys/UI/Views/designer/sample.xml', false, false,
 	true, false, false, false, false, false, false, false, false, 'en', false, false, true, 800, 600, 1, false, false);
 
 INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewID", "ApplicationID", "RoleID", "AuthType") VALUES
