@@ -5,7 +5,8 @@
 -- recover-password page). Beside Home (a root of module HOME, as Home keeps no child work areas) the work area
 -- Services, without views (Section shows the dashboard of its children) in the template nav.master, with the
 -- children SignUpCRM (SignUpCRMView), SignUpPMS (SignUpPMSView) and Members (registered users only; a content
--- view in English and Spanish, and its child News), so that menus and bread crumbs have depth. The view markup is in web/Packages/Sys/v3.0.25/UI/Web/Views. The application
+-- view in English and Spanish, and its children News and Templates, the page that the account rents: RentSign),
+-- so that menus and bread crumbs have depth. The view markup is in web/Packages/Sys/v3.0.25/UI/Web/Views. The application
 -- gets Spanish as its second culture; texts of the system module (ModuleID 0) in English and Spanish; the
 -- categories of the CRM sign-up (tSys_Categories, 31_signup.sql).
 -- Rights as in 95_web_seed.sql: roles 1 (administrators), 10 (registered users) and 20 (anonymous users).
@@ -48,7 +49,9 @@ INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "Typ
 	(3013, gen_random_uuid(), 1, 1, 3010, 3, false, false, 'Members', 'LCL_WA_MEMBERS', 'LCL_WA_MEMBERS',
 	'LCL_WA_MEMBERS_DESCRIPTION', 1, true, 2, true, false, true, true),
 	(3014, gen_random_uuid(), 1, 1, 3013, 1, false, false, 'News', 'LCL_WA_NEWS', 'LCL_WA_NEWS',
-	'LCL_WA_NEWS_DESCRIPTION', 1, true, 2, true, false, true, true);
+	'LCL_WA_NEWS_DESCRIPTION', 1, true, 2, true, false, true, true),
+	(3015, gen_random_uuid(), 1, 1, 3013, 2, false, false, 'Templates', 'LCL_WA_TEMPLATES', 'LCL_WA_TEMPLATES',
+	'LCL_WA_TEMPLATES_DESCRIPTION', 1, true, 2, true, false, true, true);
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(3000, NULL, 1, '*'), (3000, NULL, 10, 'V'), (3000, NULL, 20, 'V'),
@@ -58,7 +61,8 @@ INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "
 	(3011, NULL, 1, '*'), (3011, NULL, 10, 'V'), (3011, NULL, 20, 'V'),
 	(3012, NULL, 1, '*'), (3012, NULL, 10, 'V'), (3012, NULL, 20, 'V'),
 	(3013, NULL, 1, '*'), (3013, NULL, 10, 'V'),
-	(3014, NULL, 1, '*'), (3014, NULL, 10, 'V');
+	(3014, NULL, 1, '*'), (3014, NULL, 10, 'V'),
+	(3015, NULL, 1, '*'), (3015, NULL, 10, 'V');
 
 INSERT INTO dbo."tSys_Views" ("ViewID", "ViewGuid", "PackageID", "Name", "Path", "Description", "IsActive",
 	"IsAdmin", "IsSystem") VALUES
@@ -91,6 +95,17 @@ INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "Wor
 	(3014, gen_random_uuid(), 3014, 'MembersNews', 2, 1, 1, 1, false, false, true, false, false, false, false,
 	false, false, false, false, 'en', true, false, false, 800, 200, 1, false, false);
 
+-- The work area Templates, that the account rents (web.config's SylaVan/Accounts; RentSign above its XView): the
+-- XView of the message templates (view type 1000 and document of 960_xviews_seed.sql).
+INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "WorkAreaID", "Name", "SectionID",
+	"ViewTemplateID", "ViewOrder", "ViewID", "ShowHeader", "ShowHeaderTitle", "ShowBody", "ShowFooter", "ShowPrint",
+	"ShowMove", "ShowHelp", "ShowHelpDoc", "ShowRequest", "ShowConfig", "HasCustomSettings", "DefaultCulture",
+	"EnableLocalization", "EnableLog", "EnableValidation", "Width", "Height", "Version", "FilterByApplication",
+	"FilterByContext", "ConfigPath") VALUES
+	(3015, gen_random_uuid(), 3015, 'MessageTemplates', 2, 1, 1, 1000, false, false, true, false, false, false, false,
+	false, false, false, false, 'en', false, false, false, 960, 0, 1, false, false,
+	'\Sys\UI\Views\MessageTemplates\MessageTemplates.xml');
+
 INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(3000, NULL, 1, '*'), (3000, NULL, 10, 'VV'), (3000, NULL, 20, 'VV'),
 	(3001, NULL, 1, '*'), (3001, NULL, 10, 'VV'), (3001, NULL, 20, 'VV'),
@@ -98,7 +113,8 @@ INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewID", "ApplicationID", "Ro
 	(3011, NULL, 1, '*'), (3011, NULL, 10, 'VV'), (3011, NULL, 20, 'VV'),
 	(3012, NULL, 1, '*'), (3012, NULL, 10, 'VV'), (3012, NULL, 20, 'VV'),
 	(3013, NULL, 1, '*'), (3013, NULL, 10, 'VV'),
-	(3014, NULL, 1, '*'), (3014, NULL, 10, 'VV');
+	(3014, NULL, 1, '*'), (3014, NULL, 10, 'VV'),
+	(3015, NULL, 1, '*'), (3015, NULL, 10, 'V*');
 
 -- Html-encoded, as ContentView decodes it; localized views read the current language, else their default one.
 INSERT INTO dbo."tSys_ViewData" ("ApplicationID", "WorkAreaViewID", "Culture", "Version", "Type", "Data") VALUES
@@ -186,6 +202,8 @@ INSERT INTO dbo."tSys_Localizations" ("ModuleID", "Culture", "Key", "Value", "St
 	(0, 'en', 'LCL_WA_MEMBERS_DESCRIPTION', 'The pages of the registered users', 0, 0),
 	(0, 'en', 'LCL_WA_NEWS', 'News', 0, 0),
 	(0, 'en', 'LCL_WA_NEWS_DESCRIPTION', 'What is new for the members', 0, 0),
+	(0, 'en', 'LCL_WA_TEMPLATES', 'Templates', 0, 0),
+	(0, 'en', 'LCL_WA_TEMPLATES_DESCRIPTION', 'The message templates, a page to rent', 0, 0),
 	(0, 'es', 'LCL_WAV_SIGNIN_LOGIN', 'Iniciar sesión', 0, 0),
 	(0, 'es', 'LCL_WAV_SIGNIN_ID', 'Usuario o e-mail', 0, 0),
 	(0, 'es', 'LCL_WAV_SIGNIN_PASSWORD', 'Contraseña', 0, 0),
@@ -215,5 +233,7 @@ INSERT INTO dbo."tSys_Localizations" ("ModuleID", "Culture", "Key", "Value", "St
 	(0, 'es', 'LCL_WA_MEMBERS', 'Miembros', 0, 0),
 	(0, 'es', 'LCL_WA_MEMBERS_DESCRIPTION', 'Las páginas de los usuarios registrados', 0, 0),
 	(0, 'es', 'LCL_WA_NEWS', 'Noticias', 0, 0),
-	(0, 'es', 'LCL_WA_NEWS_DESCRIPTION', 'Las novedades para los miembros', 0, 0)
+	(0, 'es', 'LCL_WA_NEWS_DESCRIPTION', 'Las novedades para los miembros', 0, 0),
+	(0, 'es', 'LCL_WA_TEMPLATES', 'Plantillas', 0, 0),
+	(0, 'es', 'LCL_WA_TEMPLATES_DESCRIPTION', 'Las plantillas de mensajes, una página de alquiler', 0, 0)
 ON CONFLICT DO NOTHING;

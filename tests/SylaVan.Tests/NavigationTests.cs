@@ -10,7 +10,8 @@ namespace SylaVan.Tests
     /// with its children (db/SylaVan_Sys_3_0_25/962_signin_seed.sql), the sign-in that a registered users' work
     /// area asks for, and the culture selector with the application's second culture. Needs MONO_IOMAP=all.
     /// </summary>
-    public class NavigationTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    [Collection(SignInTests.Site)]
+    public class NavigationTests
     {
         private const string Members = "saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=Members";
 

@@ -10,8 +10,14 @@ namespace SylaVan.Tests
     /// Sign in and out on the hosted site: the header bar's sign-in link, SignInView, the admin links of
     /// MenuSystem and Logoff.aspx (db/SylaVan_Sys_3_0_25/962_signin_seed.sql). Needs MONO_IOMAP=all.
     /// </summary>
-    public class SignInTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    [Collection(SignInTests.Site)]
+    public class SignInTests
     {
+        /// <summary>
+        /// The test classes of sign-in, sign-up, navigation and renting share one hosted site.
+        /// </summary>
+        public const string Site = "Sign-in site";
+
         private const string SignInPage = "saas.aspx?aid=1&ModuleName=APP&WorkAreaName=SYS_STANDARD_APPLICATION_SIGNON";
 
         private readonly WebSiteFixture site;
@@ -79,5 +85,10 @@ namespace SylaVan.Tests
             Assert.Contains(message, html);
             Assert.DoesNotContain("id=\"ctl00_sloff\"", html);
         }
+    }
+
+    [CollectionDefinition(SignInTests.Site)]
+    public class SignInSite : ICollectionFixture<SqlServerFixture>, ICollectionFixture<WebSiteFixture>
+    {
     }
 }

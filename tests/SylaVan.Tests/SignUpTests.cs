@@ -14,7 +14,8 @@ namespace SylaVan.Tests
     /// db/SylaVan_Sys_3_0_25/962_signin_seed.sql) through the service documents of
     /// web/Packages/Sys/v3.0.25/UI/Views/SignUp, then a sign-in of the new account. Needs MONO_IOMAP=all.
     /// </summary>
-    public class SignUpTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    [Collection(SignInTests.Site)]
+    public class SignUpTests
     {
         private readonly WebSiteFixture site;
 
