@@ -47,6 +47,21 @@ namespace SylaVan.Tests
         }
 
         [Fact]
+        public void HelpFeedbackAndScoreShowForSignedInUsersOnly()
+        {
+            Browser browser = new Browser(this.site.Probe);
+
+            string anonymous = browser.Get("saas.aspx");
+            SignInTests.SignIn(browser, "admin", "admin");
+            string signedIn = browser.Get("saas.aspx");
+
+            Assert.DoesNotContain(">Help</a>", anonymous);
+            Assert.DoesNotContain(">Feedback</a>", anonymous);
+            Assert.Contains(">Help</a>", signedIn);
+            Assert.Contains(">Feedback</a>", signedIn);
+        }
+
+        [Fact]
         public void ARegisteredUsersWorkAreaAsksForASignInThatLeadsIntoIt()
         {
             Browser browser = new Browser(this.site.Probe);
@@ -94,7 +109,7 @@ namespace SylaVan.Tests
             string html = browser.PostBack(new Dictionary<string, string> { { "ctl00$sc", "CFG" } }, "ctl00$sc");
 
             Assert.Contains("cultureedit.aspx", browser.Page);
-            Assert.Matches(expected, html);
+            Assert.True(Regex.IsMatch(html, expected), html);
         }
     }
 }

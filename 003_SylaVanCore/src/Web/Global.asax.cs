@@ -724,23 +724,31 @@ namespace SylaVan.Core.Web
         }
 
         /// <summary>
-        /// The path of the site's file or folder that path names in any case (the host's file system tells
-        /// case apart); path itself when there is none.
+        /// The path of the site's file that path names in any case (the host's file system tells case
+        /// apart); path itself when there is none.
         /// </summary>
         private string GetSitePath(string path)
         {
-            string entry = Request.PhysicalApplicationPath;
-            StringBuilder sitePath = new StringBuilder();
-            foreach (string name in path.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            return GetSitePath(Request.PhysicalApplicationPath, path.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries), 0) ?? path;
+        }
+
+        /// <summary>
+        /// The rest of the site path from directory for names[index..] in any case, or null.
+        /// </summary>
+        private static string GetSitePath(string directory, string[] names, int index)
+        {
+            foreach (string entry in Directory.GetFileSystemEntries(directory))
             {
-                entry = Directory.Exists(entry) ? Directory.GetFileSystemEntries(entry).FirstOrDefault(e => string.Equals(Path.GetFileName(e), name, StringComparison.OrdinalIgnoreCase)) : null;
-                if (entry == null)
+                if (string.Equals(Path.GetFileName(entry), names[index], StringComparison.OrdinalIgnoreCase))
                 {
-                    return path;
+                    string rest = index == names.Length - 1 ? string.Empty : Directory.Exists(entry) ? GetSitePath(entry, names, index + 1) : null;
+                    if (rest != null)
+                    {
+                        return "/" + Path.GetFileName(entry) + rest;
+                    }
                 }
-                sitePath.Append("/").Append(Path.GetFileName(entry));
             }
-            return sitePath.ToString();
+            return null;
         }
 
         private static void CreateDirectories()
