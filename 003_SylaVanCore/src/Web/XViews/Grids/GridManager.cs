@@ -639,8 +639,24 @@ namespace SylaVan.Core.Web.XViews.Grids
                 {
                     case "Edit":
                         {
-                            // Edit puts the right-clicked row into edit mode by its row index.
-                            this.Region.Grid.EditIndex = rightClickedRowIndex;
+                            // Edit opens the right-clicked row as the link of a grid field into a region
+                            // of this view does: the link's copies, from the row's key values, go into
+                            // the target region, whose service then runs with them.
+                            foreach (Field field in this.Region.RegionDoc.Fields.Values)
+                            {
+                                Region target = null;
+                                if (field.IsLink && this.Region.ViewControl.Regions.TryGetValue(field.Link.Target.RegionID, out target))
+                                {
+                                    foreach (System.Xml.XmlNode copy in field.Link.Copy)
+                                    {
+                                        System.Xml.XmlNode to = copy.SelectSingleNode("To");
+                                        XView.SetControlValue(this.Region.ViewControl, SylaVan.Helpers.XView.GetFieldUniqueID(XMLHelper.GetAttributeTypeStringEmpty(to, "ViewID"), XMLHelper.GetAttributeTypeStringEmpty(to, "RegionID"), XMLHelper.GetAttributeTypeStringEmpty(to, "FieldID")),
+                                            Convert.ToString(this.Region.Grid.DataKeys[rightClickedRowIndex][XMLHelper.GetAttributeTypeStringEmpty(copy.SelectSingleNode("From"), "FieldID")]));
+                                    }
+                                    target.ExecuteService(field.Link.Target.ServiceID);
+                                    break;
+                                }
+                            }
                         }
                         break;
                     case "Delete":
