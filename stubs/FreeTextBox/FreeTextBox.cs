@@ -91,6 +91,23 @@ namespace FreeTextBoxControls
             writer.Write(HttpUtility.HtmlEncode(this.Text));
         }
 
+        /// <summary>
+        /// The editor's "insert image from gallery" button: a link that opens ImageGalleryUrl ({0} is
+        /// ImageGalleryPath) in a window, whose FTB_InsertImage (ImageGallery) adds the image chosen to this text.
+        /// </summary>
+        protected override void Render(HtmlTextWriter writer)
+        {
+            base.Render(writer);
+            if (!string.IsNullOrEmpty(this.ImageGalleryUrl) && !this.ReadOnly)
+            {
+                string script = "window.FTB_InsertImage=function(u){var t=document.getElementById('" + this.ClientID +
+                    "');t.value+='<img src=\"'+u+'\" />';};window.open('" +
+                    HttpUtility.JavaScriptStringEncode(string.Format(this.ImageGalleryUrl, this.ImageGalleryPath)) +
+                    "','FTBImageGallery','width=560,height=400,resizable=yes,scrollbars=yes');return false;";
+                writer.Write("<br/><a href=\"#\" class=\"FTB_ImageGallery\" onclick=\"" + HttpUtility.HtmlAttributeEncode(script) + "\">Images</a>");
+            }
+        }
+
         public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
             string posted = postCollection[postDataKey];

@@ -670,6 +670,10 @@ namespace SylaVan.Core.Web
 
             Global.FirstRequestInitialization.Initialize(httpApplication.Context);
 
+            // A page named in another case than its file (ReportManager's report.aspx, in lower case): that file.
+            if (Request.Path.EndsWith(".aspx") && !Request.Path.EndsWith("/" + Global.DefaultPageName) && !File.Exists(Request.PhysicalPath))
+                httpApplication.Context.RewritePath(GetSitePath(Request.Path), string.Empty, Request.QueryString.ToString());
+
             // Friendly URLs (/<x>_<aid>_<culture>_<waid>_<module>_<workarea>/k_v/.../saas.aspx) name no file.
             if (Request.Path.EndsWith("/" + Global.DefaultPageName) && !File.Exists(Request.PhysicalPath))
                 httpApplication.Context.RewritePath(GetSylaVanUrl(Request, SystemManager.RawWebPath, Request.Path));
@@ -716,6 +720,26 @@ namespace SylaVan.Core.Web
                          ex);
                 }
             }
+        }
+
+        /// <summary>
+        /// The path of the site's file or folder that path names in any case (the host's file system tells
+        /// case apart); path itself when there is none.
+        /// </summary>
+        private string GetSitePath(string path)
+        {
+            string entry = Request.PhysicalApplicationPath;
+            StringBuilder sitePath = new StringBuilder();
+            foreach (string name in path.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                entry = Directory.Exists(entry) ? Directory.GetFileSystemEntries(entry).FirstOrDefault(e => string.Equals(Path.GetFileName(e), name, StringComparison.OrdinalIgnoreCase)) : null;
+                if (entry == null)
+                {
+                    return path;
+                }
+                sitePath.Append("/").Append(Path.GetFileName(entry));
+            }
+            return sitePath.ToString();
         }
 
         private static void CreateDirectories()
