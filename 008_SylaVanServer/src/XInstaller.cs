@@ -21,7 +21,6 @@ using Microsoft.SqlServer.Management.Smo;
 
 using SylaVan.Core;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Managers;
 using SylaVan.Core.Servers;
 using SylaVan.Helpers;
 using SylaVan.Core.Configuration;

@@ -64,5 +64,15 @@ namespace Microsoft.SqlServer.Management.Smo
         {
             SqlConnection.ClearAllPools();
         }
+
+        /// <summary>
+        /// Closes this process's connections to the database and drops it.
+        /// </summary>
+        public void KillDatabase(string database)
+        {
+            this.KillAllProcesses(database);
+            ServerConnection.ExecuteNonQuery(this.connectionContext.GetConnectionString("master"), "DROP DATABASE [" + database + "]");
+            this.databases.Forget(database);
+        }
     }
 }
