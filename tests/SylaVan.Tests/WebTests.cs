@@ -255,6 +255,8 @@ namespace SylaVan.Tests
 
         public PageProbe Probe { get; private set; }
 
+        public string Root { get { return this.root; } }
+
         public void Dispose()
         {
             Directory.Delete(this.root, true);
