@@ -11,7 +11,8 @@
 #      Mono.Security.Protocol.Tls types), so there Mono's FastCGI server (mono-fastcgi-server4, on
 #      127.0.0.1:$FCGI_PORT, default 9088) behind nginx (nginx-light) takes its place.
 # Logs and pid files go to $SYLAVAN_RUN (default /tmp/sylavan-web). Then http://localhost:$PORT/saas.aspx shows
-# the seeded application. "web/start.sh stop" stops the web host (not PostgreSQL nor the SQL Server stand-in).
+# the seeded application. "web/start.sh stop" stops the web host (not PostgreSQL nor the SQL Server stand-in);
+# "web/start.sh explorer" starts the Explorer after step 4 instead of the web host (see there).
 set -e
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 WEB="$ROOT/web"
@@ -81,6 +82,22 @@ fi
 
 # 4. The SQL Server stand-in.
 bash "$ROOT/stubs/SqlServer/start.sh"
+
+# "web/start.sh explorer": the Explorer (004) in place of the web host. It runs from web/bin, where the build puts
+# it with its settings (SylaVan.Explorer.exe.config), and serves web/ itself on the port of its settings (8089). On
+# a display it shows there; without one (DISPLAY unset) it runs under Xvfb (xvfb-run, package xvfb) on display
+# :$XVFB_NUM (default 99), where "import -display :99 -window root shot.png" takes a screenshot.
+if [ "$1" = "explorer" ]; then
+	cd "$WEB/bin"
+	export MONO_IOMAP=all
+	if [ -n "$DISPLAY" ]; then
+		exec mono SylaVan.Explorer.exe
+	fi
+	if ! command -v xvfb-run >/dev/null; then
+		apt-get install -y -q xvfb >/dev/null
+	fi
+	exec xvfb-run -n "${XVFB_NUM:-99}" -s "-screen 0 1280x1024x24 -ac" mono SylaVan.Explorer.exe
+fi
 
 # 5. The ASP.NET host.
 if answers "$PORT"; then
