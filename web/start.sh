@@ -5,7 +5,8 @@
 #   2. the build (dotnet build SylaVan.sln; SYLAVAN_NO_BUILD=1 skips it) and the assemblies in web/bin,
 #   3. YUI 2 from the npm package yui2 into Packages/Sys/v3.0.25/UI/ClientScripts/Yui (skipped when npm fails:
 #      the page works without it),
-#   4. the SQL Server stand-in (stubs/SqlServer/start.sh, 127.0.0.1:1433),
+#   4. the SQL Server stand-in (stubs/SqlServer/start.sh, 127.0.0.1:1433) and the search engines' stand-in
+#      (stubs/SearchEngines/start.sh, 127.0.0.1:8095, that the CIntel views' search proxies call),
 #   5. the ASP.NET host serving web/ on 127.0.0.1:$PORT (default 8088) with MONO_IOMAP=all, in the background:
 #      xsp4 where it runs. Debian 12's xsp4 4.2 does not run on its Mono 6.8 (TypeLoadException on the removed
 #      Mono.Security.Protocol.Tls types), so there Mono's FastCGI server (mono-fastcgi-server4, on
@@ -54,7 +55,7 @@ if [ "${SYLAVAN_NO_BUILD:-0}" != 1 ]; then
 	(cd "$ROOT" && dotnet build SylaVan.sln -nologo -v q)
 fi
 mkdir -p "$WEB/bin"
-for PART in 003_SylaVanCore 006_SylaVanPackagesPmsServices 007_SylaVanPackagesPmsWeb; do
+for PART in 003_SylaVanCore SylaVan.Services 006_SylaVanPackagesPmsServices 007_SylaVanPackagesPmsWeb; do
 	for F in "$ROOT/$PART"/bin/Debug/net48/*.dll "$ROOT/$PART"/bin/Debug/net48/*.pdb; do
 		if [ -f "$F" ]; then cp -u "$F" "$WEB/bin/"; fi
 	done
@@ -80,8 +81,9 @@ if [ ! -f "$YUI/YAHOO.js" ]; then
 	fi
 fi
 
-# 4. The SQL Server stand-in.
+# 4. The SQL Server stand-in and the search engines' stand-in.
 bash "$ROOT/stubs/SqlServer/start.sh"
+bash "$ROOT/stubs/SearchEngines/start.sh"
 
 # "web/start.sh explorer": the Explorer (004) in place of the web host. It runs from web/bin, where the build puts
 # it with its settings (SylaVan.Explorer.exe.config), and serves web/ itself on the port of its settings (8089). On
