@@ -88,20 +88,9 @@ namespace SylaVan.Explorer
         {
             this.StartWebServer();
             this.CheckDatabase();
-            if (this.IsDisposed || this.Disposing)
-            {
-                return;
-            }
             if (this.Settings.ShowLicenseCheck)
             {
-                using (LicenseCheck licenseCheck = new LicenseCheck(this))
-                {
-                    licenseCheck.ShowDialog(this);
-                }
-                if (this.IsDisposed || this.Disposing)
-                {
-                    return;
-                }
+                this.ShowDialogOfExplorer(new LicenseCheck(this));
             }
             this.ExplorerManager.NewWindow();
         }
@@ -141,10 +130,25 @@ namespace SylaVan.Explorer
             }
             if (!this.CanConnect() && !SqlServerManager.RestartSQLServer(this))
             {
-                using (SqlServerManager sqlServerManager = new SqlServerManager(this, null))
-                {
-                    sqlServerManager.ShowDialog(this);
-                }
+                this.ShowDialogOfExplorer(new SqlServerManager(this, null));
+            }
+        }
+
+        /// <summary>
+        /// Shows a dialog of the main window. The licence and SQL Server dialogs may close the main window
+        /// (their Exit buttons, a saved key); closed from inside the dialog's message loop, Mono's message
+        /// loop of the main window never ends, so the program ends here (the window has stopped the web
+        /// server when it closed).
+        /// </summary>
+        private void ShowDialogOfExplorer(Form dialog)
+        {
+            using (dialog)
+            {
+                dialog.ShowDialog(this);
+            }
+            if (this.IsDisposed)
+            {
+                Environment.Exit(0);
             }
         }
 
@@ -209,26 +213,17 @@ namespace SylaVan.Explorer
 
         private void menuConfiguration_Click(object sender, EventArgs e)
         {
-            using (ExplorerConfiguration configuration = new ExplorerConfiguration(this))
-            {
-                configuration.ShowDialog(this);
-            }
+            this.ShowDialogOfExplorer(new ExplorerConfiguration(this));
         }
 
         private void menuLicense_Click(object sender, EventArgs e)
         {
-            using (LicenseCheck licenseCheck = new LicenseCheck(this))
-            {
-                licenseCheck.ShowDialog(this);
-            }
+            this.ShowDialogOfExplorer(new LicenseCheck(this));
         }
 
         private void menuSqlServer_Click(object sender, EventArgs e)
         {
-            using (SqlServerManager sqlServerManager = new SqlServerManager(this, null))
-            {
-                sqlServerManager.ShowDialog(this);
-            }
+            this.ShowDialogOfExplorer(new SqlServerManager(this, null));
         }
 
         private void menuSendToSupport_Click(object sender, EventArgs e)
