@@ -74,15 +74,11 @@ namespace SylaVan.Tests
                     Thread.Sleep(1000);
                 }
             }
-            string pid = File.ReadAllText(lockFile).Trim();
-            Run("kill", pid);
-            try
+            int pid = int.Parse(File.ReadAllText(lockFile).Trim());
+            Run("kill", pid.ToString());
+            for (int i = 0; i < 120 && Array.Exists(Process.GetProcesses(), process => process.Id == pid); i++)
             {
-                Process.GetProcessById(int.Parse(pid)).WaitForExit(60000);
-            }
-            catch (ArgumentException)
-            {
-                // gone already
+                Thread.Sleep(500);
             }
 
             Assert.Contains("<h1>Welcome to SylaVan</h1>", html);
