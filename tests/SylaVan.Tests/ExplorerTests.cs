@@ -88,7 +88,7 @@ namespace SylaVan.Tests
             Environment.SetEnvironmentVariable("DISPLAY", ":" + display.Trim());
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -28,15 +27,6 @@ namespace SylaVan.Tests
             this.site = site;
         }
 
-        private static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         private static void SetPort(string config, int port)
         {
             File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "<PeerServer Port=\"\\d*\"", "<PeerServer Port=\"" + port + "\""));
@@ -54,7 +44,7 @@ namespace SylaVan.Tests
         public void ServiceServesTheSiteOnItsConfiguredPortUntilItStops()
         {
             string bin = Path.Combine(this.site.Root, "bin");
-            int port = FreePort();
+            int port = ExplorerFixture.FreePort();
             SetPort(Path.Combine(bin, "SylaVan.Explorer.exe.config"), port);
             string lockFile = Path.Combine(this.site.Root, "server.lock");
 
@@ -92,7 +82,7 @@ namespace SylaVan.Tests
         public void PeerServerAnswersAnotherPeersRequestThroughTheSite()
         {
             Peer peer = new Peer { Puid = "PTEST", Password = "SylaVan", Address = "net.p2p://sylavanpeer_PTEST/p2p" };
-            PeerServer server = new PeerServer(peer, FreePort(), "/", this.site.Root, false);
+            PeerServer server = new PeerServer(peer, ExplorerFixture.FreePort(), "/", this.site.Root, false);
             RequestPacket request = new RequestPacket { _filePath = "/saas.aspx", _queryString = string.Empty, _knownRequestHeaders = new string[HttpWorkerRequest.RequestHeaderMaximum] };
             request._knownRequestHeaders[HttpWorkerRequest.HeaderHost] = "localhost";
 
@@ -110,7 +100,7 @@ namespace SylaVan.Tests
             Directory.CreateDirectory(Path.Combine(target, "bin"));
             string config = Path.Combine(target, "bin", "SylaVan.Explorer.exe.config");
             File.Copy(Path.Combine(this.site.Root, "bin", "SylaVan.Explorer.exe.config"), config);
-            SetPort(config, FreePort());
+            SetPort(config, ExplorerFixture.FreePort());
             using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(Path.Combine(target, "SylaVan.zip"))))
             {
                 zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("Packages/readme.txt"));
