@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Web;
 using System.Web.Hosting;
 
@@ -13,6 +14,7 @@ namespace SylaVan.Core.Servers
     public sealed class Host : MarshalByRefObject, IRegisteredObject
     {
         private WebServer server;
+        private PeerServer peerServer;
         private int port;
         private string virtualPath;
         private string physicalPath;
@@ -30,6 +32,15 @@ namespace SylaVan.Core.Servers
             this.virtualPath = virtualPath;
             this.physicalPath = physicalPath;
             HostingEnvironment.RegisterObject(this);
+        }
+
+        /// <summary>
+        /// The same for the peer server, which also hands it the requests of other peers.
+        /// </summary>
+        public void Configure(PeerServer server, int port, string virtualPath, string physicalPath)
+        {
+            this.peerServer = server;
+            this.Configure((WebServer)null, port, virtualPath, physicalPath);
         }
 
         public string InstallPath
@@ -68,6 +79,20 @@ namespace SylaVan.Core.Servers
             {
                 this.server.OnRequestEnd(conn);
             }
+            else if (this.peerServer != null)
+            {
+                this.peerServer.OnRequestEnd(conn);
+            }
+        }
+
+        /// <summary>
+        /// Runs another peer's request through the ASP.NET runtime; the answer goes into the peer
+        /// connection.
+        /// </summary>
+        public void ProcessPeerRequest(PeerConnection conn)
+        {
+            new PeerRequest(this, conn, new StringWriter()).Process();
+            this.peerServer.OnPeerRequestEnd(conn);
         }
 
         public void Shutdown()
@@ -80,6 +105,10 @@ namespace SylaVan.Core.Servers
             if (this.server != null)
             {
                 this.server.HostStopped();
+            }
+            else if (this.peerServer != null)
+            {
+                this.peerServer.HostStopped();
             }
             HostingEnvironment.UnregisterObject(this);
         }

@@ -670,6 +670,10 @@ namespace SylaVan.Core.Web
 
             Global.FirstRequestInitialization.Initialize(httpApplication.Context);
 
+            // A page named in another case than its file (ReportManager's report.aspx, in lower case): that file.
+            if (Request.Path.EndsWith(".aspx") && !Request.Path.EndsWith("/" + Global.DefaultPageName) && !File.Exists(Request.PhysicalPath))
+                httpApplication.Context.RewritePath(GetSitePath(Request.Path), string.Empty, Request.QueryString.ToString());
+
             // Friendly URLs (/<x>_<aid>_<culture>_<waid>_<module>_<workarea>/k_v/.../saas.aspx) name no file.
             if (Request.Path.EndsWith("/" + Global.DefaultPageName) && !File.Exists(Request.PhysicalPath))
                 httpApplication.Context.RewritePath(GetSylaVanUrl(Request, SystemManager.RawWebPath, Request.Path));
