@@ -11,6 +11,7 @@ using SylaVan.Core.Tenants;
 using SylaVan.Explorer.Browser;
 using SylaVan.Explorer.Configurations;
 using SylaVan.Helpers;
+using Peer = SylaVan.Explorer.Configurations.Peer;
 
 namespace SylaVan.Explorer
 {

@@ -187,7 +187,7 @@ namespace SylaVan.Tests
         public void TreeShowsModulesWorkAreasAndViews()
         {
             Assert.Contains("HOME", this.probe.Open("User Interface"));
-            Assert.Contains("Home", this.probe.Open("User Interface", "HOME"));
+            Assert.Contains("Designer", this.probe.Open("User Interface", "HOME"));
             Assert.Equal(new[] { "Views", "Localizations" }, this.probe.Open("User Interface", "HOME", "Home"));
             Assert.Contains("Welcome", this.probe.Open("User Interface", "HOME", "Home", "Views"));
 
