@@ -21,7 +21,7 @@ namespace SylaVan.Tests
         }
 
         [Theory]
-        [InlineData("1", "", "1;-1;1;0;1;HOME;Home;HOME;;/_1_en-US_1___/saas.aspx;#")]
+        [InlineData("1", "", "1;-1;1;0;1;HOME;Home;HOME;Home;/_1_en-US_1___/saas.aspx;#")]
         [InlineData("2", "1", "(HOME/Home, 1)")]
         [InlineData("3", "*.png", "<item><source>/Shared/Accounts/A1/Images/harbour.png</source><title>harbour</title>")]
         public void MasterNavigatorAnswersGetNavDataAsTheSilverlightClientsAsk(string requestType, string requestData, string expected)
