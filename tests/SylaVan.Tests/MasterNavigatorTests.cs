@@ -7,9 +7,7 @@ using Xunit;
 namespace SylaVan.Tests
 {
     /// <summary>
-    /// MasterNavigator.svc as the Silverlight navigator and image browser call it. A site of its own: Mono's service
-    /// host, run in the test's probe, leaves the probe's later database connections in a distributed transaction.
-    /// Needs MONO_IOMAP=all.
+    /// MasterNavigator.svc as the Silverlight navigator and image browser call it. Needs MONO_IOMAP=all.
     /// </summary>
     public class MasterNavigatorTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
     {
@@ -33,7 +31,16 @@ namespace SylaVan.Tests
             }
             string clientData = "2747fbd9-a27d-4bde-9a8f-152935814197;1;-1;en-US;" + requestType + ";" + HttpUtility.UrlEncode(requestData);
 
-            Exchange answer = this.site.Probe.Send(new Exchange
+            Exchange answer = GetNavData(this.site, clientData);
+
+            Match result = Regex.Match(answer.Body, "<GetNavDataResult>(.*)</GetNavDataResult>");
+            Assert.True(result.Success, answer.Body);
+            Assert.Contains(expected, HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
+        }
+
+        internal static Exchange GetNavData(WebSiteFixture site, string clientData)
+        {
+            return site.Probe.Send(new Exchange
             {
                 Page = "Packages/Sys/v3.0.25/UI/Web/Services/MasterNavigator.svc",
                 Verb = "POST",
@@ -42,10 +49,41 @@ namespace SylaVan.Tests
                 Form = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetNavData xmlns=\"\"><clientData>"
                     + clientData + "</clientData></GetNavData></s:Body></s:Envelope>",
             });
+        }
+    }
 
-            Match result = Regex.Match(answer.Body, "<GetNavDataResult>(.*)</GetNavDataResult>");
-            Assert.True(result.Success, answer.Body);
-            Assert.Contains(expected, HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
+    /// <summary>
+    /// The site's pages after MasterNavigator.svc. Needs MONO_IOMAP=all.
+    /// </summary>
+    public class MasterNavigatorHostTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    {
+        private readonly WebSiteFixture site;
+
+        public MasterNavigatorHostTests(SqlServerFixture sqlServer, WebSiteFixture site)
+        {
+            this.site = site;
+        }
+
+        /// <summary>
+        /// Mono's help page of a service opens its listener in a transaction scope that it never ends, which leaves the
+        /// thread that opened the service's host with an ambient transaction: the site's later database connections on
+        /// that thread asked the SQL Server stand-in for a distributed transaction and failed. web.config turns the help
+        /// page off, so a GET of the service is answered by the service itself (a SOAP fault), and the pages that follow
+        /// the service's calls reach the database.
+        /// </summary>
+        [Fact]
+        public void TheServiceHasNoHelpPageAndPagesReachTheDatabaseAfterIt()
+        {
+            Exchange help = this.site.Probe.Send(new Exchange { Page = "Packages/Sys/v3.0.25/UI/Web/Services/MasterNavigator.svc" });
+            Assert.DoesNotContain("Service MasterNavigator", help.Body);
+            Assert.Contains("did not match any operations", help.Body);
+            for (int i = 0; i < 5; i++)
+            {
+                Assert.Contains("<GetNavDataResult>", MasterNavigatorTests.GetNavData(this.site, "2747fbd9-a27d-4bde-9a8f-152935814197;1;-1;en-US;2;1").Body);
+                Exchange page = this.site.Probe.Send(new Exchange { Page = "saas.aspx?aid=1&ModuleName=APP&WorkAreaName=SYS_STANDARD_APPLICATION_SIGNON" });
+                Assert.Equal(200, page.Status);
+                Assert.Contains("tbPassword", page.Body);
+            }
         }
     }
 }
