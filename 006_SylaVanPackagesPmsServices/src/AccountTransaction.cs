@@ -1,9 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Resources;
-using SylaVan.Core.Services;
-using SylaVan.Core.Security.Principal;
 using SylaVan.Packages.Pms.Services;
 using ds = SylaVan.Packages.Pms.Data;
 
@@ -140,7 +137,7 @@ namespace SylaVan.Packages.Pms.Services
         /// </summary>
         private int AddTransaction(int accountID, DateTime transactionDate, decimal quantity, decimal unitAmount, decimal amount, string currencyID, int productServiceID, int departmentID, string description, ref string result)
         {
-            return ds.AccountTransaction.AddTransaction(Context.ContextID, Application.UserManager.CurrentUser.ID, accountID, transactionDate, quantity, unitAmount, amount, currencyID, productServiceID, departmentID, description, ref result, Package.DBManager.SqlStoredProcedureAccountPrefix, Package.DBManager.SqlAccountConnection);
+            return ds.AccountTransaction.AddTransaction(Context.ContextID, transactionDate, Application.UserManager.CurrentUser.ID, accountID, quantity, unitAmount, amount, currencyID, productServiceID, departmentID, description, null, null, null, null, null, null, null, null, null, null, null, null, null, -1, ref result, Package.DBManager.SqlStoredProcedureAccountPrefix, Package.DBManager.SqlAccountConnection);
         }
 
 

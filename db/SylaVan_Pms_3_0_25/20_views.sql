@@ -3,7 +3,9 @@
 -- read); each column is taken from the joined tables by name, computed where the name says how, and NULL where no
 -- table of this database holds it.
 
--- vwPms_AccountsDetails (mapping columns)
+-- vwPms_AccountsDetails (mapping columns). A credit (payment, credit note) is posted with a negative amount, so
+-- Credit is the sum of those amounts turned positive, and Amount (Credit - Debit) is the balance, negative while
+-- the guest owes.
 CREATE VIEW dbo."vwPms_AccountsDetails" AS
 SELECT
 	CAST(a."AccountID" AS integer) AS "AccountID",
@@ -58,7 +60,7 @@ SELECT
 	CAST(NULL AS varchar(100)) AS "PayerEntityFiscalNumber",
 	CAST(trim(coalesce(pe."Name", '') || ' ' || coalesce(pe."LastName", '')) AS varchar(401)) AS "PayerEntityFullName"
 FROM dbo."tPms_Accounts" a
-	LEFT JOIN (SELECT "AccountID", sum(CASE WHEN "DebitCredit" THEN "Amount" ELSE 0 END) AS "Credit",
+	LEFT JOIN (SELECT "AccountID", sum(CASE WHEN "DebitCredit" THEN -"Amount" ELSE 0 END) AS "Credit",
 		sum(CASE WHEN "DebitCredit" THEN 0 ELSE "Amount" END) AS "Debit", sum(coalesce("TaxAmount", 0)) AS "TaxAmount",
 		max("RecordDate") AS "LastChange"
 		FROM dbo."tPms_AccountTransactions" GROUP BY "AccountID") t ON t."AccountID" = a."AccountID"

@@ -409,7 +409,8 @@ $$;
 -- Account procedures (005 AccountTransaction; prefix spPms_X3_0_25_ for the admin account)
 --------------------------------------------------------------------------------------------------------------
 
--- Posts one transaction on an open account. DebitCredit true is a credit (payment), false a debit (charge).
+-- Posts one transaction on an open account. DebitCredit true is a credit (payment), false a debit (charge). The
+-- message of a posted transaction is the localization key of "processed" (the folio shows it as a success).
 -- Of the card only the holder, type, expiry and last four digits are kept; the cheque fields are kept as given.
 CREATE FUNCTION dbo."spPms_X3_0_25_AccountTransactionsInsert"(INOUT "AccountTrxID" integer DEFAULT NULL,
 	"ContextID" integer DEFAULT NULL, "APPDATENOW" timestamp DEFAULT NULL, "AccountID" integer DEFAULT NULL,
@@ -445,7 +446,7 @@ BEGIN
 		CASE WHEN $15 IS NULL THEN NULL ELSE right($15, 4) END, $16, $17, $19, $20, $21, $22, $23, $24, $25, $26,
 		CASE WHEN $27 IS NULL OR $27 < 0 THEN NULL ELSE $27 END, $5)
 	RETURNING t."AccountTrxID" INTO "AccountTrxID";
-	"SYSMESSAGE" := '';
+	"SYSMESSAGE" := '$LOCALIZE$LCL_BRMSG_PROCESSED_OK';
 END
 $$;
 

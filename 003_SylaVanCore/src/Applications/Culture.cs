@@ -529,6 +529,13 @@ namespace SylaVan.Core.Applications
 
         private void SetCultureCookie(CultureInfo cultureInfo)
         {
+            // A web service call that Mono's service host runs outside the request's context has no
+            // response to carry a cookie.
+            if (HttpContext.Current == null)
+            {
+                return;
+            }
+
             // Reading Response.Cookies by name creates the cookie if it is missing, so the
             // response always carries the culture cookie.
             HttpCookie cookie = HttpContext.Current.Response.Cookies[CookieID];

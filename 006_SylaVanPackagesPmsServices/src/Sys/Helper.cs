@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SylaVan.Core.Data;
 using SylaVan.Core.Applications;
 using SylaVan.Core.Packages;
 using SylaVan.Packages.Pms.Data.Linq;

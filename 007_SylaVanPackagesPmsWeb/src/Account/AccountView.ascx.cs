@@ -11,17 +11,12 @@ using System.Text;
 using System.Text.RegularExpressions;
 
 using SylaVan.Core;
-using SylaVan.Core.Membership;
 using SylaVan.Core.Applications;
-using SylaVan.Core.Security;
-using SylaVan.Core.Localization;
-using SylaVan.Core.Messaging;
-using SylaVan.Core.Containers.Sessions;
 using SylaVan.Core.Web;
 using SylaVan.Core.Web.Views;
-using SylaVan.Core.Web.Grids;
 using SylaVan.Core.Web.WorkPages;
 using SylaVan.Helpers;
+using XView = SylaVan.Helpers.XView;
 
 
 
@@ -1555,11 +1550,13 @@ namespace SylaVan.Packages.Pms.Web.Account
 		private void btnUnMarkTransactions_Click(object sender, EventArgs e)
 		{
 			this.UnmarkAccountTransactions();
+			this.LoadTransactions();
 		}
 
 		private void btnTransferTransactionsToAccount_Click(object sender, EventArgs e)
 		{
 			this.TransferAccountTransactions();
+			this.LoadTransactions();
 		}
 
 		private void TransferAccountTransactions()

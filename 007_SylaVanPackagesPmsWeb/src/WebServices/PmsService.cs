@@ -4,11 +4,9 @@ using System.ServiceModel.Activation;
 using System.Web;
 using System.Web.Script.Serialization;
 using SylaVan.Core;
-using SylaVan.Core.Modules;
 using SylaVan.Core.Applications;
 using SylaVan.Packages.Pms.Web.Property;
 using SylaVan.Helpers;
-using SylaVan.Core.Rss;
 using System.Text;
 
 
