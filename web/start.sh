@@ -19,6 +19,8 @@ PORT=${PORT:-8088}
 FCGI_PORT=${FCGI_PORT:-9088}
 RUN=${SYLAVAN_RUN:-/tmp/sylavan-web}
 mkdir -p "$RUN"
+# The folder that web.config's mail settings (system.net/mailSettings) write each sent mail into.
+mkdir -p /tmp/sylavan-mail
 
 answers() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 

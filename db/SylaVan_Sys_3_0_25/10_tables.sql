@@ -124,6 +124,9 @@ CREATE TABLE dbo."tSys_ASP_Accounts" (
 	"Data25" numeric(18,2),
 	"UrlReferrer" varchar(1000),
 	"ConnectionGuid" uuid,
+	-- Not in the mapping: read and counted by SQL (SylaVan.Services AdWordsTask, Account.SetAdWordsGetUsage).
+	"AdWordsCustomerID" varchar(20),
+	"AdWordsUsage" integer,
 	"TenantID" bytea NOT NULL DEFAULT '\x'::bytea,
 	"RecordID" uuid NOT NULL DEFAULT gen_random_uuid(),
 	"RecordTimeStamp" bytea NOT NULL,

@@ -11,6 +11,9 @@
 -- admin has it. The back office is for signed-in users (roles 1, 10), the public site and the guests'
 -- application also for anonymous users (role 20).
 
+-- The hotel's account is an AdWords customer: the AdWords campaign list asks the AdWords service (stubs/AdWords).
+UPDATE dbo."tSys_ASP_Accounts" SET "AdWordsCustomerID" = '123-456-8000' WHERE "AccountID" = 1;
+
 INSERT INTO dbo."tSys_Contexts" ("ContextID", "ContextGuid", "AccountID", "ContextStatusID", "ContextTypeID",
 	"Quota", "Description") VALUES
 	(8000, gen_random_uuid(), 1, 1, 1, 100, 'Hotel Sylvan');

@@ -317,6 +317,21 @@ namespace SylaVan.Core.Accounts
             return webRelativePath.ToString();
         }
 
+        /// <summary>
+        /// Counts calls to the AdWords API made for the account (tSys_ASP_Accounts.AdWordsUsage).
+        /// </summary>
+        public void SetAdWordsGetUsage(int usage)
+        {
+            using (SqlConnection connection = new SqlConnection(ConfigurationManager.AppSettings["SylaVan.Database.SqlConnection.SylaVan_Sys_3_0_25"]))
+            using (SqlCommand command = new SqlCommand("UPDATE tSys_ASP_Accounts SET AdWordsUsage = ISNULL(AdWordsUsage, 0) + @Usage WHERE AccountID = @AccountID", connection))
+            {
+                command.Parameters.AddWithValue("@Usage", usage);
+                command.Parameters.AddWithValue("@AccountID", this.ID);
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+        }
+
         #endregion
 
         #region Properties

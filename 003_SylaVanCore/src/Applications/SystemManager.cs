@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;
+using System.Net.Configuration;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
 using System.Text;
@@ -480,6 +481,14 @@ namespace SylaVan.Core.Applications
                     }
                     using (SmtpClient client = new SmtpClient())
                     {
+                        // Mono's SmtpClient takes only the network part of the mail settings: a
+                        // pickup directory (mails written as files on this machine) is applied here.
+                        SmtpSection smtp = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as SmtpSection;
+                        if (smtp != null && smtp.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                        {
+                            client.DeliveryMethod = smtp.DeliveryMethod;
+                            client.PickupDirectoryLocation = smtp.SpecifiedPickupDirectory.PickupDirectoryLocation;
+                        }
                         client.Send(message);
                     }
                 }

@@ -6,7 +6,6 @@ using Google.Api.Ads.AdWords.Lib;
 using Google.Api.Ads.AdWords.v201209;
 
 using SylaVan.Core.Applications.Services;
-using SylaVan.Core.Objects;
 using SylaVan.Helpers;
 using SylaVan.Services.AdWords;
 

@@ -3,14 +3,10 @@ using System.Linq;
 using System.Data;
 using SylaVan.Core.Applications.Services;
 using SylaVan.Core.Applications.Services.Tasks;
-using SylaVan.Core.Common.DBObjects;
-using SylaVan.Core.Common.Objects;
 using SylaVan.Core.Packages;
 using SylaVan.Services.Campaigns;
-using SylaVan.Core.Common.Misc;
 using SylaVan.Packages.Pms.Data.Linq;
 using SylaVan.Helpers;
-using SylaVan.Core.Common.DBObjects.Base;
 using AdWordsUser = Google.Api.Ads.AdWords.Lib.AdWordsUser;
 
 namespace SylaVan.Packages.Pms.Services.Tasks
@@ -217,7 +213,7 @@ namespace SylaVan.Packages.Pms.Services.Tasks
                     foreach (tPms_Campaign campaign in manageEmailCampaign.GetCampaigns())
                     {
                         row = CampaignTable.NewRow();
-                        SetCampaignRow(campaignID, manageEmailCampaign, campaign, row);
+                        SetCampaignRow(campaign.ADWCampaignID ?? 0, manageEmailCampaign, campaign, row);
                         CampaignTable.Rows.Add(row);
                     }
                 }

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 
-using SylaVan.Core.With.Linq;
-using SylaVan.Core.With.Linq.Schema;
 using SylaVan.Core.Applications.Services.Tasks;
 using SylaVan.Core.Packages;
 
@@ -295,6 +293,7 @@ namespace SylaVan.Packages.Pms.Services.Tasks
 
                     item.ADWCampaignID = long.Parse(this.Service.Application.Account.ID.ToString() + item.CampaignID.ToString());
                     PmsDataContext.SubmitChanges();
+                    adWCampaignID = item.ADWCampaignID.Value;
                 }
                 else if (operationOperator == "REMOVE")
                 {
@@ -424,7 +423,7 @@ namespace SylaVan.Packages.Pms.Services.Tasks
 
                                     string html = this.ProcessAdHtml(adWCampaignID, ref adHeadline, ref adDescription1, ref adDescription2, ref adDisplayUrl, ref adUrl, ref adSubject, ref adHeader, ref adFooter, cd.EntityID.Value, cd.EntityName, adRoomRateID, campaign.DiscountCode, campaign.DestinationBehaviorCode, false);
 
-                                    this.Service.Application.SystemManager.SendMail(url, from, cc, bcc, subject, html, true, true);
+                                    this.Service.Application.SystemManager.SendMail(from, url, cc, bcc, subject, html, true, true);
 
                                     cd.ItemImpressions = 1;
                                     cd.ItemFrom = from;
