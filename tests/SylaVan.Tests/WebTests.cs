@@ -232,6 +232,12 @@ namespace SylaVan.Tests
 
         public PageProbe Probe { get; private set; }
 
+        /// <summary>The copy of web/ that the site serves (other probes may be hosted on it too).</summary>
+        public string Root
+        {
+            get { return this.root; }
+        }
+
         public void Dispose()
         {
             Directory.Delete(this.root, true);

@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Principal;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Web;
+using System.Web.Hosting;
+using SylaVan.Core.Applications;
+using Xunit;
+
+namespace SylaVan.Tests
+{
+    /// <summary>
+    /// Runs inside the hosted site: the image browser's SOAP request to PmsService.svc, and the services of the Pms
+    /// documents as the platform runs them for an application (ServiceEngine, the tasks by type and assembly).
+    /// </summary>
+    public sealed class PmsProbe : MarshalByRefObject
+    {
+        public const string ServicePath = "Packages/Pms/v3.0.25/UI/Web/Services/PmsService.svc";
+
+        /// <summary>The SOAP 1.1 GetData call of the image browser's proxy; returns the response.</summary>
+        public string Soap(string clientData)
+        {
+            string envelope = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetData><clientData>" +
+                System.Security.SecurityElement.Escape(clientData) + "</clientData></GetData></s:Body></s:Envelope>";
+            StringWriter writer = new StringWriter();
+            SoapRequest request = new SoapRequest(writer, Encoding.UTF8.GetBytes(envelope));
+            HttpRuntime.ProcessRequest(request);
+            return request.Done.WaitOne(120000) ? writer.ToString() : "no end of request";
+        }
+
+        /// <summary>
+        /// Runs a service of a document of application 8000 (the hotel's back office) with the task's input values
+        /// ("Field=value"), signed in as admin (the name of its sign-in ticket: name|e-mail|user|account); returns
+        /// the messages, the output as XML and whether it failed.
+        /// </summary>
+        public string[] Service(string document, string serviceID, string taskID, params string[] fields)
+        {
+            HttpContext.Current = new HttpContext(new HttpRequest("saas.aspx", "http://localhost/saas.aspx", "aid=8000"), new HttpResponse(new StringWriter()));
+            HttpContext.Current.User = new GenericPrincipal(new GenericIdentity("|admin@localhost|1|1"), new string[0]);
+            Application application = Application.GetApplication(Guid.Empty, 8000, string.Empty);
+            Dictionary<string, string> values = fields.Select(f => f.Split(new[] { '=' }, 2)).ToDictionary(f => f[0], f => f[1]);
+            SylaVan.Core.Applications.Services.Service service = application.ServiceEngine.Execute(document, serviceID,
+                new Dictionary<string, Dictionary<string, string>> { { taskID, values } }, false);
+            return new[] { service.MessageManager.Text, service.OutputDataSet.GetXml(), service.MessageManager.HasExceptions.ToString() };
+        }
+
+        private sealed class SoapRequest : SimpleWorkerRequest
+        {
+            public readonly ManualResetEvent Done = new ManualResetEvent(false);
+            private readonly byte[] body;
+
+            public SoapRequest(TextWriter output, byte[] body) : base(ServicePath, string.Empty, output)
+            {
+                this.body = body;
+            }
+
+            // The service's path is the file (SimpleWorkerRequest would take all after its first "/" as path info).
+            public override string GetFilePath()
+            {
+                return "/" + ServicePath;
+            }
+
+            public override string GetUriPath()
+            {
+                return "/" + ServicePath;
+            }
+
+            public override string GetPathInfo()
+            {
+                return string.Empty;
+            }
+
+            public override string GetFilePathTranslated()
+            {
+                return Path.Combine(HttpRuntime.AppDomainAppPath, ServicePath);
+            }
+
+            public override string GetHttpVerbName()
+            {
+                return "POST";
+            }
+
+            public override string GetKnownRequestHeader(int index)
+            {
+                switch (index)
+                {
+                    case HeaderHost: return "localhost";
+                    case HeaderContentType: return "text/xml; charset=utf-8";
+                    case HeaderContentLength: return this.body.Length.ToString();
+                    default: return base.GetKnownRequestHeader(index);
+                }
+            }
+
+            public override string GetUnknownRequestHeader(string name)
+            {
+                return name == "SOAPAction" ? "\"urn:PmsService/GetData\"" : base.GetUnknownRequestHeader(name);
+            }
+
+            public override byte[] GetPreloadedEntityBody()
+            {
+                return this.body;
+            }
+
+            public override bool IsEntireEntityBodyIsPreloaded()
+            {
+                return true;
+            }
+
+            public override void EndOfRequest()
+            {
+                this.Done.Set();
+            }
+        }
+    }
+
+    /// <summary>
+    /// The Pms package on the site: the hotel of db/SylaVan_Sys_3_0_25/967_pms_seed.sql and the Pms database's
+    /// 90_seed.sql (rooms 101, 102, 201, 202, all booked from day 60 to 64 from today; guests 8000 and 8001 with an
+    /// e-mail, 8003 without). Needs MONO_IOMAP=all.
+    /// </summary>
+    public class PmsTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    {
+        private const string MailFolder = "/tmp/sylavan-mail";
+        private readonly WebSiteFixture site;
+
+        public PmsTests(SqlServerFixture sqlServer, WebSiteFixture site)
+        {
+            this.site = site;
+        }
+
+        private static PmsProbe services;
+        private static string servicesRoot;
+
+        /// <summary>A new probe, in an application of its own on the site's copy.</summary>
+        private PmsProbe NewProbe()
+        {
+            return (PmsProbe)ApplicationHost.CreateApplicationHost(typeof(PmsProbe), "/", this.site.Root);
+        }
+
+        /// <summary>
+        /// The probe that runs the services, shared by the tests (a WCF call leaves state on its thread behind, so
+        /// the SOAP test has a probe of its own).
+        /// </summary>
+        private PmsProbe Services
+        {
+            get
+            {
+                if (servicesRoot != this.site.Root)
+                {
+                    services = this.NewProbe();
+                    servicesRoot = this.site.Root;
+                }
+                return services;
+            }
+        }
+
+        private static string Day(int days)
+        {
+            return DateTime.Today.AddDays(days).ToString("yyyy-MM-dd");
+        }
+
+        private static string FieldName(string html, string id)
+        {
+            Match name = Regex.Match(html, "name=\"([^\"]*" + id + ")\"");
+            Assert.True(name.Success, id + " not found");
+            return name.Groups[1].Value;
+        }
+
+        [Theory]
+        [InlineData(20, 23, true)]
+        [InlineData(61, 63, false)]
+        public void AvailabilitySearch_ListsPricedRoomsWithBookingLinks_AndNoneWhenFullyBooked(int dayIn, int dayOut, bool free)
+        {
+            Browser browser = new Browser(this.site.Probe);
+            string html = browser.Get("saas.aspx?aid=8001&ModuleName=PMS_PUB&WorkAreaName=HOTEL_BOOKINGS");
+            string button = FieldName(html, "btnSearch");
+
+            html = browser.PostBack(new Dictionary<string, string>
+            {
+                { FieldName(html, "tbDateIn"), Day(dayIn) },
+                { FieldName(html, "tbDateOut"), Day(dayOut) },
+                { button, "Search rooms" },
+            });
+
+            if (free)
+            {
+                Assert.Contains("120.00 (EUR)", html);
+                Assert.Contains("80.00 (EUR)", html);
+                Assert.Equal(4, Regex.Matches(html, "WorkAreaName=PMS_GUESTS_NEW_RESERVATIONS").Count);
+                Assert.Contains("__CUSTOMERDATA_FORM1_FORM1_ROOMID=8002", html);
+            }
+            else
+            {
+                Assert.Contains("No rooms are free on these dates.", html);
+                Assert.DoesNotContain("Book this room", html);
+            }
+        }
+
+        [Fact]
+        public void PmsService_AnswersTheImageBrowsersGetDataWithThePropertysActiveImages()
+        {
+            string response = this.NewProbe().Soap("a1c5e0f2-8000-4c1d-9a57-000000008000;1;1;en-US;1;");
+
+            string feed = HttpUtility.UrlDecode(Regex.Match(response, "<GetDataResult>(.*)</GetDataResult>").Groups[1].Value);
+            Assert.Contains("<channel><title>Hotel Sylvan</title><item><source>/Packages/Pms/v3.0.25/UI/Images/property/facade.png</source>", feed);
+            Assert.Contains("<title>Double room</title>", feed);
+            Assert.DoesNotContain("Old lobby", feed);
+        }
+
+        [Fact]
+        public void EmailCampaign_IsCreatedSentToItsGuestsWithAnEmailAndListed()
+        {
+            const string document = @"Pms\UI\Views\Campaigns\EmailCampaigns.xml";
+            string subject = "Spring " + Guid.NewGuid().ToString("N");
+            string[] fields =
+            {
+                "CampaignName=" + subject, "CampaignEndDate=" + Day(90), "AdSubject=" + subject, "AdHeader=Dear guest",
+                "AdHeadline=A spring weekend", "AdDescription1=Two nights with breakfast", "AdDescription2=10% off",
+                "AdFooter=Hotel Sylvan", "RoomRateID=8000", "DiscountCode=SPRING10", "DestinationBehaviorCode=BOOK",
+                "EntityID001=8000", "EntityID002=8001", "EntityID003=8003",
+            };
+
+            string[] added = this.Services.Service(document, "SManageEmailCampaign", "ManageEmailCampaign", fields.Concat(new[] { "OperationOperator=ADD" }).ToArray());
+            Assert.True(added[2] == "False", added[0]);
+            string campaignID = Regex.Match(added[1], "<ParameterName>@CampaignID</ParameterName>.*?<ParameterValue>(\\d+)</ParameterValue>", RegexOptions.Singleline).Groups[1].Value;
+            Assert.NotEqual(string.Empty, campaignID);
+
+            Directory.CreateDirectory(MailFolder);
+            string[] sent = this.Services.Service(document, "SManageEmailCampaign", "ManageEmailCampaign", fields.Concat(new[] { "OperationOperator=SEND", "CampaignID=" + campaignID }).ToArray());
+            Assert.True(sent[2] == "False", sent[0]);
+            string[] mails = new string[0];
+            for (int wait = 0; wait < 40 && mails.Length < 2; wait++)
+            {
+                Thread.Sleep(250);
+                mails = Directory.GetFiles(MailFolder, "*.eml").Select(File.ReadAllText).Where(m => m.Contains("Subject: " + subject)).ToArray();
+            }
+            Assert.Equal(2, mails.Length);
+            Assert.Single(mails, m => m.Contains("To: anna.berg@guests.localhost") && m.Contains("&amp;__ENTITYID=8000") && m.Contains("A spring weekend"));
+            Assert.Single(mails, m => m.Contains("To: luis.moreno@guests.localhost"));
+
+            string[] listed = this.Services.Service(document, "SGetEmailCampaigns", "GetEmailCampaigns", "CampaignID=0");
+            string row = Regex.Match(listed[1], "<GetEmailCampaigns>\\s*<CampaignID>" + campaignID + "</CampaignID>.*?</GetEmailCampaigns>", RegexOptions.Singleline).Value;
+            Assert.Contains("<ItemsProcessed>2</ItemsProcessed>", row);
+            Assert.Contains("<EntityID001>8000</EntityID001>", row);
+            Assert.Contains("<EntityID002>8001</EntityID002>", row);
+            Assert.DoesNotContain("<EntityID003>", row);
+        }
+
+        [Fact]
+        public void SeoSettings_AreSavedAndReadBack()
+        {
+            const string document = @"Pms\UI\Views\SEO\SEO.xml";
+            string title = "Hotel Sylvan " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            string[] saved = this.Services.Service(document, "SManageSEO", "ManageSEO", "DomainName=www.hotel.localhost",
+                "PageTitle1=" + title, "PageMetaKeywords1=lisbon & river", "PageMetaDescription1=Rooms \"by\" the river", "PageTitle2=Book a room");
+            Assert.True(saved[2] == "False", saved[0]);
+
+            string[] read = this.Services.Service(document, "SGetSEOData", "GetSEOData");
+            Assert.Contains("<PageTitle1>" + title + "</PageTitle1>", read[1]);
+            Assert.Contains("<PageMetaKeywords1>lisbon &amp; river</PageMetaKeywords1>", read[1]);
+            Assert.Contains("<PageMetaDescription1>Rooms \"by\" the river</PageMetaDescription1>", read[1]);
+            Assert.Contains("<PageTitle2>Book a room</PageTitle2>", read[1]);
+        }
+
+        [Fact]
+        public void AdWordsCampaigns_AreListedFromTheAdWordsServiceWithoutError()
+        {
+            string[] listed = this.Services.Service(@"Pms\UI\Views\Campaigns\AdWordsCampaigns.xml", "SGetCampaignsExpress", "GetCampaignsExpress",
+                "CampaignID=0", "StartDate=" + Day(-30), "EndDate=" + Day(0));
+
+            Assert.True(listed[2] == "False", listed[0]);
+            Assert.Matches("<ParameterValue\\s*/>\\s*<ParameterOutputField>SYSMESSAGE</ParameterOutputField>", listed[1]);
+            Assert.DoesNotContain("<CampaignName>", listed[1]);
+        }
+    }
+}
