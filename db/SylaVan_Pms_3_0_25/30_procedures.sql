@@ -485,3 +485,20 @@ BEGIN
 	"SYSMESSAGE" := CASE WHEN n = 0 THEN 'No transaction was unmarked.' ELSE '' END;
 END
 $$;
+
+-- The document that the folio issued, for the work area DOCUMENTS_VIEW (its service SGetDocumentTemplatePath runs
+-- this procedure, by the prefix spPms_X3_0_25_ and the task's ID): number, type, date, guest and payer, amounts, the
+-- transactions it covers.
+CREATE FUNCTION dbo."spPms_X3_0_25_GetDocumentTemplatePath"("ContextID" integer DEFAULT NULL,
+	"DocumentSystemID" integer DEFAULT NULL, "SYSMESSAGE" text DEFAULT NULL)
+RETURNS TABLE ("DocumentSystemID" integer, "DocumentCode" varchar(100), "DocumentType" varchar(200),
+	"DocumentDate" timestamp, "AccountID" integer, "MainEntityFullName" varchar(401), "PayerEntityFullName" varchar(401),
+	"Amount" numeric(18,2), "TaxAmount" numeric(18,2), "TotalAmount" numeric(18,2), "CurrencyCode" varchar(3),
+	"TransactionsSelected" text, "Terms" varchar(1000), "Notes" varchar(1000), "UserName" varchar(100))
+LANGUAGE sql STABLE AS $$
+	SELECT d."DocumentID", d."DocumentCode", d."DocumentType", d."DocumentDate", d."AccountID", d."MainEntityFullName",
+		d."PayerEntityFullName", d."Amount", d."TaxAmount", d."TotalAmount", d."CurrencyCode", d."TransactionsSelected",
+		d."Terms", d."Notes", d."UserName"
+	FROM dbo."vwPms_Documents" d
+	WHERE d."ContextID" = $1 AND d."DocumentID" = $2;
+$$;

@@ -100,14 +100,14 @@ INSERT INTO dbo."tPms_ProductServices" ("ProductServiceID", "ContextID", "Proper
 	(8005, 8000, 8000, 2, 8001, 8000, 'NIGHT', 'Night', 120.00, 'EUR', 'Room night', true, 2, true, 'Room night');
 
 INSERT INTO dbo."tPms_DocumentTypes" ("DocumentTypeID", "ContextID", "PropertyID", "Code", "Prefix", "NextNumber",
-	"TemplatePath", "IsActive", "Description") VALUES
-	(8000, 8000, 8000, 'INVOICE_DRAFT', 'DR ', 1, 'Pms/UI/Documents/Invoice.html', true, 'Invoice draft'),
-	(8001, 8000, 8000, 'INVOICE', 'FT ', 1, 'Pms/UI/Documents/Invoice.html', true, 'Invoice'),
-	(8002, 8000, 8000, 'RECEIPT', 'RC ', 1, 'Pms/UI/Documents/Invoice.html', true, 'Receipt'),
-	(8003, 8000, 8000, 'INVOICE_RECEIPT', 'FR ', 1, 'Pms/UI/Documents/Invoice.html', true, 'Invoice-receipt'),
-	(8004, 8000, 8000, 'CREDIT_NOTE', 'NC ', 1, 'Pms/UI/Documents/Invoice.html', true, 'Credit note'),
-	(8005, 8000, 8000, 'REFUND_NOTE', 'RF ', 1, 'Pms/UI/Documents/Invoice.html', true, 'Refund note'),
-	(8006, 8000, 8000, 'CREDIT_REFUND_NOTE', 'CR ', 1, 'Pms/UI/Documents/Invoice.html', true, 'Credit and refund note');
+	"IsActive", "Description") VALUES
+	(8000, 8000, 8000, 'INVOICE_DRAFT', 'DR ', 1, true, 'Invoice draft'),
+	(8001, 8000, 8000, 'INVOICE', 'FT ', 1, true, 'Invoice'),
+	(8002, 8000, 8000, 'RECEIPT', 'RC ', 1, true, 'Receipt'),
+	(8003, 8000, 8000, 'INVOICE_RECEIPT', 'FR ', 1, true, 'Invoice-receipt'),
+	(8004, 8000, 8000, 'CREDIT_NOTE', 'NC ', 1, true, 'Credit note'),
+	(8005, 8000, 8000, 'REFUND_NOTE', 'RF ', 1, true, 'Refund note'),
+	(8006, 8000, 8000, 'CREDIT_REFUND_NOTE', 'CR ', 1, true, 'Credit and refund note');
 
 -- Guests; contact type 1 is a phone, 3 an e-mail.
 INSERT INTO dbo."tPms_Entities" ("EntityID", "ContextID", "PropertyID", "EntityTypeID", "EntityStatusID", "Name",

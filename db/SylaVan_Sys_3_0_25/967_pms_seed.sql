@@ -1,8 +1,9 @@
 -- The Pms package on the site: the hotel "Hotel Sylvan" of account 1, its context 8000 (the Pms database holds
 -- its rooms, guests and accounts under that ContextID: db/SylaVan_Pms_3_0_25/90_seed.sql) and three applications
 -- of the Pms package (2, web path Packages/Pms/v3.0.25, from 90_seed.sql):
---   8000 (type 100, the hotel's back office, hotel.localhost): module PMS with the folio (ACCOUNTS, AccountView)
---        and the work area that shows an issued document (DOCUMENTS_VIEW);
+--   8000 (type 100, the hotel's back office, hotel.localhost): module PMS with the folio (ACCOUNTS, AccountView),
+--        the work area that shows an issued document (DOCUMENTS_VIEW), the AdWords and e-mail campaigns (CAMPAIGNS)
+--        and the public site's SEO settings (SEO), the last two as XViews whose services run the Pms tasks;
 --   8001 (type 110, the public hotel site, www.hotel.localhost, its master account domain): module PMS_PUB with
 --        HOTEL and HOTEL_BOOKINGS (the availability search, Availability);
 --   8002 (type 120, the guests' application, guests.hotel.localhost): module PMS_GUESTS with
@@ -19,14 +20,15 @@ INSERT INTO dbo."tSys_Contexts" ("ContextID", "ContextGuid", "AccountID", "Conte
 	(8000, gen_random_uuid(), 1, 1, 1, 100, 'Hotel Sylvan');
 
 -- Templates: the back office's, and the public site's (its title and meta texts are the SEO data until SEO
--- settings are saved, GetSEOData).
+-- settings are saved, GetSEOData; short, since the saved settings of the four pages share the application's Data,
+-- 1000 characters).
 INSERT INTO dbo."tSys_WorkAreaTemplates" ("TemplateID", "AccountID", "ModuleID", "TemplateName", "TemplatePage",
 	"DocTitle", "DocType", "MetaKeywords", "MetaDescription", "MetaEncoding", "MetaOthers", "LoadDefaultStyles",
 	"StylePath", "ImagePath", "CustomHtmlHeader", "CustomHtmlFooter", "Description", "CreatedByApplicationID") VALUES
 	(8000, 1, 8000, 'Pms', 'sys.master', 'Hotel Sylvan - front office', 'XHTML 1.0 Transitional', 'hotel',
 	'Front office', '', '', true, '', '', '', '', 'The back office template', 8000),
-	(8001, 1, 8001, 'Hotel', 'sys.master', 'Hotel Sylvan', 'XHTML 1.0 Transitional', 'Lisbon, boutique hotel',
-	'A small hotel in Lisbon', '', '', true, '', '', '', '', 'The public site template', 8001);
+	(8001, 1, 8001, 'Hotel', 'sys.master', 'Hotel Sylvan', 'XHTML 1.0 Transitional', 'Lisbon', 'Rooms in Lisbon', '',
+	'', true, '', '', '', '', 'The public site template', 8001);
 
 INSERT INTO dbo."tSys_Modules" ("ModuleID", "ModuleGuid", "PackageID", "ModuleName", "ModuleWorkAreaTemplateID",
 	"ShortDescription", "ShowSignUp", "ShowRecoverPassword", "Description") VALUES
@@ -62,6 +64,8 @@ INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "Typ
 	(8000, gen_random_uuid(), 8000, 1, NULL, 1, true, true, 'PMS', 8000, true, 2, true, false, true, false),
 	(8001, gen_random_uuid(), 8000, 1, 8000, 1, false, false, 'ACCOUNTS', 8000, true, 2, true, false, true, false),
 	(8002, gen_random_uuid(), 8000, 1, 8000, 2, false, false, 'DOCUMENTS_VIEW', 8000, true, 2, true, false, true, false),
+	(8003, gen_random_uuid(), 8000, 1, 8000, 3, false, false, 'CAMPAIGNS', 8000, true, 2, true, false, true, false),
+	(8004, gen_random_uuid(), 8000, 1, 8000, 4, false, false, 'SEO', 8000, true, 2, true, false, true, false),
 	(8010, gen_random_uuid(), 8001, 1, NULL, 1, true, true, 'HOTEL', 8001, true, 2, true, false, true, false),
 	(8011, gen_random_uuid(), 8001, 1, 8010, 1, false, false, 'HOTEL_BOOKINGS', 8001, true, 2, true, false, true, false),
 	(8020, gen_random_uuid(), 8002, 1, NULL, 1, true, true, 'PMS_GUESTS', 8001, true, 2, true, false, true, false),
@@ -72,6 +76,8 @@ INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaAuthID", "WorkAreaID", "Applicati
 	(8000, 8000, NULL, 1, '*'), (8001, 8000, NULL, 10, 'V'),
 	(8002, 8001, NULL, 1, '*'), (8003, 8001, NULL, 10, 'V'),
 	(8004, 8002, NULL, 1, '*'), (8005, 8002, NULL, 10, 'V'),
+	(8006, 8003, NULL, 1, '*'), (8007, 8003, NULL, 10, 'V'),
+	(8008, 8004, NULL, 1, '*'), (8009, 8004, NULL, 10, 'V'),
 	(8010, 8010, NULL, 1, '*'), (8011, 8010, NULL, 10, 'V'), (8012, 8010, NULL, 20, 'V'),
 	(8013, 8011, NULL, 1, '*'), (8014, 8011, NULL, 10, 'V'), (8015, 8011, NULL, 20, 'V'),
 	(8020, 8020, NULL, 1, '*'), (8021, 8020, NULL, 10, 'V'), (8022, 8020, NULL, 20, 'V'),
@@ -94,10 +100,31 @@ INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "Wor
 	(8001, gen_random_uuid(), 8011, 'HOTEL_AVAILABILITY', 2, 1, 1, 8001, false, false, true, false, false, false, false,
 	false, false, false, false, 'en', false, false, false, 800, 600, 1, false, false);
 
+-- The XViews (view 1000, the XView control of 960_xviews_seed.sql) of the campaigns, the SEO settings and the issued
+-- document; each view's name is the view ID in its configuration document (ConfigPath; Documents.xml says why that
+-- one starts with "_"), whose services run the Pms tasks.
+INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "WorkAreaID", "Name", "SectionID",
+	"ViewTemplateID", "ViewOrder", "ViewID", "ShowHeader", "ShowHeaderTitle", "ShowBody", "ShowFooter", "ShowPrint",
+	"ShowMove", "ShowHelp", "ShowHelpDoc", "ShowRequest", "ShowConfig", "HasCustomSettings", "DefaultCulture",
+	"EnableLocalization", "EnableLog", "EnableValidation", "Width", "Height", "Version", "FilterByApplication",
+	"FilterByContext", "ConfigPath") VALUES
+	(8002, gen_random_uuid(), 8003, 'ADWORDS_CAMPAIGNS', 2, 1, 1, 1000, true, true, true, false, false, false, false, false,
+	false, false, false, 'en', false, false, false, 960, 0, 1, false, false, '\Pms\UI\Views\Campaigns\AdWordsCampaigns.xml'),
+	(8003, gen_random_uuid(), 8003, 'EMAIL_CAMPAIGNS', 2, 1, 2, 1000, true, true, true, false, false, false, false, false,
+	false, false, false, 'en', false, false, false, 960, 0, 1, false, false, '\Pms\UI\Views\Campaigns\EmailCampaigns.xml'),
+	(8004, gen_random_uuid(), 8004, 'SEO', 2, 1, 1, 1000, true, true, true, false, false, false, false, false, false,
+	false, false, 'en', false, false, false, 960, 0, 1, false, false, '\Pms\UI\Views\SEO\SEO.xml'),
+	(8005, gen_random_uuid(), 8002, '_DOCUMENTS_VIEW', 2, 1, 1, 1000, false, false, true, false, false, false, false, false,
+	false, false, false, 'en', false, false, false, 960, 0, 1, false, false, '\Pms\UI\Views\Documents\Documents.xml');
+
 INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewAuthID", "WorkAreaViewID", "ApplicationID", "RoleID",
 	"AuthType") VALUES
 	(8000, 8000, NULL, 1, '*'), (8001, 8000, NULL, 10, 'VV'),
-	(8002, 8001, NULL, 1, '*'), (8003, 8001, NULL, 10, 'VV'), (8004, 8001, NULL, 20, 'VV');
+	(8002, 8001, NULL, 1, '*'), (8003, 8001, NULL, 10, 'VV'), (8004, 8001, NULL, 20, 'VV'),
+	(8005, 8002, NULL, 1, '*'), (8006, 8002, NULL, 10, 'V*'),
+	(8007, 8003, NULL, 1, '*'), (8008, 8003, NULL, 10, 'V*'),
+	(8009, 8004, NULL, 1, '*'), (8010, 8004, NULL, 10, 'V*'),
+	(8011, 8005, NULL, 1, '*'), (8012, 8005, NULL, 10, 'VV');
 
 -- Role 1000 is the number the folio asks for.
 INSERT INTO dbo."tSys_Roles" ("RoleID", "AccountID", "RoleName", "RoleDescription") VALUES
@@ -149,4 +176,9 @@ INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "
 	(8039, 8001, 'en', 'LCL_PMS_AVAILABILITY_RESERVATION_DAYS_LIMIT', 'Bookings are taken only so far ahead ', 0, 0),
 	(8040, 8001, 'en', 'LCL_PMS_AVAILABILITY_ROOM_RESERVATION', 'Book this room', 0, 0),
 	(8041, 8001, 'en', 'LCL_PMS_AVAILABILITY_ROOM_RESERVATIONS', 'Booking', 0, 0),
-	(8042, 8001, 'en', 'LCL_PMS_SEARCH_ROOMS', 'Search rooms', 0, 0);
+	(8042, 8001, 'en', 'LCL_PMS_SEARCH_ROOMS', 'Search rooms', 0, 0),
+	(8050, 8000, 'en', 'LCL_PMS_OPERATIONS_OPEN', 'Open', 0, 0),
+	(8051, 8000, 'en', 'LCL_PMS_OPERATIONS_RUN', 'Run', 0, 0),
+	(8052, 8000, 'en', 'LCL_PMS_OPERATIONS_LIST', 'List', 0, 0),
+	(8053, 8000, 'en', 'LCL_PMS_OPERATIONS_READ', 'Read', 0, 0),
+	(8054, 8000, 'en', 'LCL_PMS_OPERATIONS_SAVE', 'Save', 0, 0);

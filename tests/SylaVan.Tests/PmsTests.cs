@@ -118,44 +118,45 @@ namespace SylaVan.Tests
     }
 
     /// <summary>
+    /// Probes hosted on a copy of the site of their own (two applications on one folder would share its ASP.NET
+    /// build folder): one that sends the SOAP request, one that runs the services (a WCF call leaves state on its
+    /// thread behind).
+    /// </summary>
+    public sealed class PmsProbes : IDisposable
+    {
+        private readonly WebSiteFixture site = new WebSiteFixture();
+
+        public PmsProbes()
+        {
+            this.Soap = (PmsProbe)ApplicationHost.CreateApplicationHost(typeof(PmsProbe), "/", this.site.Root);
+            this.Services = (PmsProbe)ApplicationHost.CreateApplicationHost(typeof(PmsProbe), "/", this.site.Root);
+        }
+
+        public PmsProbe Soap { get; private set; }
+
+        public PmsProbe Services { get; private set; }
+
+        public void Dispose()
+        {
+            this.site.Dispose();
+        }
+    }
+
+    /// <summary>
     /// The Pms package on the site: the hotel of db/SylaVan_Sys_3_0_25/967_pms_seed.sql and the Pms database's
     /// 90_seed.sql (rooms 101, 102, 201, 202, all booked from day 60 to 64 from today; guests 8000 and 8001 with an
     /// e-mail, 8003 without). Needs MONO_IOMAP=all.
     /// </summary>
-    public class PmsTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    public class PmsTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>, IClassFixture<PmsProbes>
     {
         private const string MailFolder = "/tmp/sylavan-mail";
         private readonly WebSiteFixture site;
+        private readonly PmsProbes probes;
 
-        public PmsTests(SqlServerFixture sqlServer, WebSiteFixture site)
+        public PmsTests(SqlServerFixture sqlServer, WebSiteFixture site, PmsProbes probes)
         {
             this.site = site;
-        }
-
-        private static PmsProbe services;
-        private static string servicesRoot;
-
-        /// <summary>A new probe, in an application of its own on the site's copy.</summary>
-        private PmsProbe NewProbe()
-        {
-            return (PmsProbe)ApplicationHost.CreateApplicationHost(typeof(PmsProbe), "/", this.site.Root);
-        }
-
-        /// <summary>
-        /// The probe that runs the services, shared by the tests (a WCF call leaves state on its thread behind, so
-        /// the SOAP test has a probe of its own).
-        /// </summary>
-        private PmsProbe Services
-        {
-            get
-            {
-                if (servicesRoot != this.site.Root)
-                {
-                    services = this.NewProbe();
-                    servicesRoot = this.site.Root;
-                }
-                return services;
-            }
+            this.probes = probes;
         }
 
         private static string Day(int days)
@@ -168,6 +169,48 @@ namespace SylaVan.Tests
             Match name = Regex.Match(html, "name=\"([^\"]*" + id + ")\"");
             Assert.True(name.Success, id + " not found");
             return name.Groups[1].Value;
+        }
+
+        /// <summary>
+        /// Admin signed in on the guest folio of the back office with the account chosen, as its drop-down posts back.
+        /// </summary>
+        private Browser Folio(string accountID)
+        {
+            Browser browser = new Browser(this.site.Probe);
+            SignInTests.SignIn(browser, "admin", "admin");
+            browser.Get("saas.aspx?aid=8000&ModuleName=PMS&WorkAreaName=ACCOUNTS");
+            string accounts = SignInTests.Field(browser, "ddlAccounts");
+            browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "ddlAccountTypes"), "2" }, { accounts, accountID } }, accounts);
+            return browser;
+        }
+
+        /// <summary>
+        /// Posts the folio's form back with the fields given, the drop-downs as chosen and the ticked transactions.
+        /// </summary>
+        private static string Post(Browser browser, Dictionary<string, string> fields, params string[] tickedTransactions)
+        {
+            foreach (Match select in Regex.Matches(browser.Html, "<select name=\"([^\"]*)\".*?</select>", RegexOptions.Singleline))
+            {
+                Match selected = Regex.Match(select.Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+                if (selected.Success && !fields.ContainsKey(select.Groups[1].Value))
+                {
+                    fields[select.Groups[1].Value] = selected.Groups[1].Value;
+                }
+            }
+            foreach (string transactionID in tickedTransactions)
+            {
+                Match hidden = Regex.Match(browser.Html, "name=\"([^\"]*)\\$TransactionID\"[^>]*value=\"" + transactionID + "\"");
+                Assert.True(hidden.Success, "no transaction " + transactionID);
+                fields[hidden.Groups[1].Value + "$TransactionSelector"] = "on";
+            }
+            return browser.PostBack(fields);
+        }
+
+        /// <summary>The rows of the folio's transactions (id, description, amount, document).</summary>
+        private static string[] Transactions(string html)
+        {
+            return Regex.Matches(html, "<tr>\\s*<td>\\s*<input type=\"hidden\"[^>]*value=\"(\\d+)\"[^>]*/>.*?</tr>", RegexOptions.Singleline).Cast<Match>()
+                .Select(m => Regex.Replace(Regex.Replace(m.Value, "<[^>]*>", " "), "\\s+", " ").Trim()).ToArray();
         }
 
         [Theory]
@@ -201,9 +244,92 @@ namespace SylaVan.Tests
         }
 
         [Fact]
+        public void Folio_ListsAnAccountsTransactions_AndPostsAProductAndAPayment()
+        {
+            Browser browser = this.Folio("8001");
+            Assert.Contains(Transactions(browser.Html), r => r.StartsWith("8003 ") && r.Contains("Room night") && r.Contains("120.00"));
+            string coffee = "Coffee " + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+            string html = Post(browser, new Dictionary<string, string>
+            {
+                { "SerializedBasket", "8002#@#2#@#2.50#@#" + coffee },
+                { SignInTests.Field(browser, "rblItemTypes"), "0" },
+                { SignInTests.Field(browser, "ddlDepartments"), "8001" },
+                { SignInTests.Field(browser, "btnSaveToAccount"), "Post to account" },
+            });
+            Assert.Contains("Posted.", html);
+            Assert.Contains(Transactions(html), r => r.Contains(coffee) && r.EndsWith("2 2.50 5.00"));
+
+            string types = SignInTests.Field(browser, "rblItemTypes");
+            Post(browser, new Dictionary<string, string> { { types, "1" }, { "__EVENTTARGET", types + "$1" } });
+            string deposit = "Deposit " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            html = Post(browser, new Dictionary<string, string>
+            {
+                { "SerializedBasket", "8000#@#1#@#40#@#Cash" },
+                { types, "1" },
+                { SignInTests.Field(browser, "tbTransationNotes"), deposit },
+                { SignInTests.Field(browser, "btnSaveToAccount"), "Post to account" },
+            });
+            Assert.Contains(Transactions(html), r => r.Contains(deposit) && r.EndsWith("1 -40.00 -40.00"));
+        }
+
+        [Fact]
+        public void Folio_TransfersAndUnmarksTransactions_AndIssuesADocument()
+        {
+            Browser browser = this.Folio("8001");
+            string beer = "Beer " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string html = Post(browser, new Dictionary<string, string>
+            {
+                { "SerializedBasket", "8003#@#1#@#4.00#@#" + beer },
+                { SignInTests.Field(browser, "rblItemTypes"), "0" },
+                { SignInTests.Field(browser, "btnSaveToAccount"), "Post to account" },
+            });
+            string beerID = Transactions(html).Single(r => r.Contains(beer)).Split(' ')[0];
+
+            html = Post(browser, new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "tbTargetAccountID"), "8000" },
+                { SignInTests.Field(browser, "btnTransferTransactionsToAccount"), "Transfer to account" },
+            }, beerID);
+            Assert.DoesNotContain(Transactions(html), r => r.Contains(beer));
+            Assert.Contains(Transactions(this.Folio("8000").Html), r => r.Contains(beer));
+
+            html = Post(browser, new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "tbDocTerms"), "Paid at departure" },
+                { SignInTests.Field(browser, "btnCreateDocumentInvoiceFinal"), "Invoice" },
+            }, "8003", "8004");
+            Assert.Contains("WorkAreaName=DOCUMENTS_VIEW", browser.Page);
+            Assert.Contains("value=\"Luis Moreno\"", html);
+            Assert.Contains("value=\"8003;8004\"", html);
+            string code = Regex.Match(html, "value=\"(FT \\d+)\"[^>]*_DOCUMENTS_VIEW_Form1_DocumentCode").Groups[1].Value;
+            Assert.NotEqual(string.Empty, code);
+
+            browser = this.Folio("8001");
+            Assert.Contains(Transactions(browser.Html), r => r.StartsWith("8004 ") && r.EndsWith(code));
+            html = Post(browser, new Dictionary<string, string> { { SignInTests.Field(browser, "btnUnMarkTransactions"), "Unmark" } }, "8003");
+            Assert.Contains(Transactions(html), r => r.StartsWith("8003 ") && r.EndsWith("120.00"));
+            Assert.Contains(Transactions(html), r => r.StartsWith("8004 ") && r.EndsWith(code));
+        }
+
+        [Fact]
+        public void Folio_RefusesATransferWithoutTheAccountToTransferTo()
+        {
+            Browser browser = this.Folio("8001");
+
+            string html = Post(browser, new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "btnTransferTransactionsToAccount"), "Transfer to account" },
+            }, "8003");
+
+            Assert.Contains("Choose an account and give the account to transfer to.", html);
+            Assert.Contains(Transactions(html), r => r.StartsWith("8003 "));
+        }
+
+        [Fact]
         public void PmsService_AnswersTheImageBrowsersGetDataWithThePropertysActiveImages()
         {
-            string response = this.NewProbe().Soap("a1c5e0f2-8000-4c1d-9a57-000000008000;1;1;en-US;1;");
+            string response = this.probes.Soap.Soap("a1c5e0f2-8000-4c1d-9a57-000000008000;1;1;en-US;1;");
 
             string feed = HttpUtility.UrlDecode(Regex.Match(response, "<GetDataResult>(.*)</GetDataResult>").Groups[1].Value);
             Assert.Contains("<channel><title>Hotel Sylvan</title><item><source>/Packages/Pms/v3.0.25/UI/Images/property/facade.png</source>", feed);
@@ -224,13 +350,13 @@ namespace SylaVan.Tests
                 "EntityID001=8000", "EntityID002=8001", "EntityID003=8003",
             };
 
-            string[] added = this.Services.Service(document, "SManageEmailCampaign", "ManageEmailCampaign", fields.Concat(new[] { "OperationOperator=ADD" }).ToArray());
+            string[] added = this.probes.Services.Service(document, "SManageEmailCampaign", "ManageEmailCampaign", fields.Concat(new[] { "OperationOperator=ADD" }).ToArray());
             Assert.True(added[2] == "False", added[0]);
             string campaignID = Regex.Match(added[1], "<ParameterName>@CampaignID</ParameterName>.*?<ParameterValue>(\\d+)</ParameterValue>", RegexOptions.Singleline).Groups[1].Value;
             Assert.NotEqual(string.Empty, campaignID);
 
             Directory.CreateDirectory(MailFolder);
-            string[] sent = this.Services.Service(document, "SManageEmailCampaign", "ManageEmailCampaign", fields.Concat(new[] { "OperationOperator=SEND", "CampaignID=" + campaignID }).ToArray());
+            string[] sent = this.probes.Services.Service(document, "SManageEmailCampaign", "ManageEmailCampaign", fields.Concat(new[] { "OperationOperator=SEND", "CampaignID=" + campaignID }).ToArray());
             Assert.True(sent[2] == "False", sent[0]);
             string[] mails = new string[0];
             for (int wait = 0; wait < 40 && mails.Length < 2; wait++)
@@ -242,7 +368,7 @@ namespace SylaVan.Tests
             Assert.Single(mails, m => m.Contains("To: anna.berg@guests.localhost") && m.Contains("&amp;__ENTITYID=8000") && m.Contains("A spring weekend"));
             Assert.Single(mails, m => m.Contains("To: luis.moreno@guests.localhost"));
 
-            string[] listed = this.Services.Service(document, "SGetEmailCampaigns", "GetEmailCampaigns", "CampaignID=0");
+            string[] listed = this.probes.Services.Service(document, "SGetEmailCampaigns", "GetEmailCampaigns", "CampaignID=0");
             string row = Regex.Match(listed[1], "<GetEmailCampaigns>\\s*<CampaignID>" + campaignID + "</CampaignID>.*?</GetEmailCampaigns>", RegexOptions.Singleline).Value;
             Assert.Contains("<ItemsProcessed>2</ItemsProcessed>", row);
             Assert.Contains("<EntityID001>8000</EntityID001>", row);
@@ -256,11 +382,11 @@ namespace SylaVan.Tests
             const string document = @"Pms\UI\Views\SEO\SEO.xml";
             string title = "Hotel Sylvan " + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-            string[] saved = this.Services.Service(document, "SManageSEO", "ManageSEO", "DomainName=www.hotel.localhost",
+            string[] saved = this.probes.Services.Service(document, "SManageSEO", "ManageSEO", "DomainName=www.hotel.localhost",
                 "PageTitle1=" + title, "PageMetaKeywords1=lisbon & river", "PageMetaDescription1=Rooms \"by\" the river", "PageTitle2=Book a room");
             Assert.True(saved[2] == "False", saved[0]);
 
-            string[] read = this.Services.Service(document, "SGetSEOData", "GetSEOData");
+            string[] read = this.probes.Services.Service(document, "SGetSEOData", "GetSEOData");
             Assert.Contains("<PageTitle1>" + title + "</PageTitle1>", read[1]);
             Assert.Contains("<PageMetaKeywords1>lisbon &amp; river</PageMetaKeywords1>", read[1]);
             Assert.Contains("<PageMetaDescription1>Rooms \"by\" the river</PageMetaDescription1>", read[1]);
@@ -270,7 +396,7 @@ namespace SylaVan.Tests
         [Fact]
         public void AdWordsCampaigns_AreListedFromTheAdWordsServiceWithoutError()
         {
-            string[] listed = this.Services.Service(@"Pms\UI\Views\Campaigns\AdWordsCampaigns.xml", "SGetCampaignsExpress", "GetCampaignsExpress",
+            string[] listed = this.probes.Services.Service(@"Pms\UI\Views\Campaigns\AdWordsCampaigns.xml", "SGetCampaignsExpress", "GetCampaignsExpress",
                 "CampaignID=0", "StartDate=" + Day(-30), "EndDate=" + Day(0));
 
             Assert.True(listed[2] == "False", listed[0]);

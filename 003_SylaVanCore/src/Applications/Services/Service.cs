@@ -359,7 +359,7 @@ namespace SylaVan.Core.Applications.Services
             {
                 if (parameters != null)
                 {
-                    region = parameters.SelectSingleNode("Parameter[@ID='" + fieldID + "']").Attributes[SylaVan.Helpers.Constants.ReturnResultValuesTableParameterRegion].InnerText;
+                    region = parameters.SelectSingleNode("Parameter[@ID='" + fieldID + "']").Attributes["RegionID"].InnerText;
                 }
             }
             catch
