@@ -147,7 +147,8 @@ namespace SylaVan.Tests
     /// 90_seed.sql (rooms 101, 102, 201, 202, all booked from day 60 to 64 from today; guests 8000 and 8001 with an
     /// e-mail, 8003 without). Needs MONO_IOMAP=all.
     /// </summary>
-    public class PmsTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>, IClassFixture<PmsProbes>
+    [Collection(SignInTests.Site)]
+    public class PmsTests : IClassFixture<PmsProbes>
     {
         private const string MailFolder = "/tmp/sylavan-mail";
         private readonly WebSiteFixture site;
