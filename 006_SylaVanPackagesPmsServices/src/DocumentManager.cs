@@ -107,7 +107,7 @@ namespace SylaVan.Packages.Pms.Services
                         ids.Add(transactionID);
                     }
                 }
-                List<vwPms_Transaction> transactions = dataContext.vwPms_Transactions.Where(c => c.ContextID == contextID && c.AccountID == accountID && ids.Contains(c.AccountTrxID)).ToList();
+                List<vwPms_Transaction> transactions = dataContext.vwPms_Transactions.Where(c => c.ContextID == contextID && c.AccountID == accountID && ids.Contains(c.AccountTrxID)).OrderBy(c => c.AccountTrxID).ToList();
                 if (transactions.Count == 0)
                 {
                     results = "Select the transactions of the document.";
