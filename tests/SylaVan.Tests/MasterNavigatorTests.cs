@@ -7,9 +7,11 @@ using Xunit;
 namespace SylaVan.Tests
 {
     /// <summary>
-    /// MasterNavigator.svc as the Silverlight navigator and image browser call it. Needs MONO_IOMAP=all.
+    /// MasterNavigator.svc as the Silverlight navigator and image browser call it, on the site that the sign-in tests
+    /// share. Needs MONO_IOMAP=all.
     /// </summary>
-    public class MasterNavigatorTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
+    [Collection(SignInTests.Site)]
+    public class MasterNavigatorTests
     {
         private readonly WebSiteFixture site;
 
@@ -38,7 +40,7 @@ namespace SylaVan.Tests
             Assert.Contains(expected, HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
         }
 
-        internal static Exchange GetNavData(WebSiteFixture site, string clientData)
+        private static Exchange GetNavData(WebSiteFixture site, string clientData)
         {
             return site.Probe.Send(new Exchange
             {
@@ -49,19 +51,6 @@ namespace SylaVan.Tests
                 Form = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><GetNavData xmlns=\"\"><clientData>"
                     + clientData + "</clientData></GetNavData></s:Body></s:Envelope>",
             });
-        }
-    }
-
-    /// <summary>
-    /// The site's pages after MasterNavigator.svc. Needs MONO_IOMAP=all.
-    /// </summary>
-    public class MasterNavigatorHostTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
-    {
-        private readonly WebSiteFixture site;
-
-        public MasterNavigatorHostTests(SqlServerFixture sqlServer, WebSiteFixture site)
-        {
-            this.site = site;
         }
 
         /// <summary>
@@ -79,7 +68,7 @@ namespace SylaVan.Tests
             Assert.Contains("did not match any operations", help.Body);
             for (int i = 0; i < 5; i++)
             {
-                Assert.Contains("<GetNavDataResult>", MasterNavigatorTests.GetNavData(this.site, "2747fbd9-a27d-4bde-9a8f-152935814197;1;-1;en-US;2;1").Body);
+                Assert.Contains("<GetNavDataResult>", GetNavData(this.site, "2747fbd9-a27d-4bde-9a8f-152935814197;1;-1;en-US;2;1").Body);
                 Exchange page = this.site.Probe.Send(new Exchange { Page = "saas.aspx?aid=1&ModuleName=APP&WorkAreaName=SYS_STANDARD_APPLICATION_SIGNON" });
                 Assert.Equal(200, page.Status);
                 Assert.Contains("tbPassword", page.Body);
