@@ -6,9 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Diagnostics;
-#if SYLAVAN_DESIGNER
 using SylaVan.Explorer.Designer;
-#endif
 using SylaVan.Explorer.Configurations;
 using SylaVan.Explorer.Support;
 using SylaVan.Explorer.Helpers;
@@ -619,14 +617,11 @@ namespace SylaVan.Explorer.Browser
                 {
                     url = this.WindowManager.ActiveBrowser.Url.ToString();
                 }
-#if SYLAVAN_DESIGNER
-                // The designer comes into the build with its own issue (README, "Left out of the build").
                 Designer.Designer designer = new Designer.Designer(this.Explorer, false,url);
                 // Explorer is the MDI parent, so the designer opens as a child of the main window,
                 // not as a separate top-level form.
                 designer.MdiParent = this.Explorer;
                 designer.Show();
-#endif
             }
             finally
             {

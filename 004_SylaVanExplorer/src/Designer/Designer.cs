@@ -17,7 +17,6 @@ using WeifenLuo.WinFormsUI.Docking;
 using SylaVan.Core.Explorer;
 using SylaVan.Core.Packages;
 using SylaVan.Core.Explorer.Designer;
-using SylaVan.Core.Explorer.Designer.Nodes;
 using SylaVan.Core.Explorer.Designer.Handlers;
 using SylaVan.Explorer.Designer.WorkAreas;
 using SylaVan.Explorer.Designer.WorkAreas.Views;
@@ -28,8 +27,6 @@ using SylaVan.Explorer.Helpers;
 
 using SylaVan.Explorer.Browser;
 
-using SylaVan.Explorer.Designer.Nodes;
-using SylaVan.Explorer.Designer.Handlers;
 using SylaVan.Explorer.Docking.Customization;
 
 #endregion

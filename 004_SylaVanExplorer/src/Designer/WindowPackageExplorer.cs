@@ -9,12 +9,10 @@ using SylaVan.Core.Explorer.Designer.Handlers.Data;
 using SylaVan.Explorer.Docking;
 using System.Data.SqlClient;
 using SylaVan.Data.Framework;
-using SylaVan.Core.Constants;
 using SylaVan.Explorer.Helpers;
 using SylaVan.Helpers;
 using SylaVan.Core.Web;
 using System.Web;
-using SylaVan.Helpers.Configuration;
 
 namespace SylaVan.Explorer.Designer
 {

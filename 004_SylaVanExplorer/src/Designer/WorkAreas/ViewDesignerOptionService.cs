@@ -5,12 +5,8 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Windows.Forms.Design.Behavior;
-using SylaVan.Explorer.Designer.Libraries;
 using SylaVan.Data;
-using SylaVan.Data.Helpers;
-using SylaVan.Core.FileSystem;
 using SylaVan.Explorer.Designer.WorkAreas.Schema;
-using SylaVan.Explorer.Designer.Explorer;
 using SD=System.Windows.Forms.Design;
 
 namespace SylaVan.Explorer.Designer.WorkAreas
@@ -30,6 +26,17 @@ namespace SylaVan.Explorer.Designer.WorkAreas
             // Grid display and snapping together make dragged controls land on 8-pixel steps.
             Options.Properties.Find("ShowGrid", true).SetValue(this, true);
             Options.Properties.Find("SnapToGrid", true).SetValue(this, true);
+        }
+
+        /// <summary>
+        /// The options page "DesignerOptions" holds the view designer's own options object.
+        /// </summary>
+        protected override void PopulateOptionCollection(DesignerOptionCollection options)
+        {
+            if (options.Parent == null)
+            {
+                CreateOptionCollection(options, "DesignerOptions", new ViewDesignerOptions());
+            }
         }
     }
 }

@@ -133,8 +133,31 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views
         {
             base.Initialize(component);
 
-            BehaviorService.BeginDrag += new BehaviorDragDropEventHandler(this.behaviorService_BeginDrag);
-            BehaviorService.EndDrag += new BehaviorDragDropEventHandler(this.behaviorService_EndDrag);
+            if (BehaviorService != null)
+            {
+                BehaviorService.BeginDrag += new BehaviorDragDropEventHandler(this.behaviorService_BeginDrag);
+                BehaviorService.EndDrag += new BehaviorDragDropEventHandler(this.behaviorService_EndDrag);
+            }
+        }
+
+        /// <summary>
+        /// The behavior service of the design surface; null where the designer has none (Mono's
+        /// control designers throw NotImplementedException for it): the drags then go without the
+        /// behaviors.
+        /// </summary>
+        protected new BehaviorService BehaviorService
+        {
+            get
+            {
+                try
+                {
+                    return base.BehaviorService;
+                }
+                catch (NotImplementedException)
+                {
+                    return null;
+                }
+            }
         }
 
         #endregion

@@ -12,7 +12,6 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views
     using System.Windows.Forms.Design;
     using System.Xml;
 
-    using IP.Components.SplitterPanel;
     using ICSharpCode.TextEditor.Document;
     using WeifenLuo.WinFormsUI.Docking;
     using System.Xml.Serialization;
@@ -23,7 +22,6 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views
     using SylaVan.Core.Explorer;
     using SylaVan.Explorer.Docking;
     using SylaVan.Explorer.Designer.Editor;
-    using SylaVan.Explorer.Designer.Behaviors;
 
     using SylaVan.Explorer.Designer.WorkAreas.Schema;
     using SylaVan.Explorer.Designer.WorkAreas.Views.Regions;
@@ -52,6 +50,7 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views
     using View = SylaVan.Explorer.Designer.WorkAreas.Schema.View;
     using Region = SylaVan.Explorer.Designer.WorkAreas.Views.Regions.Region;
     using Field = SylaVan.Explorer.Designer.WorkAreas.Views.Fields.Field;
+    using FieldView = SylaVan.Explorer.Designer.WorkAreas.Views.Fields.Views.FieldView;
 
     /// <summary>
     /// Dockable window that hosts the design surface for one view file, together with the toolbox

@@ -10,7 +10,7 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views.Fields
 	/// <summary>
 	/// FieldContainerDesigner
 	/// </summary>
-	public class FieldContainerDesigner : SylaVan.Explorer.Designer.WorkAreas.BaseDesigner
+	public class FieldContainerDesigner : SylaVan.Explorer.Designer.WorkAreas.Views.BaseDesigner
 	{
         /// <summary>
         /// Assumes the designed control is a Panel; any other control throws InvalidCastException.

@@ -1,5 +1,3 @@
-using SylaVan.Explorer.Designer.WorkAreas.Views.Fields.DecimalProperties;
-
 namespace SylaVan.Explorer.Designer.WorkAreas.Views.Fields.Decimals;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Windows.Forms.Design.Behavior;
 
-using SylaVan.Explorer.Designer.Services;
 using SylaVan.Explorer.Designer.WorkAreas.Views.Operations;
 using SylaVan.Explorer.Designer.WorkAreas.Views.Fields;
 

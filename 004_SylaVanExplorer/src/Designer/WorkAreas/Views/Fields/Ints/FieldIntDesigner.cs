@@ -3,10 +3,7 @@ using System.Windows.Forms.Design;
 using System.Drawing.Design;
 using System.Windows.Forms;
 
-using SylaVan.Core.FieldMarking;
 using SylaVan.Helpers;
-using SylaVan.Windows;
-using SylaVan.Controls;
 
 namespace SylaVan.Explorer.Designer.WorkAreas.Views.Fields.Ints {
     /// <summary>

@@ -4,10 +4,7 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 
 
-using SylaVan.Controls;
-using SylaVan.Core.FieldMarking;
 using SylaVan.Helpers;
-using SylaVan.Windows;
 using IP.Components.Toolbox;
 
 namespace SylaVan.Explorer.Designer.WorkAreas.Views.Fields.Lists {

@@ -4,8 +4,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 
 using SylaVan.Helpers;
-using SylaVan.Core.FieldMarking;
-using SylaVan.Windows;
 
 namespace SylaVan.Explorer.Designer.WorkAreas.Views.Fields.Passwords {
     /// <summary>

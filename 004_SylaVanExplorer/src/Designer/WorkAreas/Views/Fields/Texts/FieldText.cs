@@ -1,5 +1,3 @@
-using SylaVan.Explorer.Designer.WorkAreas.Views.Fields.TextProperties;
-
 namespace SylaVan.Explorer.Designer.WorkAreas.Views.Fields.Texts;
 
 /// <summary>

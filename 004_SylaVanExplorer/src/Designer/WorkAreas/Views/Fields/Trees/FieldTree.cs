@@ -7,10 +7,8 @@ using System.ComponentModel.Design;
 using System.Security.Permissions;
 using System.Runtime.Remoting;
 
-using SylaVan.Explorer.Designer.Services;
 using SylaVan.Explorer.Designer.WorkAreas.Schema;
 using SylaVan.Explorer.Designer.WorkAreas.Views.Operations;
-using SylaVan.Explorer.Designer.WorkAreas.Views.Templates;
 
 using SylaVan.Helpers;
 using SylaVan.Core;

@@ -90,7 +90,11 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views.Regions.Searchs
 
             // A capture behavior receives the adorner window's mouse messages until it is popped
             // from the behavior stack.
-            this.BehaviorService.PushCaptureBehavior(new RegionSearchBehavior());
+            // Mono's designer has no behavior service (BaseDesigner.BehaviorService is null there).
+            if (this.BehaviorService != null)
+            {
+                this.BehaviorService.PushCaptureBehavior(new RegionSearchBehavior());
+            }
 
             this.Panel.BackColor = Color.LightSalmon;
             this.Panel.AutoScroll = true;

@@ -1,0 +1,18 @@
+namespace SylaVan.Explorer.Designer.WorkAreas.Schema {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public enum FieldFieldBoxPlace {
+        
+        /// <remarks/>
+        left,
+        
+        /// <remarks/>
+        middle,
+        
+        /// <remarks/>
+        right,
+    }
+}
