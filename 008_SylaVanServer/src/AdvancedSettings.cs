@@ -191,7 +191,7 @@ namespace SylaVan.Server
             peerServerSection.SectionInformation.SetRawXml(peerServerSectionDoc.OuterXml);
 
             // save it back to disk
-            config.Save(ConfigurationSaveMode.Minimal);
+            config.Save(ConfigurationSaveMode.Minimal, true);
         }
 
         /// <summary>

@@ -45,7 +45,11 @@ namespace ICSharpCode.TextEditor
         public override string Text
         {
             get { return this.textArea.Text; }
-            set { this.textArea.Text = value == null ? string.Empty : value.Replace("\r\n", "\n").Replace('\r', '\n'); }
+            set
+            {
+                this.textArea.Text = value == null ? string.Empty : value.Replace("\r\n", "\n").Replace('\r', '\n');
+                this.textArea.Select(0, 0);
+            }
         }
 
         public bool ShowEOLMarkers { get; set; }

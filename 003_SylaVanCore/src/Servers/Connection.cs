@@ -17,11 +17,18 @@ namespace SylaVan.Core.Servers
     public sealed class Connection : MarshalByRefObject
     {
         private WebServer server;
+        private PeerServer peerServer;
         private Socket socket;
 
         internal Connection(WebServer server, Socket socket)
         {
             this.server = server;
+            this.socket = socket;
+        }
+
+        internal Connection(PeerServer server, Socket socket)
+        {
+            this.peerServer = server;
             this.socket = socket;
         }
 
@@ -156,7 +163,7 @@ namespace SylaVan.Core.Servers
 
         private string GetErrorResponseBody(int statusCode, string message)
         {
-            string body = Messages.FormatErrorMessageBody(statusCode, this.server.VirtualPath);
+            string body = Messages.FormatErrorMessageBody(statusCode, this.server != null ? this.server.VirtualPath : this.peerServer.VirtualPath);
             if (message != null && message.Length > 0)
             {
                 body = body + "<BR><BR><SPAN color=red>" + HttpUtility.HtmlEncode(message) + "</SPAN>";

@@ -670,9 +670,18 @@ namespace SylaVan.Core.Web
 
             Global.FirstRequestInitialization.Initialize(httpApplication.Context);
 
+            // A page named in another case than its file (ReportManager's report.aspx, in lower case): that file.
+            if (Request.Path.EndsWith(".aspx") && !Request.Path.EndsWith("/" + Global.DefaultPageName) && !File.Exists(Request.PhysicalPath))
+                httpApplication.Context.RewritePath(GetSitePath(Request.Path), string.Empty, Request.QueryString.ToString());
+
             // Friendly URLs (/<x>_<aid>_<culture>_<waid>_<module>_<workarea>/k_v/.../saas.aspx) name no file.
             if (Request.Path.EndsWith("/" + Global.DefaultPageName) && !File.Exists(Request.PhysicalPath))
                 httpApplication.Context.RewritePath(GetSylaVanUrl(Request, SystemManager.RawWebPath, Request.Path));
+
+            // Paths that name the system package's folder by the token $sys_version$, some in lower case
+            // (Culture.RedirectToConfigure, Media): the file of the site that they name.
+            if (Request.Path.Contains("$sys_version$"))
+                httpApplication.Context.RewritePath(GetSitePath(Request.Path.Replace("$sys_version$", "v" + SystemManager.ProductVersion)), string.Empty, Request.QueryString.ToString());
 
             // Logging disk request for .aspx
             if (bool.Parse(ConfigurationManager.AppSettings["SylaVan.Log.To.Disk.Enable.Url.Request"]) == true)
@@ -716,6 +725,34 @@ namespace SylaVan.Core.Web
                          ex);
                 }
             }
+        }
+
+        /// <summary>
+        /// The path of the site's file that path names in any case (the host's file system tells case
+        /// apart); path itself when there is none.
+        /// </summary>
+        private string GetSitePath(string path)
+        {
+            return GetSitePath(Request.PhysicalApplicationPath, path.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries), 0) ?? path;
+        }
+
+        /// <summary>
+        /// The rest of the site path from directory for names[index..] in any case, or null.
+        /// </summary>
+        private static string GetSitePath(string directory, string[] names, int index)
+        {
+            foreach (string entry in Directory.GetFileSystemEntries(directory))
+            {
+                if (string.Equals(Path.GetFileName(entry), names[index], StringComparison.OrdinalIgnoreCase))
+                {
+                    string rest = index == names.Length - 1 ? string.Empty : Directory.Exists(entry) ? GetSitePath(entry, names, index + 1) : null;
+                    if (rest != null)
+                    {
+                        return "/" + Path.GetFileName(entry) + rest;
+                    }
+                }
+            }
+            return null;
         }
 
         private static void CreateDirectories()

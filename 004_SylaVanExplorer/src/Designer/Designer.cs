@@ -632,6 +632,11 @@ namespace SylaVan.Explorer.Designer
             InitializeComponent();
 
             SetupExceptionHandlers();
+
+            // The view designer's save (btnSaveView_Click) is a button of the designer's tool strip.
+            ToolStrip toolStripDesigner = new ToolStrip();
+            toolStripDesigner.Items.Add("Save View Designer", SylaVan.Explorer.Properties.Resources.save1, new EventHandler(btnSaveView_Click));
+            toolStripContainer1.TopToolStripPanel.Controls.Add(toolStripDesigner);
             
             deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
                                     

@@ -359,7 +359,7 @@ namespace SylaVan.Core.Applications.Services
             {
                 if (parameters != null)
                 {
-                    region = parameters.SelectSingleNode("Parameter[@ID='" + fieldID + "']").Attributes[SylaVan.Helpers.Constants.ReturnResultValuesTableParameterRegion].InnerText;
+                    region = parameters.SelectSingleNode("Parameter[@ID='" + fieldID + "']").Attributes["RegionID"].InnerText;
                 }
             }
             catch
@@ -600,6 +600,16 @@ namespace SylaVan.Core.Applications.Services
                 {
                     LogHelper.SaveException("Service.Wrap up tasks", exc);
                     throw new ApplicationException("Exception in Executing Service. Error in Wrap up tasks -> " + exc.ToString());
+                }
+            }
+
+            //the output values of the tasks by parameter name without the "@" (a later task's value wins)
+            DataTable results = this.OutputDataSet == null ? null : this.OutputDataSet.Tables[SylaVan.Helpers.Constants.ReturnResultValuesTableName];
+            if (results != null)
+            {
+                foreach (DataRow row in results.Rows)
+                {
+                    this.TaskOutputValues[row[SylaVan.Helpers.Constants.ReturnResultValuesTableParameterName].ToString().TrimStart('@')] = row[SylaVan.Helpers.Constants.ReturnResultValuesTableParameterValue].ToString();
                 }
             }
 
