@@ -25,6 +25,18 @@ namespace ICSharpCode.TextEditor
             this.Font = new Font(FontFamily.GenericMonospace, 9F);
         }
 
+        /// <summary>
+        /// A menu given to the text area replaces the text box's own menu (Mono's text box has one).
+        /// </summary>
+        protected override void OnContextMenuStripChanged(System.EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            if (this.ContextMenuStrip != null)
+            {
+                this.ContextMenu = null;
+            }
+        }
+
         public IDocument Document
         {
             get { return this.editor.Document; }
