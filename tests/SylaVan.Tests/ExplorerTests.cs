@@ -68,6 +68,12 @@ namespace SylaVan.Tests
 
         public ExplorerDriver Driver { get; private set; }
 
+        /// <summary>An object of the type made in the Explorer's application domain (a driver of its windows).</summary>
+        public T Create<T>() where T : MarshalByRefObject
+        {
+            return (T)this.domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
+        }
+
         /// <summary>The bin folder of the installed Explorer (where it keeps its settings and peer file).</summary>
         public string Bin { get; private set; }
 
