@@ -191,8 +191,14 @@ namespace SylaVan.Tests
     /// validated and saved, and the view designer's fields and a moved field saved. The view
     /// document is the seeded one of the installed copy of web/ (Packages/Sys/v3.0.25/UI/Views/designer).
     /// </summary>
+    [Collection(ExplorerDesignerTests.Windows)]
     public class ExplorerDesignerTests : IClassFixture<SqlServerFixture>, IClassFixture<ExplorerFixture>
     {
+        /// <summary>
+        /// The test classes that run an Explorer (each on an X display of its own) run one after the other.
+        /// </summary>
+        public const string Windows = "Explorer windows";
+
         private readonly ExplorerFixture explorer;
         private readonly DesignerDriver designer;
         private readonly string sample;
@@ -275,5 +281,10 @@ namespace SylaVan.Tests
             Assert.Equal("120", screen.GetAttribute("PosX"));
             Assert.Equal("64", screen.GetAttribute("PosY"));
         }
+    }
+
+    [CollectionDefinition(ExplorerDesignerTests.Windows)]
+    public class ExplorerWindowsCollection
+    {
     }
 }

@@ -117,6 +117,8 @@ namespace SylaVan.Tests
             {
                 this.xvfb.Kill();
                 this.xvfb.Dispose();
+                // The next Explorer's fixture starts an Xvfb of its own.
+                Environment.SetEnvironmentVariable("DISPLAY", null);
             }
             if (Directory.Exists(this.root))
             {
@@ -358,6 +360,7 @@ namespace SylaVan.Tests
     /// saves a favorite to the peer file, the licence dialog refuses a wrong key and the configuration dialog
     /// saves a setting.
     /// </summary>
+    [Collection(ExplorerDesignerTests.Windows)]
     public class ExplorerTests : IClassFixture<SqlServerFixture>, IClassFixture<ExplorerFixture>
     {
         private readonly ExplorerFixture explorer;
