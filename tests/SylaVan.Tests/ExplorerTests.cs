@@ -68,6 +68,12 @@ namespace SylaVan.Tests
 
         public ExplorerDriver Driver { get; private set; }
 
+        /// <summary>An object of the type made in the Explorer's application domain (a driver of its windows).</summary>
+        public T Create<T>() where T : MarshalByRefObject
+        {
+            return (T)this.domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
+        }
+
         /// <summary>The bin folder of the installed Explorer (where it keeps its settings and peer file).</summary>
         public string Bin { get; private set; }
 
@@ -111,6 +117,8 @@ namespace SylaVan.Tests
             {
                 this.xvfb.Kill();
                 this.xvfb.Dispose();
+                // The next Explorer's fixture starts an Xvfb of its own.
+                Environment.SetEnvironmentVariable("DISPLAY", null);
             }
             if (Directory.Exists(this.root))
             {
@@ -352,6 +360,7 @@ namespace SylaVan.Tests
     /// saves a favorite to the peer file, the licence dialog refuses a wrong key and the configuration dialog
     /// saves a setting.
     /// </summary>
+    [Collection(ExplorerDesignerTests.Windows)]
     public class ExplorerTests : IClassFixture<SqlServerFixture>, IClassFixture<ExplorerFixture>
     {
         private readonly ExplorerFixture explorer;
