@@ -27,12 +27,12 @@ namespace SylaVan.Tests
             this.site = site;
         }
 
-        private static void SetPort(string config, int port)
+        internal static void SetPort(string config, int port)
         {
             File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "<PeerServer Port=\"\\d*\"", "<PeerServer Port=\"" + port + "\""));
         }
 
-        private static void Run(string program, string arguments)
+        internal static void Run(string program, string arguments)
         {
             using (Process process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false }))
             {
