@@ -83,11 +83,12 @@ namespace SylaVan.Helpers
         #region Public Methods
 
         /// <summary>
-        /// Returns the ID of a field's control, unique in the page: view, region and field joined by '_'.
+        /// Returns the ID of a field's control, unique in the page: "_" and view, region and field joined by '_',
+        /// upper-cased ("_VIEWID_REGIONID_FIELDID").
         /// </summary>
         public static string GetFieldUniqueID(string viewID, string regionID, string fieldID)
         {
-            return viewID + "_" + regionID + "_" + fieldID;
+            return ("_" + viewID + "_" + regionID + "_" + fieldID).ToUpper();
         }
 
         /// <summary>

@@ -71,8 +71,8 @@ namespace SylaVan.Tests
 
             string report = browser.PostBack(new Dictionary<string, string>
             {
-                { Name(html, "MessageTemplates_Search1_Code"), "CASE_" },
-                { Name(html, "MessageTemplates_Search1_ReportAsFile"), asFile },
+                { Name(html, "_MESSAGETEMPLATES_SEARCH1_CODE"), "CASE_" },
+                { Name(html, "_MESSAGETEMPLATES_SEARCH1_REPORTASFILE"), asFile },
                 { Regex.Match(html, "name=\"([^\"]*)\" value=\"Report\"").Groups[1].Value, "Report" },
             });
             Assert.Contains(start, report);
@@ -86,11 +86,11 @@ namespace SylaVan.Tests
         {
             Browser browser = new Browser(this.site.Probe);
             string html = browser.Get("saas.aspx?wid=1000");
-            string prefix = Name(html, "MessageTemplates_Search1_Code").Replace("MessageTemplates_Search1_Code", string.Empty);
+            string prefix = Name(html, "_MESSAGETEMPLATES_SEARCH1_CODE").Replace("_MESSAGETEMPLATES_SEARCH1_CODE", string.Empty);
 
             html = browser.PostBack(new Dictionary<string, string> { { prefix.Replace("$", "_") + "G_MESSAGETEMPLATES_GRID1_RightClickedRow", "2" } }, prefix + "RowMenu1$Item1");
-            Assert.Matches("<input[^>]*(MessageTemplates_Form1_Code\"[^>]*value=\"PASSWORD_RECOVERY\"|value=\"PASSWORD_RECOVERY\"[^>]*MessageTemplates_Form1_Code\")", html);
-            Assert.Matches("<textarea[^>]*MessageTemplates_Form1_Body\"[^>]*>\r?\nYour password is", html);
+            Assert.Matches("<input[^>]*(_MESSAGETEMPLATES_FORM1_CODE\"[^>]*value=\"PASSWORD_RECOVERY\"|value=\"PASSWORD_RECOVERY\"[^>]*_MESSAGETEMPLATES_FORM1_CODE\")", html);
+            Assert.Matches("<textarea[^>]*_MESSAGETEMPLATES_FORM1_BODY\"[^>]*>\r?\nYour password is", html);
         }
 
         [Theory]
@@ -191,11 +191,11 @@ namespace SylaVan.Tests
             Assert.Contains("var $WF$MESSAGETEMPLATEWIZARD = new WorkFlow('$WF$MESSAGETEMPLATEWIZARD','MESSAGETEMPLATEWIZARD','MessageTemplateWizard'", html);
             Assert.Contains("$WF$MESSAGETEMPLATEWIZARD.ExecuteStep(this, &#39;Next&#39;); return false;", html);
             Assert.Contains("function Step_MessageTemplateWizard_Template_Next()", html);
-            Assert.Contains("TemplateWizard1_Form1_Code", html);
+            Assert.Contains("_TEMPLATEWIZARD1_FORM1_CODE", html);
 
             string code = Unique("WF_");
-            html = this.site.Probe.Get(Wizard + "&StartActivityID=Body&_TemplateWizard2_Form1_Code=" + code);
-            Assert.Matches("<input[^>]*TemplateWizard2_Form1_Code\"[^>]*value=\"" + code + "\"|<input[^>]*value=\"" + code + "\"[^>]*TemplateWizard2_Form1_Code\"", html);
+            html = this.site.Probe.Get(Wizard + "&StartActivityID=Body&__TEMPLATEWIZARD2_FORM1_CODE=" + code);
+            Assert.Matches("<input[^>]*_TEMPLATEWIZARD2_FORM1_CODE\"[^>]*value=\"" + code + "\"|<input[^>]*value=\"" + code + "\"[^>]*_TEMPLATEWIZARD2_FORM1_CODE\"", html);
             Assert.Contains("$WF$MESSAGETEMPLATEWIZARD.ExecuteStep(this, &#39;Save&#39;); return false;", html);
             Assert.Contains("operationManager.Execute(&#39;TemplateWizardInsert&#39;", html);
         }

@@ -58,7 +58,7 @@ namespace SylaVan.Tests
         /// </summary>
         private string Operation(string serviceID, IDictionary<string, string> form)
         {
-            string fields = string.Join("&", form.Select(f => HttpUtility.UrlEncode(Prefix + "MessageTemplates_Form1_" + f.Key) + "=" + HttpUtility.UrlEncode(f.Value)));
+            string fields = string.Join("&", form.Select(f => HttpUtility.UrlEncode(Prefix + "_MESSAGETEMPLATES_FORM1_" + f.Key.ToUpper()) + "=" + HttpUtility.UrlEncode(f.Value)));
             Exchange answer = this.site.Probe.Send(new Exchange
             {
                 Page = Pages + "Services.aspx?aid=1",
@@ -85,7 +85,7 @@ namespace SylaVan.Tests
         /// </summary>
         private static string ViewPrefix(string html)
         {
-            Match field = Regex.Match(html, "name=\"([^\"]*\\$)MessageTemplates_Search1_Code\"");
+            Match field = Regex.Match(html, "name=\"([^\"]*\\$)_MESSAGETEMPLATES_SEARCH1_CODE\"");
             Assert.True(field.Success, "no search field");
             return field.Groups[1].Value;
         }
@@ -118,7 +118,7 @@ namespace SylaVan.Tests
 
             Assert.Equal(new[] { "1000", "1001", "1002", "1003", "1004" }, Rows(html));
             Assert.Contains("$$MESSAGETEMPLATES_GRID1.Pager(&#39;2&#39;)", html);
-            Assert.Contains(ViewPrefix(html) + "MessageTemplates_Form1_Body", html);
+            Assert.Contains(ViewPrefix(html) + "_MESSAGETEMPLATES_FORM1_BODY", html);
             Assert.Contains("$MESSAGETEMPLATES.gridManager.AddGrid('G_MESSAGETEMPLATES_GRID1'", html);
         }
 
@@ -141,7 +141,7 @@ namespace SylaVan.Tests
         [Fact]
         public void TheGridPageFiltersWithTheSearchRegionsValues()
         {
-            string html = this.Grid("&GridPageIndex=0&RegionID=Grid1&SvcID=SMessageTemplatesSelectByCustomFields", "view%24MESSAGETEMPLATES_Search1_Code=CASE_");
+            string html = this.Grid("&GridPageIndex=0&RegionID=Grid1&SvcID=SMessageTemplatesSelectByCustomFields", "view%24_MESSAGETEMPLATES_SEARCH1_CODE=CASE_");
 
             Assert.Equal(new[] { "1006", "1007" }, Rows(html));
         }
@@ -152,9 +152,9 @@ namespace SylaVan.Tests
             string html = this.site.Probe.Get(WorkArea);
             Assert.Contains("MessageTemplateID|1|HOME|MessageTemplates|MessageTemplates|SMessageTemplatesSelect|", html);
 
-            html = this.site.Probe.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=MessageTemplates&RegionID=Form1&SvcID=SMessageTemplatesSelect&_MessageTemplates_Form1_MessageTemplateID=1002");
-            Assert.Matches("<input[^>]*(MessageTemplates_Form1_Code\"[^>]*value=\"PASSWORD_RECOVERY\"|value=\"PASSWORD_RECOVERY\"[^>]*MessageTemplates_Form1_Code\")", html);
-            Assert.Matches("<textarea[^>]*MessageTemplates_Form1_Body\"[^>]*>\r?\nYour password is", html);
+            html = this.site.Probe.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=MessageTemplates&RegionID=Form1&SvcID=SMessageTemplatesSelect&__MESSAGETEMPLATES_FORM1_MESSAGETEMPLATEID=1002");
+            Assert.Matches("<input[^>]*(_MESSAGETEMPLATES_FORM1_CODE\"[^>]*value=\"PASSWORD_RECOVERY\"|value=\"PASSWORD_RECOVERY\"[^>]*_MESSAGETEMPLATES_FORM1_CODE\")", html);
+            Assert.Matches("<textarea[^>]*_MESSAGETEMPLATES_FORM1_BODY\"[^>]*>\r?\nYour password is", html);
         }
 
         [Fact]
@@ -199,7 +199,7 @@ namespace SylaVan.Tests
             Browser browser = new Browser(this.site.Probe);
             string prefix = ViewPrefix(browser.Get(WorkArea));
 
-            string file = browser.PostBack(new Dictionary<string, string> { { prefix + "MessageTemplates_Search1_Code", "WELCOME" } }, prefix + button);
+            string file = browser.PostBack(new Dictionary<string, string> { { prefix + "_MESSAGETEMPLATES_SEARCH1_CODE", "WELCOME" } }, prefix + button);
             Assert.Contains(start, file);
             Assert.Contains("Welcome message (Spanish)", file);
             Assert.DoesNotContain("PASSWORD_RECOVERY", file);

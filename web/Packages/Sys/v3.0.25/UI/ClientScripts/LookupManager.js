@@ -82,9 +82,13 @@ LookupManager.prototype.Choose = function (inputID, row) {
             continue;
         }
         var column = pair[0].substring(pair[0].lastIndexOf('_') + 1);
-        var to = pair[1].split('_');
-        var value = row.getElementsByTagName(column)[0];
-        XView.SetValue(this.view.GetField(to[1], to.slice(2).join('_')), value ? (value.textContent || '') : '');
+        var value = null;
+        for (var col = row.firstChild; col; col = col.nextSibling) {
+            if (col.nodeType === 1 && col.nodeName.toUpperCase() === column) {
+                value = col;
+            }
+        }
+        XView.SetValue(this.view.GetField(pair[1]), value ? (value.textContent || '') : '');
     }
     this.Close(inputID);
 };

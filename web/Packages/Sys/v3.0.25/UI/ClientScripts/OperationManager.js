@@ -130,8 +130,7 @@ OperationManager.prototype.OpenLink = function (applicationID, moduleName, workA
         if (pair.length < 2 || pair[0] === '_sfr') {
             continue;
         }
-        var from = pair[0].split('_');
-        var element = this.view.GetField(from[1], from.slice(2).join('_'));
+        var element = this.view.GetField(pair[0]);
         values.push({ to: pair[1], value: XView.GetValue(element) });
     }
     this.Follow({ applicationID: applicationID, moduleName: moduleName, workAreaName: workAreaName, viewName: viewName,

@@ -4,7 +4,7 @@
  * (rawLinks, records separated by "#$#", each "key|applicationID|module|workArea|view|serviceID|servicePath|
  * width|height|type|copy|features|title|height|width|windowType|closeType|regionID", from Link.GetLinkScript;
  * the key is a field ID, or GridRowClick / GridRowDoubleClick for the grid's rows; copy is
- * "FromField#ToField;..." of field unique IDs "<ViewID>_<RegionID>_<FieldID>").
+ * "FromField#ToField;..." of field unique IDs "_<VIEWID>_<REGIONID>_<FIELDID>").
  * FormManager writes ShowXTab / ShowXBox on the headers of the form's field sets.
  */
 

@@ -8,7 +8,7 @@
  *   operation         runs the operation OperationID of the activity's view (its button), on this activity,
  *   <activity ID>     goes to that activity.
  * Going to an activity loads this page again with StartActivityID and the step's data copies, each the value of
- * a field of this activity's view as "_<ViewID>_<RegionID>_<FieldID>" of the other (XView copies them into its
+ * a field of this activity's view as "__<VIEWID>_<REGIONID>_<FIELDID>" of the other (XView copies them into its
  * fields).
  */
 
@@ -190,8 +190,7 @@ WorkFlow.prototype.GoTo = function (target, activity, step) {
     query.push('StartActivityID=' + encodeURIComponent(target.id));
     var view = activity.view;
     for (var c = 0; c < step.copies.length; c++) {
-        var from = step.copies[c].from.split('_');
-        var element = view ? view.GetField(from[1], from.slice(2).join('_')) : null;
+        var element = view ? view.GetField(step.copies[c].from) : null;
         query.push('_' + encodeURIComponent(step.copies[c].to) + '=' + encodeURIComponent(XView.GetValue(element)));
     }
     window.location.href = window.location.pathname + '?' + query.join('&');

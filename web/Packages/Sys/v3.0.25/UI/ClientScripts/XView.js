@@ -14,7 +14,7 @@ function XView(clientID, viewID, controlClientID, viewData, messagesID, systemWe
     this.clientID = clientID;
     this.viewID = viewID;
     this.controlClientID = controlClientID;
-    this.viewControlPrefix = controlClientID + '_';
+    this.viewControlPrefix = controlClientID + '__' + viewID + '_';
     this.viewData = decodeURIComponent(viewData.replace(/\+/g, ' '));
     this.messagesID = messagesID;
     this.systemWebPath = systemWebPath;
@@ -75,9 +75,10 @@ XView.prototype.GetRegion = function (regionID) {
     return this.regions[regionID];
 };
 
-// The element of a field ("<view control>_<ViewID>_<RegionID>_<FieldID>"), found without regard to case.
+// The element of a field ("<view control>_" and its unique ID "_<VIEWID>_<REGIONID>_<FIELDID>"), by region and
+// field ID or by the unique ID alone, found without regard to case.
 XView.prototype.GetField = function (regionID, fieldID) {
-    var id = this.viewControlPrefix + this.viewDocID + '_' + regionID + '_' + fieldID;
+    var id = fieldID === undefined ? this.controlClientID + '_' + regionID : this.viewControlPrefix + (regionID + '_' + fieldID).toUpperCase();
     var element = document.getElementById(id);
     if (element) {
         return element;
@@ -159,9 +160,9 @@ XView.prototype.SerializeFields = function () {
 };
 
 // Empties the fields of a region; prefix is the name prefix ScriptManager writes
-// ("<view control>$_<VIEWID>_<REGIONID>"), compared without regard to case and to the "_" after the "$".
+// ("<view control>$_<VIEWID>_<REGIONID>"), compared without regard to case.
 XView.prototype.CleanFields = function (prefix) {
-    var wanted = prefix.replace('$_', '$').toUpperCase();
+    var wanted = prefix.toUpperCase();
     var form = document.forms[0];
     for (var i = 0; i < form.elements.length; i++) {
         var element = form.elements[i];
