@@ -101,8 +101,8 @@ INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "Wor
 	false, false, false, false, 'en', false, false, false, 800, 600, 1, false, false);
 
 -- The XViews (view 1000, the XView control of 960_xviews_seed.sql) of the campaigns, the SEO settings and the issued
--- document; each view's name is the view ID in its configuration document (ConfigPath; Documents.xml says why that
--- one starts with "_"), whose services run the Pms tasks.
+-- document; each view's name is the view ID in its configuration document (ConfigPath), whose services run the Pms
+-- tasks.
 INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "WorkAreaID", "Name", "SectionID",
 	"ViewTemplateID", "ViewOrder", "ViewID", "ShowHeader", "ShowHeaderTitle", "ShowBody", "ShowFooter", "ShowPrint",
 	"ShowMove", "ShowHelp", "ShowHelpDoc", "ShowRequest", "ShowConfig", "HasCustomSettings", "DefaultCulture",
@@ -114,7 +114,7 @@ INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "Wor
 	false, false, false, 'en', false, false, false, 960, 0, 1, false, false, '\Pms\UI\Views\Campaigns\EmailCampaigns.xml'),
 	(8004, gen_random_uuid(), 8004, 'SEO', 2, 1, 1, 1000, true, true, true, false, false, false, false, false, false,
 	false, false, 'en', false, false, false, 960, 0, 1, false, false, '\Pms\UI\Views\SEO\SEO.xml'),
-	(8005, gen_random_uuid(), 8002, '_DOCUMENTS_VIEW', 2, 1, 1, 1000, false, false, true, false, false, false, false, false,
+	(8005, gen_random_uuid(), 8002, 'DOCUMENTS_VIEW', 2, 1, 1, 1000, false, false, true, false, false, false, false, false,
 	false, false, false, 'en', false, false, false, 960, 0, 1, false, false, '\Pms\UI\Views\Documents\Documents.xml');
 
 INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewAuthID", "WorkAreaViewID", "ApplicationID", "RoleID",

@@ -303,7 +303,7 @@ namespace SylaVan.Tests
             Assert.Contains("WorkAreaName=DOCUMENTS_VIEW", browser.Page);
             Assert.Contains("value=\"Luis Moreno\"", html);
             Assert.Contains("value=\"8003;8004\"", html);
-            string code = Regex.Match(html, "value=\"(FT \\d+)\"[^>]*_DOCUMENTS_VIEW_Form1_DocumentCode").Groups[1].Value;
+            string code = Regex.Match(html, "value=\"(FT \\d+)\"[^>]*__DOCUMENTS_VIEW_FORM1_DOCUMENTCODE").Groups[1].Value;
             Assert.NotEqual(string.Empty, code);
 
             browser = this.Folio("8001");
