@@ -22,7 +22,7 @@ namespace SylaVan.Helpers
 
         private static readonly Regex htmlTagRegex = new Regex("<[^>]*>", RegexOptions.Compiled);
         private static readonly Regex whiteSpaceRegex = new Regex(@"\s+", RegexOptions.Compiled);
-        private static readonly Regex emailRegex = new Regex(@"^[A-Za-z0-9._%+\-']+@([A-Za-z0-9\-]+\.)+[A-Za-z]{2,}$", RegexOptions.Compiled);
+        private static readonly Regex emailRegex = new Regex(@"^[A-Za-z0-9._%+\-']+@([A-Za-z0-9\-]+\.)*[A-Za-z0-9\-]+$", RegexOptions.Compiled);
 
         #endregion
 

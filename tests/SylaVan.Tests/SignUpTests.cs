@@ -152,5 +152,37 @@ namespace SylaVan.Tests
 
             Assert.Contains("E-mail</B> - Write a valid e-mail address.", html);
         }
+
+        [Fact]
+        public void SignIn2ViewSignsUpMailsTheActivationLinkThatSignsIn()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            string email = NewEmail("app");
+            browser.Get("saas.aspx?aid=1&ModuleName=APP&WorkAreaName=SYS_STANDARD_APPLICATION_SIGNUP");
+
+            string html = browser.PostBack(new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "tbSignUpEmail"), email },
+                { SignInTests.Field(browser, "tbSignUpPassword1"), "secret" },
+                { SignInTests.Field(browser, "tbSignUpPassword2"), "secret" },
+                { SignInTests.Field(browser, "tbSignUpName"), "Someone" },
+                { SignInTests.Field(browser, "ddlSignUpCountry"), "PT" },
+                { SignInTests.Field(browser, "tbSignUpCity"), "Lisbon" },
+                { SignInTests.Field(browser, "cbSignUpAcceptTerms"), "on" },
+                { SignInTests.Field(browser, "btnSignUp"), "Sign up" },
+            });
+
+            Assert.Contains("A mail was sent to " + email + ".", html);
+            string mail = Directory.GetFiles("/tmp/sylavan-mail", "*.eml").Select(File.ReadAllText).Single(m => m.Contains("To: " + email));
+            Match link = Regex.Match(mail, "<a href=\"http://localhost/([^\"]*)\"");
+            browser.Get(HttpUtility.HtmlDecode(link.Groups[1].Value));
+            html = browser.PostBack(new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "tbID"), email },
+                { SignInTests.Field(browser, "tbPassword"), "secret" },
+                { SignInTests.Field(browser, "btnSignIn"), "Sign in" },
+            });
+            Assert.Contains("id=\"ctl00_sloff\"", html);
+        }
     }
 }
