@@ -5,6 +5,7 @@ using System.Web.UI.WebControls;
 
 namespace AjaxControlToolkit
 {
+    [ParseChildren(false), PersistChildren(true)]
     public class TabPanel : WebControl
     {
         public TabPanel() : base(HtmlTextWriterTag.Div)
