@@ -107,7 +107,8 @@ namespace SylaVan.Core.Web.WebControls
 		}
 
 		/// <summary>
-		/// Replaces Authorizations with the rights checked in the tree.
+		/// Replaces Authorizations with the rights checked in the tree; a role with none checked is
+		/// handed back with an empty right, so that saving clears the rights it had.
 		/// </summary>
 		public void UpdateAuthorizations()
 		{
@@ -115,15 +116,20 @@ namespace SylaVan.Core.Web.WebControls
 			List<Authorization> result = new List<Authorization>();
 			foreach (TreeNode roleNode in this.tvAuthorizations.Nodes)
 			{
+				Role role = new Role();
+				role.ID = int.Parse(roleNode.Value);
+				role.Description = roleNode.Text;
+				int count = result.Count;
 				foreach (TreeNode authTypeNode in roleNode.ChildNodes)
 				{
 					if (authTypeNode.Checked)
 					{
-						Role role = new Role();
-						role.ID = int.Parse(roleNode.Value);
-						role.Description = roleNode.Text;
 						result.Add(new Authorization(role, authTypeNode.Value));
 					}
+				}
+				if (result.Count == count)
+				{
+					result.Add(new Authorization(role, string.Empty));
 				}
 			}
 			this.authorizations = result;

@@ -172,7 +172,8 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                     view.ConfigPath = "$" + path;
                 }
 
-                // reorder the whole section
+                // reorder the whole section, the new view with it
+                ActiveWorkArea.Views = null;
                 List<View> views = ActiveWorkArea.GetViews(WorkAreaSection.Middle);
                 SortViews(views);
 
@@ -356,7 +357,8 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                     item.UpdateSection(sourceSection, item.Order);
                 }
 
-                // reorder the target section
+                // reorder the target section, the moved view with it
+                ActiveWorkArea.Views = null;
                 List<View> targetViews = ActiveWorkArea.GetViews(targetSection);
                 SortViews(targetViews);
 
