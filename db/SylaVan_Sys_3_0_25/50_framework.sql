@@ -341,7 +341,8 @@ RETURNS SETOF dbo."vwSys_FrameworkWorkAreas" LANGUAGE sql STABLE AS $$
 	ORDER BY (w."ExtensionApplicationID" = $1) DESC NULLS LAST, w."NestLevel", w."WorkAreaOrder", w."WorkAreaID";
 $$;
 
--- The work areas under a parent (-1: without a parent) in an application of the account.
+-- The work areas under a parent (-1: without a parent) in an application of the account (-1: in each of its
+-- applications).
 CREATE OR REPLACE FUNCTION dbo."spSys_GetAccountWorkAreas"("AccountID" integer DEFAULT NULL,
 	"ApplicationID" integer DEFAULT NULL, "ParentWorkAreaID" integer DEFAULT NULL)
 RETURNS TABLE("WorkAreaID" integer, "Name" varchar, "ApplicationID" integer, "ParentWorkAreaID" integer,
@@ -351,7 +352,7 @@ LANGUAGE sql STABLE AS $$
 		w."TitleLocalizationKey", w."MenuLocalizationKey", w."MenuImagePath"
 	FROM dbo."tSys_Applications" a
 	JOIN dbo."tSys_WorkAreas" w ON dbo."fnSys_IsApplicationWorkArea"(a."ApplicationID", w."ModuleID", w."ExtensionApplicationID")
-	WHERE a."AccountID" = $1 AND a."ApplicationID" = $2
+	WHERE a."AccountID" = $1 AND ($2 = -1 OR a."ApplicationID" = $2)
 	  AND w."ParentWorkAreaID" IS NOT DISTINCT FROM (CASE WHEN $3 = -1 THEN NULL ELSE $3 END)
 	ORDER BY w."WorkAreaOrder", w."WorkAreaID";
 $$;

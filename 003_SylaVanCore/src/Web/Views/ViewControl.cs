@@ -252,6 +252,20 @@ namespace SylaVan.Core.Web.Views
         }
 
         /// <summary>
+        /// The value of the root node above a node of the tree. Mono's tree populates a node from the
+        /// client on a stand-in whose parents carry their index among their siblings in place of their
+        /// value: the root is then the tree's own node at that index.
+        /// </summary>
+        protected static string GetRootValue(TreeView tree, TreeNode node)
+        {
+            while (node.Parent != null)
+            {
+                node = node.Parent;
+            }
+            return tree.Nodes.Contains(node) ? node.Value : tree.Nodes[int.Parse(node.Value)].Value;
+        }
+
+        /// <summary>
         /// This shows the button, asks for confirmation before deleting, and gives it the delete
         /// icon, a 30px square size and a localized tooltip.
         /// </summary>

@@ -48,7 +48,7 @@ namespace SylaVan.Core.Web.Administration.Views
 
         void tvAuthorizations_TreeNodePopulate(object sender, TreeNodeEventArgs e)
         {
-            int appID = int.Parse(e.Node.ValuePath.Substring(0, e.Node.ValuePath.IndexOf(tvAuthorizations.PathSeparator)));
+            int appID = int.Parse(GetRootValue(tvAuthorizations, e.Node));
             int parentWorkAreaID = int.Parse(e.Node.Value);
             TreeNodePopulateWorkAreas(e.Node.ChildNodes, appID, parentWorkAreaID);
             TreeNodePopulateWorkAreaViews(e.Node.ChildNodes, appID, parentWorkAreaID);

@@ -48,7 +48,7 @@ namespace SylaVan.Core.Web.Administration.Views
 
         private void tvAuthorizations_TreeNodePopulate(object sender, TreeNodeEventArgs e)
         {
-            int applicationID = int.Parse(e.Node.ValuePath.Substring(0, e.Node.ValuePath.IndexOf(tvAuthorizations.PathSeparator)));
+            int applicationID = int.Parse(GetRootValue(tvAuthorizations, e.Node));
             int userID = int.Parse(e.Node.Value);
             List<Role> userRoles = Application.UserManager.GetUserRoles(applicationID, userID);
             List<Role> accountRoles = Application.UserManager.GetAccountRoles(AccountID, true);
