@@ -22,6 +22,7 @@ namespace SylaVan.Tests
         public string Verb = "GET";
         public string Cookies = string.Empty;
         public string Form;
+        public string Referer;
         public int Status = 200;
         public string Location;
         public string SetCookies = string.Empty;
@@ -103,6 +104,7 @@ namespace SylaVan.Tests
                 {
                     case HeaderCookie: return this.exchange.Cookies;
                     case HeaderHost: return "localhost";
+                    case HeaderReferer: return this.exchange.Referer;
                     case HeaderContentType: return this.exchange.Form == null ? null : "application/x-www-form-urlencoded";
                     case HeaderContentLength: return this.exchange.Form == null ? null : this.body.Length.ToString();
                     default: return base.GetKnownRequestHeader(index);
@@ -152,8 +154,9 @@ namespace SylaVan.Tests
     }
 
     /// <summary>
-    /// A user's browser on the hosted site: keeps the cookies, follows redirects, and posts a page's form back
-    /// with its hidden fields (view state, event validation) and the fields given.
+    /// A user's browser on the hosted site: keeps the cookies, follows redirects, names the last page as the
+    /// referrer, and posts a page's form back with its hidden fields (view state, event validation) and the
+    /// fields given.
     /// </summary>
     public sealed class Browser
     {
@@ -208,6 +211,7 @@ namespace SylaVan.Tests
                     Page = page,
                     Verb = form == null ? "GET" : "POST",
                     Form = form,
+                    Referer = this.Page == null ? null : "http://localhost/" + this.Page,
                     Cookies = string.Join("; ", this.cookies.Select(c => c.Key + "=" + c.Value)),
                 });
                 foreach (string cookie in answer.SetCookies.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
