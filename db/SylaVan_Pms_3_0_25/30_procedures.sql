@@ -409,7 +409,8 @@ $$;
 -- Account procedures (005 AccountTransaction; prefix spPms_X3_0_25_ for the admin account)
 --------------------------------------------------------------------------------------------------------------
 
--- Posts one transaction on an open account. DebitCredit true is a credit (payment), false a debit (charge).
+-- Posts one transaction on an open account. DebitCredit true is a credit (payment), false a debit (charge). The
+-- message of a posted transaction is the localization key of "processed" (the folio shows it as a success).
 -- Of the card only the holder, type, expiry and last four digits are kept; the cheque fields are kept as given.
 CREATE FUNCTION dbo."spPms_X3_0_25_AccountTransactionsInsert"(INOUT "AccountTrxID" integer DEFAULT NULL,
 	"ContextID" integer DEFAULT NULL, "APPDATENOW" timestamp DEFAULT NULL, "AccountID" integer DEFAULT NULL,
@@ -445,7 +446,7 @@ BEGIN
 		CASE WHEN $15 IS NULL THEN NULL ELSE right($15, 4) END, $16, $17, $19, $20, $21, $22, $23, $24, $25, $26,
 		CASE WHEN $27 IS NULL OR $27 < 0 THEN NULL ELSE $27 END, $5)
 	RETURNING t."AccountTrxID" INTO "AccountTrxID";
-	"SYSMESSAGE" := '';
+	"SYSMESSAGE" := '$LOCALIZE$LCL_BRMSG_PROCESSED_OK';
 END
 $$;
 
@@ -483,4 +484,21 @@ BEGIN
 	GET DIAGNOSTICS n = ROW_COUNT;
 	"SYSMESSAGE" := CASE WHEN n = 0 THEN 'No transaction was unmarked.' ELSE '' END;
 END
+$$;
+
+-- The document that the folio issued, for the work area DOCUMENTS_VIEW (its service SGetDocumentTemplatePath runs
+-- this procedure, by the prefix spPms_X3_0_25_ and the task's ID): number, type, date, guest and payer, amounts, the
+-- transactions it covers.
+CREATE FUNCTION dbo."spPms_X3_0_25_GetDocumentTemplatePath"("ContextID" integer DEFAULT NULL,
+	"DocumentSystemID" integer DEFAULT NULL, "SYSMESSAGE" text DEFAULT NULL)
+RETURNS TABLE ("DocumentSystemID" integer, "DocumentCode" varchar(100), "DocumentType" varchar(200),
+	"DocumentDate" timestamp, "AccountID" integer, "MainEntityFullName" varchar(401), "PayerEntityFullName" varchar(401),
+	"Amount" numeric(18,2), "TaxAmount" numeric(18,2), "TotalAmount" numeric(18,2), "CurrencyCode" varchar(3),
+	"TransactionsSelected" text, "Terms" varchar(1000), "Notes" varchar(1000), "UserName" varchar(100))
+LANGUAGE sql STABLE AS $$
+	SELECT d."DocumentID", d."DocumentCode", d."DocumentType", d."DocumentDate", d."AccountID", d."MainEntityFullName",
+		d."PayerEntityFullName", d."Amount", d."TaxAmount", d."TotalAmount", d."CurrencyCode", d."TransactionsSelected",
+		d."Terms", d."Notes", d."UserName"
+	FROM dbo."vwPms_Documents" d
+	WHERE d."ContextID" = $1 AND d."DocumentID" = $2;
 $$;

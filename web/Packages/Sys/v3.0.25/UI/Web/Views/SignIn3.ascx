@@ -1,6 +1,6 @@
 <%@ Control Language="C#" AutoEventWireup="false" Inherits="SylaVan.Core.Web.Administration.Views.SignInExpressView" %>
-<%-- The sign-in of the not-authorized table (WorkPage.GetNotAuthorizedTable, in place of a view the user may not
-     see): the compact sign-in, hidden once the user is signed in. --%>
+<%-- The compact sign-in that WorkPage.GetNotAuthorizedTable shows where a work area or view needs a signed-in
+     user. --%>
 <asp:Panel ID="panelSignIn" runat="server" DefaultButton="btnSignIn">
 <table class="CSS_T">
     <tr>
@@ -11,6 +11,8 @@
         <td><asp:CheckBox ID="cbRememberSignIn" runat="server" /></td>
         <td><asp:Button ID="btnSignIn" runat="server" /></td>
     </tr>
-    <tr><td colspan="6"><asp:Label ID="lblMessages" runat="server" CssClass="CSS_WARNING" EnableViewState="false" /></td></tr>
+    <tr>
+        <td colspan="6"><asp:Label ID="lblMessages" runat="server" CssClass="CSS_WARNING" EnableViewState="false" /></td>
+    </tr>
 </table>
 </asp:Panel>
