@@ -10,7 +10,7 @@ namespace SylaVan.Core.Web.WebControls
 {
 	/// <summary>
 	/// Edits the authorizations of one object (a work area or a view): a tree of the account's
-	/// roles, each with a check box per right of the object type (spSys_GetAuthTypes). The page
+	/// roles, each with a check box per right of the object type (spSys_GetAuthTypes), shown open. The page
 	/// sets ObjectType and Authorizations; UpdateAuthorizations reads the checked rights back into
 	/// Authorizations.
 	/// </summary>
@@ -60,7 +60,7 @@ namespace SylaVan.Core.Web.WebControls
 			this.tvAuthorizations = new TreeView();
 			this.tvAuthorizations.ID = "tvAuthorizations";
 			this.tvAuthorizations.ShowCheckBoxes = TreeNodeTypes.Leaf;
-			this.tvAuthorizations.ExpandDepth = 0;
+			this.tvAuthorizations.ExpandDepth = -1;
 
 			List<Role> roles = this.Application.UserManager.GetAccountRoles(this.Application.Account.ID, true);
 			List<AuthType> authTypes = this.Application.UserManager.GetAuthTypes(this.ObjectType);
