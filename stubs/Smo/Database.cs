@@ -11,7 +11,9 @@ namespace Microsoft.SqlServer.Management.Smo
         private readonly string name;
         private readonly DatabaseOptions databaseOptions = new DatabaseOptions();
         private TableCollection tables;
-        private List<View> views;
+        private SmoCollection<View> views;
+        private SmoCollection<StoredProcedure> storedProcedures;
+        private SmoCollection<User> users;
 
         internal Database(Server parent, string name)
         {
@@ -22,6 +24,11 @@ namespace Microsoft.SqlServer.Management.Smo
         public string Name
         {
             get { return this.name; }
+        }
+
+        public Server Parent
+        {
+            get { return this.parent; }
         }
 
         public DatabaseOptions DatabaseOptions
@@ -53,21 +60,19 @@ namespace Microsoft.SqlServer.Management.Smo
         }
 
         /// <summary>
-        /// The views (INFORMATION_SCHEMA.VIEWS), read on first use.
+        /// The views (information_schema.views), with their queries, read on first use.
         /// </summary>
-        public List<View> Views
+        public SmoCollection<View> Views
         {
             get
             {
                 if (this.views == null)
                 {
-                    this.views = new List<View>();
-                    DataSet result = this.ExecuteWithResults(
-                        "SELECT table_schema, table_name FROM information_schema.views " +
-                        "WHERE table_schema NOT IN ('pg_catalog', 'information_schema', 'sys') ORDER BY table_name");
-                    foreach (DataRow row in result.Tables[0].Rows)
+                    this.views = new SmoCollection<View>();
+                    foreach (DataRow row in this.ExecuteWithResults("SELECT table_schema, table_name, view_definition FROM information_schema.views " +
+                        "WHERE table_schema NOT IN ('pg_catalog', 'information_schema', 'sys') ORDER BY table_name").Tables[0].Rows)
                     {
-                        this.views.Add(new View(this, row[1].ToString()));
+                        this.views.Add(new View(this, row[1].ToString(), row[0].ToString(), row[2].ToString()));
                     }
                 }
                 return this.views;
@@ -75,11 +80,43 @@ namespace Microsoft.SqlServer.Management.Smo
         }
 
         /// <summary>
-        /// The procedures of the database (its functions in schema dbo), read on each use.
+        /// The stored procedures (information_schema.routines; the trigger functions of the SQL Server
+        /// stand-in's rowversion columns are none), read on first use.
         /// </summary>
-        public List<StoredProcedure> StoredProcedures
+        public SmoCollection<StoredProcedure> StoredProcedures
         {
-            get { return this.ReadNames("SELECT DISTINCT routine_name FROM information_schema.routines WHERE routine_schema = 'dbo' ORDER BY routine_name").ConvertAll(name => new StoredProcedure(this, name)); }
+            get
+            {
+                if (this.storedProcedures == null)
+                {
+                    this.storedProcedures = new SmoCollection<StoredProcedure>();
+                    foreach (DataRow row in this.ExecuteWithResults("SELECT routine_schema, routine_name, routine_definition FROM information_schema.routines " +
+                        "WHERE routine_schema NOT IN ('pg_catalog', 'information_schema', 'sys', 'public') AND data_type <> 'trigger' ORDER BY routine_name").Tables[0].Rows)
+                    {
+                        this.storedProcedures.Add(new StoredProcedure(this, row[1].ToString(), row[0].ToString(), row[2].ToString()));
+                    }
+                }
+                return this.storedProcedures;
+            }
+        }
+
+        /// <summary>
+        /// The users that can sign in to the server (pg_roles); its superusers are system objects.
+        /// </summary>
+        public SmoCollection<User> Users
+        {
+            get
+            {
+                if (this.users == null)
+                {
+                    this.users = new SmoCollection<User>();
+                    foreach (DataRow row in this.ExecuteWithResults("SELECT rolname, rolsuper FROM pg_roles WHERE rolcanlogin ORDER BY rolname").Tables[0].Rows)
+                    {
+                        this.users.Add(new User(this, row[0].ToString(), (bool)row[1]));
+                    }
+                }
+                return this.users;
+            }
         }
 
         /// <summary>
@@ -87,25 +124,15 @@ namespace Microsoft.SqlServer.Management.Smo
         /// </summary>
         public List<Schema> Schemas
         {
-            get { return this.ReadNames("SELECT schema_name FROM information_schema.schemata ORDER BY schema_name").ConvertAll(name => new Schema(this, name)); }
-        }
-
-        /// <summary>
-        /// The users of the database (the server's roles), read on each use.
-        /// </summary>
-        public List<User> Users
-        {
-            get { return this.ReadNames("SELECT rolname FROM pg_catalog.pg_roles ORDER BY rolname").ConvertAll(name => new User(this, name)); }
-        }
-
-        private List<string> ReadNames(string sql)
-        {
-            List<string> names = new List<string>();
-            foreach (DataRow row in this.ExecuteWithResults(sql).Tables[0].Rows)
+            get
             {
-                names.Add(row[0].ToString());
+                List<Schema> schemas = new List<Schema>();
+                foreach (DataRow row in this.ExecuteWithResults("SELECT schema_name FROM information_schema.schemata ORDER BY schema_name").Tables[0].Rows)
+                {
+                    schemas.Add(new Schema(this, row[0].ToString()));
+                }
+                return schemas;
             }
-            return names;
         }
 
         public void ExecuteNonQuery(string sql)
@@ -123,41 +150,6 @@ namespace Microsoft.SqlServer.Management.Smo
         /// </summary>
         public void Alter(TerminationClause terminationClause)
         {
-        }
-
-        /// <summary>
-        /// The columns of a table or view (information_schema.columns, with primary and foreign
-        /// key membership and identity as the PostgreSQL behind the SQL Server stand-in reports
-        /// them), in their order.
-        /// </summary>
-        internal List<Column> GetColumns(string tableName)
-        {
-            List<Column> columns = new List<Column>();
-            DataSet result = this.ExecuteWithResults(
-                "SELECT c.column_name, c.data_type, c.is_nullable, " +
-                "(SELECT COUNT(*) FROM information_schema.key_column_usage k JOIN information_schema.table_constraints t " +
-                "ON t.constraint_name = k.constraint_name AND t.table_name = k.table_name " +
-                "WHERE k.table_name = c.table_name AND k.column_name = c.column_name AND t.constraint_type = 'PRIMARY KEY') AS in_pk, " +
-                "(SELECT COUNT(*) FROM information_schema.key_column_usage k JOIN information_schema.table_constraints t " +
-                "ON t.constraint_name = k.constraint_name AND t.table_name = k.table_name " +
-                "WHERE k.table_name = c.table_name AND k.column_name = c.column_name AND t.constraint_type = 'FOREIGN KEY') AS in_fk, " +
-                "c.is_identity, c.character_maximum_length, c.numeric_precision, c.numeric_scale " +
-                "FROM information_schema.columns c WHERE c.table_name = @TableName ORDER BY c.ordinal_position",
-                new System.Data.SqlClient.SqlParameter("@TableName", tableName));
-            foreach (DataRow row in result.Tables[0].Rows)
-            {
-                Column column = new Column(row[0].ToString());
-                column.DataType = new DataType(row[1].ToString());
-                column.DataType.MaximumLength = row[6] is System.DBNull ? 0 : System.Convert.ToInt32(row[6]);
-                column.DataType.NumericPrecision = row[7] is System.DBNull ? 0 : System.Convert.ToInt32(row[7]);
-                column.DataType.NumericScale = row[8] is System.DBNull ? 0 : System.Convert.ToInt32(row[8]);
-                column.Nullable = string.Equals(row[2].ToString(), "YES", System.StringComparison.OrdinalIgnoreCase);
-                column.InPrimaryKey = System.Convert.ToInt32(row[3]) > 0;
-                column.IsForeignKey = System.Convert.ToInt32(row[4]) > 0;
-                column.Identity = string.Equals(row[5].ToString(), "YES", System.StringComparison.OrdinalIgnoreCase);
-                columns.Add(column);
-            }
-            return columns;
         }
 
         internal DataSet ExecuteWithResults(string sql, params System.Data.SqlClient.SqlParameter[] parameters)

@@ -1,4 +1,4 @@
-// Stands in for the SMO enum Microsoft.SqlServer.Management.Smo.SqlDataType.
+// Stands in for Microsoft.SqlServer.Management.Smo.SqlDataType (SMO): the SQL Server types a column can have.
 namespace Microsoft.SqlServer.Management.Smo
 {
     public enum SqlDataType
@@ -10,20 +10,28 @@ namespace Microsoft.SqlServer.Management.Smo
         Char,
         Date,
         DateTime,
+        DateTime2,
         Decimal,
         Float,
+        Image,
         Int,
         Money,
         NChar,
+        NText,
+        Numeric,
         NVarChar,
+        NVarCharMax,
         Real,
         SmallInt,
         Text,
         Time,
+        Timestamp,
         TinyInt,
         UniqueIdentifier,
         VarBinary,
+        VarBinaryMax,
         VarChar,
+        VarCharMax,
         Xml
     }
 }

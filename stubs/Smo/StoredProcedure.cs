@@ -1,27 +1,17 @@
 // Stands in for Microsoft.SqlServer.Management.Smo.StoredProcedure (SMO): a stored procedure of a
-// database (a function of its PostgreSQL database behind the SQL Server stand-in).
+// database.
 using System;
+using System.Collections.Specialized;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public class StoredProcedure
+    public class StoredProcedure : ScriptSchemaObjectBase
     {
-        private readonly Database parent;
+        private readonly string definition;
 
-        internal StoredProcedure(Database parent, string name)
+        internal StoredProcedure(Database parent, string name, string schema, string definition) : base(parent, name, schema)
         {
-            this.parent = parent;
-            this.Name = name;
-        }
-
-        public string Name { get; private set; }
-
-        /// <summary>
-        /// The procedures listed are the database's own (schema dbo), never the system's.
-        /// </summary>
-        public bool IsSystemObject
-        {
-            get { return false; }
+            this.definition = definition;
         }
 
         public bool IsEncrypted { get; set; }
@@ -41,7 +31,22 @@ namespace Microsoft.SqlServer.Management.Smo
 
         public void Drop()
         {
-            this.parent.ExecuteNonQuery("DROP PROCEDURE [dbo].[" + this.Name.Replace("]", "]]") + "]");
+            this.Parent.ExecuteNonQuery("DROP PROCEDURE [" + this.Schema + "].[" + this.Name.Replace("]", "]]") + "]");
+        }
+
+        internal override string UrnType
+        {
+            get { return "StoredProcedure"; }
+        }
+
+        /// <summary>
+        /// DROP PROCEDURE, or the procedure's text as the server keeps it (a body alone gets its CREATE
+        /// PROCEDURE line).
+        /// </summary>
+        internal override void AddScript(StringCollection script, ScriptingOptions options)
+        {
+            this.AddModuleScript(script, options, "P", "PROCEDURE", this.definition.TrimStart().StartsWith("CREATE", StringComparison.OrdinalIgnoreCase) ? this.definition.Trim()
+                : "CREATE PROCEDURE " + this.QualifiedName(options) + Environment.NewLine + "AS" + Environment.NewLine + this.definition.Trim());
         }
     }
 }

@@ -1,34 +1,42 @@
 // Stands in for Microsoft.SqlServer.Management.Smo.View (SMO): a view of a database.
-using System.Collections.Generic;
+using System;
+using System.Collections.Specialized;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public class View
+    public class View : ScriptSchemaObjectBase
     {
-        private readonly Database parent;
-        private List<Column> columns;
+        private readonly string definition;
+        private ColumnCollection columns;
 
-        internal View(Database parent, string name)
+        internal View(Database parent, string name, string schema, string definition) : base(parent, name, schema)
         {
-            this.parent = parent;
-            this.Name = name;
+            this.definition = definition;
         }
 
-        public string Name { get; private set; }
-
-        /// <summary>
-        /// The columns, in their order (Database.GetColumns).
-        /// </summary>
-        public List<Column> Columns
+        public ColumnCollection Columns
         {
             get
             {
                 if (this.columns == null)
                 {
-                    this.columns = this.parent.GetColumns(this.Name);
+                    this.columns = new ColumnCollection(this.Parent, this.Schema, this.Name);
                 }
                 return this.columns;
             }
+        }
+
+        internal override string UrnType
+        {
+            get { return "View"; }
+        }
+
+        /// <summary>
+        /// DROP VIEW, or CREATE VIEW with the query as the server keeps it.
+        /// </summary>
+        internal override void AddScript(StringCollection script, ScriptingOptions options)
+        {
+            this.AddModuleScript(script, options, "V", "VIEW", "CREATE VIEW " + this.QualifiedName(options) + Environment.NewLine + "AS" + Environment.NewLine + this.definition.Trim());
         }
     }
 }

@@ -12,8 +12,8 @@ using Xunit;
 namespace SylaVan.Tests
 {
     /// <summary>
-    /// One request to the hosted site and its answer: page (with its query), verb, cookies and url-encoded form in;
-    /// status, Location, cookies set and body out.
+    /// One request to the hosted site and its answer: page (with its query), verb, cookies and url-encoded form (or a
+    /// body of another content type, with a SOAPAction header) in; status, Location, cookies set and body out.
     /// </summary>
     [Serializable]
     public sealed class Exchange
@@ -24,6 +24,7 @@ namespace SylaVan.Tests
         public string Form;
         public string Referer;
         public string ContentType = "application/x-www-form-urlencoded";
+        public string SoapAction;
         public int Status = 200;
         public string Location;
         public string SetCookies = string.Empty;
@@ -110,6 +111,16 @@ namespace SylaVan.Tests
                     case HeaderContentLength: return this.exchange.Form == null ? null : this.body.Length.ToString();
                     default: return base.GetKnownRequestHeader(index);
                 }
+            }
+
+            public override string[][] GetUnknownRequestHeaders()
+            {
+                return this.exchange.SoapAction == null ? null : new[] { new[] { "SOAPAction", this.exchange.SoapAction } };
+            }
+
+            public override string GetUnknownRequestHeader(string name)
+            {
+                return string.Equals(name, "SOAPAction", StringComparison.OrdinalIgnoreCase) ? this.exchange.SoapAction : null;
             }
 
             public override byte[] GetPreloadedEntityBody()
