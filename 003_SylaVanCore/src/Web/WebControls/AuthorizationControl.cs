@@ -10,7 +10,7 @@ namespace SylaVan.Core.Web.WebControls
 {
 	/// <summary>
 	/// Edits the authorizations of one object (a work area or a view): a tree of the account's
-	/// roles, each with a check box per right of the object type (spSys_GetAuthTypes). The page
+	/// roles, each with a check box per right of the object type (spSys_GetAuthTypes), shown open. The page
 	/// sets ObjectType and Authorizations; UpdateAuthorizations reads the checked rights back into
 	/// Authorizations.
 	/// </summary>
@@ -60,7 +60,7 @@ namespace SylaVan.Core.Web.WebControls
 			this.tvAuthorizations = new TreeView();
 			this.tvAuthorizations.ID = "tvAuthorizations";
 			this.tvAuthorizations.ShowCheckBoxes = TreeNodeTypes.Leaf;
-			this.tvAuthorizations.ExpandDepth = 0;
+			this.tvAuthorizations.ExpandDepth = -1;
 
 			List<Role> roles = this.Application.UserManager.GetAccountRoles(this.Application.Account.ID, true);
 			List<AuthType> authTypes = this.Application.UserManager.GetAuthTypes(this.ObjectType);
@@ -107,7 +107,8 @@ namespace SylaVan.Core.Web.WebControls
 		}
 
 		/// <summary>
-		/// Replaces Authorizations with the rights checked in the tree.
+		/// Replaces Authorizations with the rights checked in the tree; a role with none checked is
+		/// handed back with an empty right, so that saving clears the rights it had.
 		/// </summary>
 		public void UpdateAuthorizations()
 		{
@@ -115,15 +116,20 @@ namespace SylaVan.Core.Web.WebControls
 			List<Authorization> result = new List<Authorization>();
 			foreach (TreeNode roleNode in this.tvAuthorizations.Nodes)
 			{
+				Role role = new Role();
+				role.ID = int.Parse(roleNode.Value);
+				role.Description = roleNode.Text;
+				int count = result.Count;
 				foreach (TreeNode authTypeNode in roleNode.ChildNodes)
 				{
 					if (authTypeNode.Checked)
 					{
-						Role role = new Role();
-						role.ID = int.Parse(roleNode.Value);
-						role.Description = roleNode.Text;
 						result.Add(new Authorization(role, authTypeNode.Value));
 					}
+				}
+				if (result.Count == count)
+				{
+					result.Add(new Authorization(role, string.Empty));
 				}
 			}
 			this.authorizations = result;
