@@ -221,6 +221,20 @@ namespace SylaVan.Core.Web.WebControls
 		}
 
 		/// <summary>
+		/// A menu without items is not drawn: Mono's Menu renders no element for it, yet the script it registers
+		/// looks for one, and throwing stops the page's later scripts.
+		/// </summary>
+		protected override void OnPreRender(EventArgs e)
+		{
+			if (this.Items.Count == 0)
+			{
+				this.Visible = false;
+				return;
+			}
+			base.OnPreRender(e);
+		}
+
+		/// <summary>
 		/// Adds one top-level item for the work area and nests its authorized descendants under it.
 		/// </summary>
 		private void AddMenu(WorkArea workArea, int depth)
