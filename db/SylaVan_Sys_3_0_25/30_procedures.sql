@@ -519,17 +519,14 @@ BEGIN
 END
 $$;
 
--- One authorization row per view and role: added, or its type changed.
+-- Adds the right, once per view, role and type (View.Save deletes a role's rights, then adds each of them).
 CREATE FUNCTION dbo."spSys_UpdateWorkAreaViewAuthorization"("WorkAreaViewID" integer DEFAULT NULL,
 	"RoleID" integer DEFAULT NULL, "AuthType" text DEFAULT NULL)
-RETURNS void LANGUAGE plpgsql AS $$
-BEGIN
-	UPDATE dbo."tSys_WorkAreaViewAuths" a SET "AuthType" = $3, "RecordDate" = LOCALTIMESTAMP
-	WHERE a."WorkAreaViewID" = $1 AND a."RoleID" = $2 AND a."ApplicationID" IS NULL;
-	IF NOT FOUND THEN
-		INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewID", "RoleID", "AuthType") VALUES ($1, $2, $3);
-	END IF;
-END
+RETURNS void LANGUAGE sql AS $$
+	INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewID", "RoleID", "AuthType")
+	SELECT $1, $2, $3
+	WHERE NOT EXISTS (SELECT 1 FROM dbo."tSys_WorkAreaViewAuths" a
+		WHERE a."WorkAreaViewID" = $1 AND a."RoleID" = $2 AND a."AuthType" = $3 AND a."ApplicationID" IS NULL);
 $$;
 
 -- A role's authorizations on the view; a NULL or negative role removes all of them.
