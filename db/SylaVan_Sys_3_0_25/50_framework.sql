@@ -997,7 +997,7 @@ BEGIN
 	IF app IS NULL AND $1 IS NOT NULL AND $1 <> '00000000-0000-0000-0000-000000000000'::uuid THEN
 		SELECT ap."ApplicationID" INTO app FROM dbo."tSys_Applications" ap WHERE ap."ApplicationUniqueID" = $1;
 	END IF;
-	IF app IS NULL AND coalesce($2, -1) > 0 THEN
+	IF app IS NULL AND coalesce($2, -1) >= 0 THEN
 		SELECT ap."ApplicationID" INTO app FROM dbo."tSys_Applications" ap WHERE ap."ApplicationID" = $2;
 	END IF;
 

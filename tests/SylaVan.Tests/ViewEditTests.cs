@@ -7,8 +7,9 @@ using A = SylaVan.Tests.AdministrationTests;
 namespace SylaVan.Tests
 {
     /// <summary>
-    /// The view editor ViewEdit.aspx (from WorkAreaEdit's view list and a view header's Configure button) and the
-    /// menu that has no items, on the sign-in tests' site. Needs MONO_IOMAP=all.
+    /// The view editor ViewEdit.aspx (from WorkAreaEdit's view list and a view header's Configure button), the menu
+    /// that has no items, and the administrators' application 0 with its header links
+    /// (db/SylaVan_Sys_3_0_25/969_admin_views_seed.sql), on the sign-in tests' site. Needs MONO_IOMAP=all.
     /// </summary>
     [Collection(SignInTests.Site)]
     public class ViewEditTests
@@ -80,6 +81,22 @@ namespace SylaVan.Tests
             string html = this.SignIn().Get("saas.aspx");
 
             Assert.DoesNotContain("ctl00_Menu1", html);
+        }
+
+        [Fact]
+        public void TheAdministratorsApplicationShowsTheDashboardClearCacheAndUpdatesLinks()
+        {
+            Browser browser = this.SignIn();
+            Assert.DoesNotContain("id=\"ctl00_sche\"", browser.Get("saas.aspx"));
+
+            browser.Get("saas.aspx?aid=0");
+            Assert.Contains(">Dashboard</a>", browser.Html);
+            string clearCache = SignInTests.Link(browser, "ctl00_sche");
+            string updates = SignInTests.Link(browser, "ctl00_supt");
+
+            Assert.Equal(A.Administration + "Update.aspx", updates);
+            browser.Get(clearCache);
+            Assert.Equal("saas.aspx?aid=0", browser.Page);
         }
     }
 }
