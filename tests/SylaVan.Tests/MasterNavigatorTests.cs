@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -108,7 +109,7 @@ namespace SylaVan.Tests
         }
 
         [Theory]
-        [InlineData("1", "", "1;-1;1;0;1;HOME;Home;HOME;Home;/_1_en-US_1___/saas.aspx;#")]
+        [InlineData("1", "", "1;-1;{0};0;1;HOME;Home;HOME;Home;/_1_en-US_1___/saas.aspx;#")]
         [InlineData("2", "1", "(HOME/Home, 1)")]
         [InlineData("3", "*.png", "<item><source>/Shared/Accounts/A1/Images/harbour.png</source><title>harbour</title>")]
         public void MasterNavigatorAnswersGetNavDataAsTheSilverlightClientsAsk(string requestType, string requestData, string expected)
@@ -124,7 +125,18 @@ namespace SylaVan.Tests
 
             Match result = Regex.Match(answer ?? string.Empty, "<GetNavDataResult>(.*)</GetNavDataResult>");
             Assert.True(result.Success, answer);
-            Assert.Contains(expected, HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
+            Assert.Contains(string.Format(expected, HomeOrder()), HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
+        }
+
+        /// <summary>Home's order among the root work areas (the work-area manager's tests renumber them).</summary>
+        private static object HomeOrder()
+        {
+            using (SqlConnection connection = new SqlConnection(SqlServerFixture.ConnectionString))
+            using (SqlCommand command = new SqlCommand("SELECT [WorkAreaOrder] FROM [dbo].[tSys_WorkAreas] WHERE [WorkAreaID] = 1", connection))
+            {
+                connection.Open();
+                return command.ExecuteScalar();
+            }
         }
 
         /// <summary>
