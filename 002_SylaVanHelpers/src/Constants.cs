@@ -24,9 +24,9 @@ namespace SylaVan.Helpers
 
         #region Query strings
 
-        public const string URLWorkAreaID = "wid";
+        public const string URLWorkAreaID = "waid";
         public const string URLWorkAreaIDReturn = "widr";
-        public const string URLWorkAreaIDSelected = "wids";
+        public const string URLWorkAreaIDSelected = "waidsel";
         public const string URLWAViewID = "wvid";
         public const string URLCultureID = "cid";
         public const string URLErrorFlag = "err";

@@ -1,6 +1,6 @@
 -- The XView data views of the first application (95_web_seed.sql): the view type XView (the user control
 -- web/Packages/Sys/v3.0.25/UI/Views/XView.ascx) and the work area MessageTemplates (a root work area of the module
--- HOME, reached at saas.aspx?wid=1000) with the XView MessageTemplates in its middle section, whose configuration
+-- HOME, reached at saas.aspx?waid=1000) with the XView MessageTemplates in its middle section, whose configuration
 -- document is web/Packages/Sys/v3.0.25/UI/Views/MessageTemplates/MessageTemplates.xml (search, grid and form of the
 -- message templates; its services run the procedures of 31_xviews.sql). Work area and view are open to the signed-in
 -- (10) and anonymous (20) users: they see, add, edit and delete templates ("V*"). Some message templates to list,

@@ -1,6 +1,6 @@
 -- The work-area pages and the workflow of the first application (95_web_seed.sql): the view type WorkFlow (the
 -- user control web/Packages/Sys/v3.0.25/UI/Views/WorkFlow.ascx) and the work area MessageTemplateWizard (a root
--- work area of the module HOME, reached at saas.aspx?wid=2000, with the side bar on) whose view is the workflow
+-- work area of the module HOME, reached at saas.aspx?waid=2000, with the side bar on) whose view is the workflow
 -- MessageTemplateWizard of web/Packages/Sys/v3.0.25/UI/Views/MessageTemplates/MessageTemplateWizard.xml; work
 -- area and view take their help (Doc.aspx) from that document's documentation MessageTemplateWizard. The admin's
 -- messages and favorites for the side bar page (SideBar.aspx), and the English texts of the pages: Doc.aspx,
@@ -38,11 +38,11 @@ INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewID", "ApplicationID", "Ro
 
 -- The admin's side bar: two messages and a favorite.
 INSERT INTO dbo."tSys_UserMessages" ("UserMessageID", "UserID", "Message", "Link", "CreationDate") VALUES
-	(2000, 1, 'Welcome to the side bar of SylaVan', '/saas.aspx?wid=2000', LOCALTIMESTAMP),
-	(2001, 1, 'Three message templates are waiting for a body', '/saas.aspx?wid=1000', LOCALTIMESTAMP);
+	(2000, 1, 'Welcome to the side bar of SylaVan', '/saas.aspx?waid=2000', LOCALTIMESTAMP),
+	(2001, 1, 'Three message templates are waiting for a body', '/saas.aspx?waid=1000', LOCALTIMESTAMP);
 
 INSERT INTO dbo."tSys_UserFavorites" ("UserFavoriteID", "UserID", "Name", "Url") VALUES
-	(2000, 1, 'Message templates', '/saas.aspx?wid=1000');
+	(2000, 1, 'Message templates', '/saas.aspx?waid=1000');
 
 -- The texts of the pages (system module 0, English), unless another seed has the key already.
 INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "Value", "Status", "Type")

@@ -31,7 +31,7 @@ INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "Typ
 	"IsDefault", "Name", "TemplateID", "MenuUrl", "ShowMenu", "MenuDepth", "ShowMenuSystem", "ShowSideBar",
 	"ShowBreadCrumbs", "ShowTab") VALUES
 	(5000, gen_random_uuid(), 1, 1, 20, true, false, 'Designer', 1,
-	'/Packages/Sys/v3.0.25/UI/Web/WorkAreas/Administration/WebDesigner.aspx?aid=1&wid=5000', true, 1, true, false, true,
+	'/Packages/Sys/v3.0.25/UI/Web/WorkAreas/Administration/WebDesigner.aspx?aid=1&waid=5000', true, 1, true, false, true,
 	false);
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES

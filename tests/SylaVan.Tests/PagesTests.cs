@@ -18,7 +18,7 @@ namespace SylaVan.Tests
     public class PagesTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
     {
         private const string Pages = "Packages/Sys/v3.0.25/UI/Web/WorkAreas/";
-        private const string Wizard = "saas.aspx?wid=2000";
+        private const string Wizard = "saas.aspx?waid=2000";
 
         // The pickup folder of web.config's mail settings.
         private const string MailFolder = "/tmp/sylavan-mail";
@@ -67,7 +67,7 @@ namespace SylaVan.Tests
         public void TheReportOperationShowsTheSearchsRowsOrStreamsThemAsAFile(string asFile, string start)
         {
             Browser browser = new Browser(this.site.Probe);
-            string html = browser.Get("saas.aspx?wid=1000");
+            string html = browser.Get("saas.aspx?waid=1000");
 
             string report = browser.PostBack(new Dictionary<string, string>
             {
@@ -85,7 +85,7 @@ namespace SylaVan.Tests
         public void TheRowMenusEditOpensTheRowInTheForm()
         {
             Browser browser = new Browser(this.site.Probe);
-            string html = browser.Get("saas.aspx?wid=1000");
+            string html = browser.Get("saas.aspx?waid=1000");
             string prefix = Name(html, "_MESSAGETEMPLATES_SEARCH1_CODE").Replace("_MESSAGETEMPLATES_SEARCH1_CODE", string.Empty);
 
             html = browser.PostBack(new Dictionary<string, string> { { prefix.Replace("$", "_") + "G_MESSAGETEMPLATES_GRID1_RightClickedRow", "2" } }, prefix + "RowMenu1$Item1");
@@ -107,14 +107,14 @@ namespace SylaVan.Tests
         }
 
         [Theory]
-        [InlineData("http://localhost/saas.aspx?wid=2000", "saas.aspx?wid=2000")]
+        [InlineData("http://localhost/saas.aspx?waid=2000", "saas.aspx?waid=2000")]
         [InlineData("http://elsewhere.example/saas.aspx", "")]
         public void FeedbackIsMailedAndGoesBackToALocalPageOnly(string viewPath, string back)
         {
             Directory.CreateDirectory(MailFolder);
             string comment = Unique("Feedback ");
             Browser browser = new Browser(this.site.Probe);
-            browser.Get(Pages + "Feedback.aspx?aid=1&wid=2000&WorkAreaName=MessageTemplateWizard&ViewPath=" + HttpUtility.UrlEncode(viewPath));
+            browser.Get(Pages + "Feedback.aspx?aid=1&waid=2000&WorkAreaName=MessageTemplateWizard&ViewPath=" + HttpUtility.UrlEncode(viewPath));
 
             browser.PostBack(new Dictionary<string, string> { { "rblRates", "4" }, { "tbCustomText", comment } }, "btnSubmit");
             Assert.Equal(back, browser.Page);
@@ -133,7 +133,7 @@ namespace SylaVan.Tests
             string comment = Unique("Score ");
             Browser browser = new Browser(this.site.Probe);
             SignInTests.SignIn(browser, "admin", "admin");
-            browser.Get(Pages + "ScoreEdit.aspx?aid=1&wid=2000&TargetApplicationID=" + targetApplicationID);
+            browser.Get(Pages + "ScoreEdit.aspx?aid=1&waid=2000&TargetApplicationID=" + targetApplicationID);
 
             browser.PostBack(new Dictionary<string, string> { { "tbScoreComments", comment } }, button);
             Assert.Equal(voted, Convert.ToInt32(Scalar("SELECT \"Voted\" FROM dbo.\"tSys_Scores\" WHERE \"Comments\" = @Value AND \"UserID\" = 1 AND \"TargetWorkAreaID\" = 2000", comment)));

@@ -61,7 +61,7 @@ namespace SylaVan.Tests
                 Assert.Equal(1, Convert.ToInt32(A.Scalar("SELECT COUNT(*) FROM [dbo].[tSys_WorkAreaViewAuths] WHERE [WorkAreaViewID] = @p0 AND [RoleID] = 10 AND [AuthType] = 'VE'", viewID)));
 
                 // The work area shows the new title; its view's Configure button opens the editor again.
-                string html = browser.Get("saas.aspx?aid=1&wid=" + id);
+                string html = browser.Get("saas.aspx?aid=1&waid=" + id);
                 Assert.Contains(title, html);
                 Match configure = Regex.Match(html, "href=\"(/[^\"]*ViewEdit\\.aspx\\?[^\"]*wvid=" + viewID + ")\"");
                 Assert.True(configure.Success, "no Configure button");

@@ -59,7 +59,7 @@ namespace SylaVan.Tests
         {
             string mark = "Saved " + Guid.NewGuid().ToString("N");
             Browser browser = this.SignedIn();
-            Assert.Contains("Packages - Views, Workflows and Tasks", browser.Get(Administration + "WebDesigner.aspx?aid=1&wid=5000"));
+            Assert.Contains("Packages - Views, Workflows and Tasks", browser.Get(Administration + "WebDesigner.aspx?aid=1&waid=5000"));
 
             // The tree node of the package's view document, as WebDesigner.js's NH posts it.
             browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "UpdateViewTrigger"), "/designer/sample.xml;$" + Views + "/sample.xml;CONFIG_ACTIVE" } });
@@ -68,7 +68,7 @@ namespace SylaVan.Tests
 
             browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "tbEditBoxHiddenField"), document.Replace(text, string.Format(replacement, mark)) } }, Target(browser, "btnSave"));
 
-            Assert.Contains(string.Format(shown, mark), browser.Get("saas.aspx?aid=1&wid=5000"));
+            Assert.Contains(string.Format(shown, mark), browser.Get("saas.aspx?aid=1&waid=5000"));
         }
 
         [Fact]
@@ -101,7 +101,7 @@ namespace SylaVan.Tests
             string mark = "Edited " + Guid.NewGuid().ToString("N");
             Browser browser = this.SignedIn();
 
-            browser.Get(Administration + "WebDesigner2.aspx?aid=1&wid=1");
+            browser.Get(Administration + "WebDesigner2.aspx?aid=1&waid=1");
             string body = Text(browser, "masterPageBodyEditor");
             Assert.Contains("$SYS_CONTENT2$", body);
             browser.PostBack(new Dictionary<string, string>
@@ -113,7 +113,7 @@ namespace SylaVan.Tests
             Assert.Contains("<p>" + mark + "</p>", page);
             Assert.Contains("<h1>Welcome to SylaVan</h1>", page);
 
-            browser.Get(Administration + "WebDesigner2.aspx?aid=1&wid=1");
+            browser.Get(Administration + "WebDesigner2.aspx?aid=1&waid=1");
             browser.PostBack(new Dictionary<string, string>(), Target(browser, "btnReset"));
             Assert.DoesNotContain(mark, browser.Get("saas.aspx"));
         }

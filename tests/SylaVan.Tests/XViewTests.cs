@@ -16,7 +16,7 @@ namespace SylaVan.Tests
     /// </summary>
     public class XViewTests : IClassFixture<SqlServerFixture>, IClassFixture<WebSiteFixture>
     {
-        private const string WorkArea = "saas.aspx?wid=1000";
+        private const string WorkArea = "saas.aspx?waid=1000";
         private const string Pages = "Packages/Sys/v3.0.25/UI/Web/WorkAreas/";
 
         // The name prefix of the calling view's fields (what XView.js posts as viewCtrlID / TargetViewControlUniqueID).
@@ -36,7 +36,7 @@ namespace SylaVan.Tests
         {
             Exchange answer = this.site.Probe.Send(new Exchange
             {
-                Page = Pages + "Grid.aspx?aid=1&wid=1000&wvid=1000&TargetViewControlUniqueID=view&TargetClientID=grid&TargetRegionID=Grid1" + query,
+                Page = Pages + "Grid.aspx?aid=1&waid=1000&wvid=1000&TargetViewControlUniqueID=view&TargetClientID=grid&TargetRegionID=Grid1" + query,
                 Verb = "POST",
                 Form = string.Join("&", fields),
             });

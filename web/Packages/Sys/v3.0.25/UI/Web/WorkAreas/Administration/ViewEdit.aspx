@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="false" Inherits="SylaVan.Core.Web.Administration.WorkAreas.ViewEdit" MasterPageFile="~/Packages/Sys/v3.0.25/UI/Templates/sys.master" %>
 <%-- The view editor (WorkAreaEdit's Edit buttons, a view header's Configure button, the designers:
-     ViewEdit.aspx?aid=&wid=&wvid=): the view's name, its titles per culture, template, the parts it shows, its size,
+     ViewEdit.aspx?aid=&waid=&wvid=): the view's name, its titles per culture, template, the parts it shows, its size,
      its help document and the rights of the roles (AuthorizationControl with the rights of views). --%>
 <asp:Content ID="ContentViewEdit" ContentPlaceHolderID="c1" runat="server">
 <div class="CSS_T">
