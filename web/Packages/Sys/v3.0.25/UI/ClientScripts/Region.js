@@ -79,7 +79,9 @@ XRegion.prototype.ShowXTab = function (order, contentPrefix, buttonPrefix, paren
         var id = all[i].id;
         var at = id ? id.indexOf(contentStart) : -1;
         if (at > -1 && /^\d+$/.test(id.substring(at + contentStart.length))) {
-            all[i].style.display = (id.substring(at + contentStart.length) === String(order)) ? '' : 'none';
+            var shown = id.substring(at + contentStart.length) === String(order);
+            all[i].style.display = shown ? 'block' : 'none';
+            all[i].style.visibility = shown ? 'visible' : 'hidden';
         }
     }
     return false;
