@@ -1,8 +1,5 @@
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
-
-using SylaVan.Explorer.Designer.WorkAreas.Views.Fields;
+using System.Windows.Forms.Design.Behavior;
 
 namespace SylaVan.Explorer.Designer.WorkAreas.Views.Regions.Grids
 {
@@ -10,69 +7,15 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views.Regions.Grids
     /// Designer of grid regions: a field container that refuses another grid region and shows its
     /// kind in the corner.
     /// </summary>
-    public class RegionGridDesigner : FieldContainerDesigner
+    public class RegionGridDesigner : RegionDesigner
     {
-        public RegionGridDesigner()
+        public RegionGridDesigner() : base("Grid", Color.PaleGreen)
         {
         }
 
-        /// <summary>
-        /// Only "regiongrid" is refused here, from the toolbox by its ID and among moved components by
-        /// the lower-cased type name.
-        /// </summary>
-        protected override void OnDragDrop(DragEventArgs de)
+        protected override Behavior CreateBehavior()
         {
-            string toolName = this.GetToolBoxItemID(de.Data);
-            if (toolName != null)
-            {
-                this.CancelDragDrop = toolName == "regiongrid";
-            }
-            else
-            {
-                foreach (IComponent component in this.ActiveDragDropComponents)
-                {
-                    if (component.GetType().Name.ToLower() == "regiongrid")
-                    {
-                        this.CancelDragDrop = true;
-                        base.OnDragDrop(de);
-                        return;
-                    }
-                    this.CancelDragDrop = false;
-                }
-            }
-
-            base.OnDragDrop(de);
-        }
-
-        protected override void OnPaintAdornments(PaintEventArgs pe)
-        {
-            base.OnPaintAdornments(pe);
-
-            StringFormat format = new StringFormat();
-            format.Alignment = StringAlignment.Far;
-            format.LineAlignment = StringAlignment.Far;
-            format.FormatFlags = StringFormatFlags.NoWrap;
-
-            using (SolidBrush brush = new SolidBrush(Color.Black))
-            using (Font font = new Font(FontFamily.GenericSansSerif, 7, FontStyle.Bold))
-            {
-                pe.Graphics.DrawString("Grid", font, brush, pe.ClipRectangle, format);
-            }
-        }
-
-        public override void Initialize(IComponent component)
-        {
-            base.Initialize(component);
-
-            // Mono's designer has no behavior service (BaseDesigner.BehaviorService is null there).
-            if (this.BehaviorService != null)
-            {
-                this.BehaviorService.PushCaptureBehavior(new RegionGridBehavior());
-            }
-
-            this.Panel.BackColor = Color.PaleGreen;
-            this.Panel.AutoScroll = true;
-            this.Panel.BorderStyle = BorderStyle.FixedSingle;
+            return new RegionGridBehavior();
         }
     }
 }
