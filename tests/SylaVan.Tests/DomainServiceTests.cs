@@ -70,6 +70,11 @@ namespace SylaVan.Tests
 		public void GetWorkAreaBasicData_AdministratorSeesEveryArea_OthersOnlyPlatformAreasOfTheListedModules()
 		{
 			int root = NewID(), listed = NewID(), otherModule = NewID(), extension = NewID();
+			// The modules stay: every site that loads its base work areas meanwhile needs the module of each.
+			foreach (int module in new[] { 10, 11, 13, 31 })
+			{
+				Execute("INSERT INTO [dbo].[tSys_Modules] ([ModuleID], [ModuleGuid], [PackageID], [ModuleName]) SELECT @p0, NEWID(), 1, @p1 WHERE NOT EXISTS (SELECT 1 FROM [dbo].[tSys_Modules] WHERE [ModuleID] = @p0)", module, "MODULE" + module);
+			}
 			AddWorkArea(root, null, 10, null);
 			AddWorkArea(listed, root, 31, null);
 			AddWorkArea(otherModule, root, 13, null);

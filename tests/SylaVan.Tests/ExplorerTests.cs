@@ -94,13 +94,29 @@ namespace SylaVan.Tests
             Environment.SetEnvironmentVariable("DISPLAY", ":" + display.Trim());
         }
 
+        /// <summary>Where this test run's ports begin: a block of its own for each process (by its id).</summary>
+        private static int lastPort = 10000 + Process.GetCurrentProcess().Id % 400 * 50;
+
+        /// <summary>
+        /// A port that no server of this run was given before and that is free now, below the range that the system
+        /// hands out to outgoing connections, which would otherwise take it before the server that is given it binds it.
+        /// </summary>
         internal static int FreePort()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            while (true)
+            {
+                int port = Interlocked.Increment(ref lastPort);
+                try
+                {
+                    TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+                    listener.Start();
+                    listener.Stop();
+                    return port;
+                }
+                catch (SocketException)
+                {
+                }
+            }
         }
 
         public void Dispose()

@@ -33,6 +33,12 @@ namespace SylaVan.Tests
             {
                 Thread.Sleep(1000);
             }
+            if (this.Send("GET", "saas.aspx", null, null) == null)
+            {
+                string logs = ServerTests.Logs(this.site.Root);
+                this.Dispose();
+                throw new InvalidOperationException("The server did not answer on port " + this.Port + ". Its logs:\n" + logs);
+            }
         }
 
         public int Port { get; private set; }

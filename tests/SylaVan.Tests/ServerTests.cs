@@ -40,6 +40,17 @@ namespace SylaVan.Tests
             }
         }
 
+        /// <summary>The server's own logs in a copy of the site (its logs folder), for a failure's message.</summary>
+        internal static string Logs(string root)
+        {
+            StringBuilder logs = new StringBuilder();
+            foreach (string file in Directory.Exists(Path.Combine(root, "logs")) ? Directory.GetFiles(Path.Combine(root, "logs")) : new string[0])
+            {
+                logs.AppendLine(file).AppendLine(File.ReadAllText(file));
+            }
+            return logs.ToString();
+        }
+
         [Fact]
         public void ServiceServesTheSiteOnItsConfiguredPortUntilItStops()
         {
@@ -71,6 +82,7 @@ namespace SylaVan.Tests
                 Thread.Sleep(500);
             }
 
+            Assert.True(html != null, "The server did not answer on port " + port + ". Its logs:\n" + Logs(this.site.Root));
             Assert.Contains("<h1>Welcome to SylaVan</h1>", html);
             Assert.False(PeerServer.IsLocalPortFromPeerServer(port));
             string log = File.ReadAllText(Path.Combine(this.site.Root, "logs", "WindowsService.log"));

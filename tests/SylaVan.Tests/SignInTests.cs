@@ -43,7 +43,7 @@ namespace SylaVan.Tests
         internal static string Field(Browser browser, string id)
         {
             Match field = Regex.Match(browser.Html, "name=\"([^\"]*\\$" + id + ")\"");
-            Assert.True(field.Success, "no field " + id + " in " + browser.Page);
+            Assert.True(field.Success, "no field " + id + " in " + browser.Page + ": " + Regex.Replace(browser.Html, "<script.*?</script>|<[^>]*>|\\s+", " ", RegexOptions.Singleline));
             return field.Groups[1].Value;
         }
 
