@@ -22,7 +22,7 @@ namespace SylaVan.Stubs.SearchEngines
                 throw new ArgumentException("no SearchRequest in the message");
             }
             string query = (string)request.Element(Ns + "Query");
-            List<Page> found = pages.Find(query);
+            List<Page> found = pages.Find("Bing", query);
             XElement response = new XElement(Ns + "SearchResponse", new XAttribute("xmlns", Ns.NamespaceName));
             XElement sources = request.Element(Ns + "Sources");
             foreach (string source in sources == null ? new string[0] : sources.Elements(Ns + "SourceType").Select(s => s.Value))

@@ -24,7 +24,7 @@ namespace SylaVan.Stubs.SearchEngines
             string query = Argument(call, "q");
             int start = int.Parse(Argument(call, "start") ?? "0");
             int maxResults = Math.Min(10, int.Parse(Argument(call, "maxResults") ?? "10"));
-            List<Page> found = pages.Find(query);
+            List<Page> found = pages.Find("Google", query);
             List<Page> hits = found.Skip(start).Take(maxResults).ToList();
             XNamespace soapenc = Soap.Encoding;
             XElement result = new XElement("return",

@@ -2,8 +2,8 @@
 namespace SylaVan.Stubs.SearchEngines
 {
     /// <summary>
-    /// A page the search engines know: its address, title, text, the picture on it, its PageRank and whether it is a
-    /// news story.
+    /// A page the search engines know: its address, title, text, the picture on it, its PageRank, whether it is a
+    /// news story or a blog post, and the engines that know it (all when none are named).
     /// </summary>
     public sealed class Page
     {
@@ -18,6 +18,18 @@ namespace SylaVan.Stubs.SearchEngines
         public int Rank;
 
         public bool News;
+
+        public bool Blog;
+
+        public string Engines;
+
+        /// <summary>
+        /// Whether the engine (Bing, Google, Yahoo) knows the page.
+        /// </summary>
+        public bool KnownTo(string engine)
+        {
+            return string.IsNullOrEmpty(this.Engines) || System.Array.IndexOf(this.Engines.Split(','), engine) >= 0;
+        }
 
         /// <summary>
         /// The address as a search engine shows it: without the scheme.

@@ -32,17 +32,20 @@ namespace SylaVan.Stubs.SearchEngines
                     Text = element.Value.Trim(),
                     Image = (string)element.Attribute("Image"),
                     Rank = (int?)element.Attribute("Rank") ?? 0,
-                    News = (bool?)element.Attribute("News") ?? false
+                    News = (bool?)element.Attribute("News") ?? false,
+                    Blog = (bool?)element.Attribute("Blog") ?? false,
+                    Engines = (string)element.Attribute("Engines")
                 });
             }
             return list;
         }
 
         /// <summary>
-        /// The pages that hold every word of the query (mode "all", the default), any of them ("any") or the query as
-        /// written ("phrase"), in the title or the text, case aside; none for a query without words.
+        /// The pages that the engine knows and that hold every word of the query (mode "all", the default), any of them
+        /// ("any") or the query as written ("phrase"), in the title or the text, case aside; none for a query without
+        /// words.
         /// </summary>
-        public List<Page> Find(string query, string mode = "all")
+        public List<Page> Find(string engine, string query, string mode = "all")
         {
             string text = (query ?? string.Empty).ToLowerInvariant();
             string[] words = Regex.Split(text, @"\W+").Where(w => w.Length > 0).ToArray();
@@ -50,7 +53,7 @@ namespace SylaVan.Stubs.SearchEngines
             {
                 return new List<Page>();
             }
-            return this.pages.Where(p =>
+            return this.pages.Where(p => p.KnownTo(engine)).Where(p =>
             {
                 string content = (p.Title + " " + p.Text).ToLowerInvariant();
                 switch (mode)

@@ -20,7 +20,7 @@ namespace SylaVan.Stubs.SearchEngines
             string type = string.IsNullOrEmpty(arguments["type"]) ? "all" : arguments["type"];
             int results = string.IsNullOrEmpty(arguments["results"]) ? 10 : int.Parse(arguments["results"]);
             int start = string.IsNullOrEmpty(arguments["start"]) ? 1 : Math.Max(1, int.Parse(arguments["start"]));
-            List<Page> found = pages.Find(arguments["query"], type);
+            List<Page> found = pages.Find("Yahoo", arguments["query"], type);
             List<Page> hits = found.Skip(start - 1).Take(results).ToList();
             XElement set = new XElement(Ns + "ResultSet",
                 new XAttribute("xmlns", Ns.NamespaceName),

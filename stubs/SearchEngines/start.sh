@@ -1,6 +1,6 @@
 #!/bin/bash
 # Starts the search engines' stand-in (stubs/SearchEngines: the Bing, Google and Yahoo search services over the
-# page list pages.xml, on 127.0.0.1) in the background, building it first if needed, and waits until its port
+# page list pages.xml, on the port of every address) in the background, building it first if needed, and waits until its port
 # answers. Arguments go to the stand-in (--port=N, --pages=FILE); the port defaults to searchengines.conf's.
 # Its output goes to $SEARCHENGINES_LOG (default: searchengines.log beside $SQLSERVER_LOG, else
 # /tmp/sylavan-searchengines.log).

@@ -40,9 +40,10 @@ namespace SylaVan.Tests
 
     /// <summary>
     /// The content, directory and CIntel views of the seeded site (db/SylaVan_Sys_3_0_25/966_cintel_seed.sql): the
-    /// CIntel search (CIntelView3 on cintel.master: the directory's matches, then the search engines' hits), the
-    /// directory (DirView2) with its filters and pagers, the site map, the content view's placeholders and the boxes
-    /// of the CIntel template.
+    /// CIntel search (CIntelView3 on cintel.master: the directory's matches, then the search engines' hits, also those
+    /// of the services at fixed outside addresses, which web.config's proxy sends to the stand-in), the directory
+    /// (DirView2) with its filters and pagers, the site map, the content view's placeholders and the boxes of the CIntel
+    /// template.
     /// </summary>
     public class CIntelViewTests : IClassFixture<SqlServerFixture>, IClassFixture<SearchEnginesFixture>, IClassFixture<WebSiteFixture>
     {
@@ -74,6 +75,15 @@ namespace SylaVan.Tests
             Assert.Equal(new[] { "Alpine Hotel", "Seaside Hotel", "City Inn Hotel", "Station Hostel" }, titles.Take(4).Select(t => t.Split('<')[0].Trim()));
             Assert.Contains("Hotel prices rise for the summer season <http://news.travel.example/2024/hotel-prices>", titles);
             Assert.DoesNotContain(titles, t => t.StartsWith("Bike Shop") || t.Contains("crm-online"));
+        }
+
+        [Fact]
+        public void SearchShowsTheHitsAndTermsOfTheServicesAtOutsideAddresses()
+        {
+            string html = this.site.Probe.Get(Search.Replace("/saas.aspx", "/QM_LAKE/saas.aspx"));
+
+            Assert.Contains("Lakeside Inn: hotel rooms by the lake <http://www.lakeside-inn.example/>", Titles(html));
+            Assert.Contains("<META name=\"keywords\" content=\"lake shore, quiet hotel rooms, boat hire, garden restaurant, ", html);
         }
 
         [Fact]
