@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
+using System.Xml;
 using Xunit;
 
 namespace SylaVan.Tests
@@ -42,8 +43,8 @@ namespace SylaVan.Tests
     /// The content, directory and CIntel views of the seeded site (db/SylaVan_Sys_3_0_25/966_cintel_seed.sql): the
     /// CIntel search (CIntelView3 on cintel.master: the directory's matches, then the search engines' hits, also those
     /// of the services at fixed outside addresses, which web.config's proxy sends to the stand-in), the directory
-    /// (DirView2) with its filters and pagers, the site map, the content view's placeholders and the boxes of the CIntel
-    /// template.
+    /// (DirView2) with its filters and pagers, the site map, the content view's placeholders, the boxes of the CIntel
+    /// template and Master.asmx's bookmarks.
     /// </summary>
     public class CIntelViewTests : IClassFixture<SqlServerFixture>, IClassFixture<SearchEnginesFixture>, IClassFixture<WebSiteFixture>
     {
@@ -159,6 +160,26 @@ namespace SylaVan.Tests
             Assert.DoesNotContain(">about</A>", html);
             Assert.Contains("title=\"Add Bookmark to E-mail this page\" >&nbsp;E-mail this page</A>", html);
             Assert.DoesNotContain("&nbsp;Print</A>", html);
+        }
+
+        [Fact]
+        public void MasterServiceAnswersTheBookmarksOfAPage()
+        {
+            Exchange answer = this.site.Probe.Send(new Exchange
+            {
+                Page = "Packages/Sys/v3.0.25/UI/Web/Services/Master.asmx",
+                Verb = "POST",
+                ContentType = "text/xml; charset=utf-8",
+                SoapAction = "\"/GetBookMarks\"",
+                Form = "<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><GetBookMarks xmlns=\"\">" +
+                    "<contextKey>http%3A%2F%2Fwww.lakeside-inn.example%2F#Lakeside Inn#Rooms by the lake#hotels</contextKey></GetBookMarks></soap:Body></soap:Envelope>"
+            });
+            XmlDocument response = new XmlDocument();
+            response.LoadXml(answer.Body);
+            string bookmarks = response.SelectSingleNode("//GetBookMarksResult").InnerText;
+
+            Assert.Contains("<img src=\"/Shared/Images/bookmarks/bookmark_add.gif\" onclick=\"javascript:window.sidebar.addPanel(", bookmarks);
+            Assert.Contains("<A href=\"http://bookmarks.example/add?url=http%3a%2f%2fwww.lakeside-inn.example%2f&title=Lakeside+Inn&tags=hotels\"", bookmarks);
         }
     }
 }

@@ -893,7 +893,7 @@ namespace SylaVan.Core.WebServices
         CIntelBookMarksBox box = new CIntelBookMarksBox();
         System.Web.UI.WebControls.Table t = box.GetBookmarkTable( networkGuid, userGuid, siteGuid, query );
         StringWriter sw = new StringWriter();
-        XhtmlTextWriter htw = new XhtmlTextWriter( sw );
+        XhtmlTextWriter htw = new BookmarksTextWriter( sw );
         t.RenderControl( htw );
         string ss = sw.ToString();
 
@@ -1095,6 +1095,25 @@ namespace SylaVan.Core.WebServices
 
 
     #endregion
+
+    /// <summary>
+    /// The XhtmlTextWriter of GetBookMarks. Mono's XhtmlTextWriter.OnAttributeRender throws ArgumentNullException for
+    /// every attribute, whatever it is given; this one renders an attribute as the XHTML writer means to: a common
+    /// attribute of an element that does not suppress them, or one recognized for the element.
+    /// </summary>
+    private class BookmarksTextWriter : XhtmlTextWriter
+    {
+      public BookmarksTextWriter( TextWriter writer )
+        : base( writer )
+      {
+      }
+
+      protected override bool OnAttributeRender( string name, string value, HtmlTextWriterAttribute key )
+      {
+        System.Collections.Hashtable recognized = (System.Collections.Hashtable)this.ElementSpecificAttributes[ this.TagName ];
+        return ( this.CommonAttributes.ContainsKey( name ) && !this.SuppressCommonAttributes.ContainsKey( this.TagName ) ) || ( recognized != null && recognized.ContainsKey( name ) );
+      }
+    }
   }
 
 
