@@ -502,3 +502,45 @@ LANGUAGE sql STABLE AS $$
 	FROM dbo."vwPms_Documents" d
 	WHERE d."ContextID" = $1 AND d."DocumentID" = $2;
 $$;
+
+-- The booking of a guest from the public site's availability search (the workflow of the guests' work area
+-- PMS_GUESTS_NEW_RESERVATIONS, UI/Views/Reservations/NewReservation.xml: its service SCreateGuestReservation runs this
+-- procedure, by the prefix spPms_X3_0_25_ and the task's ID): the reservation of the room on those dates and its room
+-- stay (a reserved stay with its guest and account, spPms_X3_0_25_CreateUpdateRoomStay), unless the guest gives no
+-- name or the room is no longer free.
+CREATE FUNCTION dbo."spPms_X3_0_25_CreateGuestReservation"("ContextID" integer DEFAULT NULL,
+	"RoomRateID" integer DEFAULT NULL, "RoomID" integer DEFAULT NULL, "DateIn" timestamp DEFAULT NULL,
+	"DateOut" timestamp DEFAULT NULL, "CurrencyCode" text DEFAULT NULL, "DayRate" numeric DEFAULT NULL,
+	"GuestName" text DEFAULT NULL, "GuestEmail" text DEFAULT NULL, INOUT "ReservationID" integer DEFAULT NULL,
+	INOUT "SYSMESSAGE" text DEFAULT NULL)
+LANGUAGE plpgsql AS $$
+DECLARE
+	room dbo."tPms_Rooms";
+	reservation_id integer;
+	message text;
+BEGIN
+	"ReservationID" := NULL;
+	IF coalesce(trim($8), '') = '' THEN
+		"SYSMESSAGE" := 'Give your name.';
+		RETURN;
+	END IF;
+	SELECT * INTO room FROM dbo."tPms_Rooms" r WHERE r."ContextID" = $1 AND r."RoomID" = $3;
+	SELECT c."ReservationID", c."SYSMESSAGE" INTO reservation_id, message
+	FROM dbo."spPms_CreateReservation"("ContextID" => $1, "PropertyID" => room."PropertyID", "DateIn" => $4,
+		"DateOut" => $5, "RoomTypeID" => room."RoomTypeID", "RoomRateID" => $2, "GuestName" => $8, "GuestEmail" => $9,
+		"TotalAmount" => $7 * ($5::date - $4::date), "CurrencyCode" => $6, "NumberOfRooms" => 1, "NumberOfAdults" => 1) c;
+	IF message = '' THEN
+		SELECT c."SYSMESSAGE" INTO message
+		FROM dbo."spPms_X3_0_25_CreateUpdateRoomStay"("ContextID" => $1, "RoomNumber" => room."RoomNumber",
+			"DateIn" => $4, "DateOut" => $5, "RoomRateID" => $2, "RoomStayStatusID" => 1, "DayRate" => $7,
+			"ReservationID" => reservation_id, "CurrencyCode" => $6, "EntityName" => $8, "EntityEmail" => $9) c;
+		IF message <> '' THEN
+			DELETE FROM dbo."tPms_ReservationDetails" d WHERE d."ReservationID" = reservation_id;
+			DELETE FROM dbo."tPms_Reservations" r WHERE r."ReservationID" = reservation_id;
+			reservation_id := NULL;
+		END IF;
+	END IF;
+	"ReservationID" := reservation_id;
+	"SYSMESSAGE" := message;
+END
+$$;

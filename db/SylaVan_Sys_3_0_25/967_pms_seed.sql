@@ -126,6 +126,22 @@ INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewAuthID", "WorkAreaViewID"
 	(8009, 8004, NULL, 1, '*'), (8010, 8004, NULL, 10, 'V*'),
 	(8011, 8005, NULL, 1, '*'), (8012, 8005, NULL, 10, 'VV');
 
+-- The guests' new reservation (work area PMS_GUESTS_NEW_RESERVATIONS, where the availability search's booking links
+-- lead): the workflow view (view 2000 of 961_pages_seed.sql) of web/Packages/Pms/v3.0.25/UI/Views/Reservations/
+-- NewReservation.xml, for anonymous guests too.
+INSERT INTO dbo."tSys_WorkAreaViews" ("WorkAreaViewID", "WorkAreaViewGuid", "WorkAreaID", "Name", "SectionID",
+	"ViewTemplateID", "ViewOrder", "ViewID", "ShowHeader", "ShowHeaderTitle", "ShowBody", "ShowFooter", "ShowPrint",
+	"ShowMove", "ShowHelp", "ShowHelpDoc", "ShowRequest", "ShowConfig", "HasCustomSettings", "DefaultCulture",
+	"EnableLocalization", "EnableLog", "EnableValidation", "Width", "Height", "Version", "FilterByApplication",
+	"FilterByContext", "ConfigPath") VALUES
+	(14000, gen_random_uuid(), 8021, 'PMS_GUESTS_NEW_RESERVATIONS', 2, 1, 1, 2000, false, false, true, false, false,
+	false, false, false, false, false, false, 'en', false, false, false, 720, 0, 1, false, false,
+	'\Pms\UI\Views\Reservations\NewReservation.xml');
+
+INSERT INTO dbo."tSys_WorkAreaViewAuths" ("WorkAreaViewAuthID", "WorkAreaViewID", "ApplicationID", "RoleID",
+	"AuthType") VALUES
+	(14000, 14000, NULL, 1, '*'), (14001, 14000, NULL, 10, 'V*'), (14002, 14000, NULL, 20, 'V*');
+
 -- Role 1000 is the number the folio asks for.
 INSERT INTO dbo."tSys_Roles" ("RoleID", "AccountID", "RoleName", "RoleDescription") VALUES
 	(1000, 1, 'Front office', 'Posts on guest accounts and issues their documents')
