@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Security.Principal;
@@ -219,16 +220,7 @@ namespace SylaVan.Tests
         [InlineData(61, 63, false)]
         public void AvailabilitySearch_ListsPricedRoomsWithBookingLinks_AndNoneWhenFullyBooked(int dayIn, int dayOut, bool free)
         {
-            Browser browser = new Browser(this.site.Probe);
-            string html = browser.Get("saas.aspx?aid=8001&ModuleName=PMS_PUB&WorkAreaName=HOTEL_BOOKINGS");
-            string button = FieldName(html, "btnSearch");
-
-            html = browser.PostBack(new Dictionary<string, string>
-            {
-                { FieldName(html, "tbDateIn"), Day(dayIn) },
-                { FieldName(html, "tbDateOut"), Day(dayOut) },
-                { button, "Search rooms" },
-            });
+            string html = Search(new Browser(this.site.Probe), dayIn, dayOut);
 
             if (free)
             {
@@ -242,6 +234,79 @@ namespace SylaVan.Tests
                 Assert.Contains("No rooms are free on these dates.", html);
                 Assert.DoesNotContain("Book this room", html);
             }
+        }
+
+        /// <summary>
+        /// The availability search's results (posted back as a browser posts the Search button).
+        /// </summary>
+        private static string Search(Browser browser, int dayIn, int dayOut)
+        {
+            string html = browser.Get("saas.aspx?aid=8001&ModuleName=PMS_PUB&WorkAreaName=HOTEL_BOOKINGS");
+            return browser.PostBack(new Dictionary<string, string>
+            {
+                { FieldName(html, "tbDateIn"), Day(dayIn) },
+                { FieldName(html, "tbDateOut"), Day(dayOut) },
+                { FieldName(html, "btnSearch"), "Search rooms" },
+            });
+        }
+
+        [Fact]
+        public void Booking_FromTheAvailabilitysLink_RefusesAnEmptyName_RecordsTheReservationAndItsStay_AndTheRoomIsNoLongerOffered()
+        {
+            int dayIn = 30 + new Random().Next(25);
+            Browser browser = new Browser(this.site.Probe);
+            Match link = Regex.Match(Search(browser, dayIn, dayIn + 2), "href=\"[^\"]*/(saas\\.aspx\\?aid=8002[^\"]*__CUSTOMERDATA_FORM1_FORM1_ROOMID=(\\d+)[^\"]*)\"");
+            Assert.True(link.Success, "no booking link");
+            string roomID = link.Groups[2].Value;
+
+            string html = browser.Get(HttpUtility.HtmlDecode(link.Groups[1].Value));
+            string prefix = Regex.Match(html, "name=\"([^\"]*\\$)_CUSTOMERDATA_FORM1_FORM1_GUESTNAME\"").Groups[1].Value;
+            Dictionary<string, string> fields = Regex.Matches(html, "<input[^>]*name=\"" + Regex.Escape(prefix) + "_CUSTOMERDATA_FORM1_FORM1_[^>]*>").Cast<Match>()
+                .Where(m => !m.Value.Contains("type=\"submit\""))
+                .ToDictionary(m => Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value, m => Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value);
+            Assert.Equal(roomID, fields[prefix + "_CUSTOMERDATA_FORM1_FORM1_ROOMID"]);
+            Assert.Equal(Day(dayIn), DateTime.Parse(fields[prefix + "_CUSTOMERDATA_FORM1_FORM1_DATEIN"]).ToString("yyyy-MM-dd"));
+            Func<string, string> book = name =>
+            {
+                fields[prefix + "_CUSTOMERDATA_FORM1_FORM1_GUESTNAME"] = name;
+                fields[prefix + "_CUSTOMERDATA_FORM1_FORM1_GUESTEMAIL"] = "guest@guests.localhost";
+                Exchange answer = this.site.Probe.Send(new Exchange
+                {
+                    Page = "Packages/Sys/v3.0.25/UI/Web/WorkAreas/Services.aspx?aid=8002",
+                    Verb = "POST",
+                    Form = "viewDocID=CUSTOMERDATA_FORM1&viewCtrlID=" + HttpUtility.UrlEncode(prefix) + "&viewData=&serviceID=SCreateGuestReservation&servicePath=" +
+                        HttpUtility.UrlEncode(@"\Pms\UI\Views\Reservations\NewReservation.xml") + "&regionID=Form1&serviceData=&" +
+                        string.Join("&", fields.Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value))),
+                });
+                return HttpUtility.HtmlDecode(answer.Body);
+            };
+
+            Assert.Contains("<ParameterValue>Give your name.</ParameterValue><ParameterOutputField>SYSMESSAGE</ParameterOutputField>", book(string.Empty));
+            string guest = "Guest " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string reservationID = Regex.Match(book(guest), "<ParameterValue>(\\d+)</ParameterValue><ParameterOutputField>ReservationID</ParameterOutputField>").Groups[1].Value;
+            Assert.NotEqual(string.Empty, reservationID);
+
+            using (SqlConnection connection = new SqlConnection(SqlServerFixture.ConnectionString.Replace("SylaVan_Sys_3_0_25", "SylaVan_Pms_3_0_25")))
+            using (SqlCommand command = new SqlCommand("SELECT COUNT(*) FROM tPms_Reservations r JOIN tPms_RoomStays s ON s.ReservationID = r.ReservationID " +
+                "WHERE r.ReservationID = " + reservationID + " AND r.GuestName = @GuestName AND s.RoomID = " + roomID + " AND s.RoomStayStatusID = 1", connection))
+            {
+                command.Parameters.AddWithValue("@GuestName", guest);
+                connection.Open();
+                Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
+            }
+            Assert.DoesNotContain("__CUSTOMERDATA_FORM1_FORM1_ROOMID=" + roomID + "&", Search(new Browser(this.site.Probe), dayIn, dayIn + 2));
+        }
+
+        [Fact]
+        public void Folio_OpensOnAReservedAccount()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            SignInTests.SignIn(browser, "admin", "admin");
+            string html = browser.Get("saas.aspx?aid=8000&ModuleName=PMS&WorkAreaName=ACCOUNTS&AccountID=8002");
+
+            Assert.Contains("<option selected=\"selected\" value=\"1\">Reserved</option>", html);
+            Assert.Contains("<option selected=\"selected\" value=\"8002\">", html);
+            Assert.Matches("value=\"102\"[^>]*name=\"[^\"]*tbRoomNumber\"", html);
         }
 
         [Fact]
