@@ -88,7 +88,7 @@ namespace SylaVan.Tests
             string html = browser.Get("saas.aspx?waid=1000");
             string prefix = Name(html, "_MESSAGETEMPLATES_SEARCH1_CODE").Replace("_MESSAGETEMPLATES_SEARCH1_CODE", string.Empty);
 
-            html = browser.PostBack(new Dictionary<string, string> { { prefix.Replace("$", "_") + "G_MESSAGETEMPLATES_GRID1_RightClickedRow", "2" } }, prefix + "RowMenu1$Item1");
+            html = browser.PostBack(new Dictionary<string, string> { { prefix.Replace("$", "_") + "G_MESSAGETEMPLATES_GRID1_RightClickedRow", "1002" } }, prefix + "RowMenu1$Item1");
             Assert.Matches("<input[^>]*(_MESSAGETEMPLATES_FORM1_CODE\"[^>]*value=\"PASSWORD_RECOVERY\"|value=\"PASSWORD_RECOVERY\"[^>]*_MESSAGETEMPLATES_FORM1_CODE\")", html);
             Assert.Matches("<textarea[^>]*_MESSAGETEMPLATES_FORM1_BODY\"[^>]*>\r?\nYour password is", html);
         }

@@ -211,10 +211,36 @@ namespace SylaVan.Tests
             Browser browser = new Browser(this.site.Probe);
             string prefix = ViewPrefix(browser.Get(WorkArea));
 
-            string html = browser.PostBack(new Dictionary<string, string> { { prefix.Replace("$", "_") + "G_MESSAGETEMPLATES_GRID1_RightClickedRow", "1" } }, prefix + "RowMenu1$Item1");
+            string html = browser.PostBack(new Dictionary<string, string> { { prefix.Replace("$", "_") + "G_MESSAGETEMPLATES_GRID1_RightClickedRow", "1001" } }, prefix + "RowMenu1$Item1");
             Assert.Equal(new[] { "1000", "1001", "1002", "1003", "1004" }, Rows(html));
             Assert.Contains(">ID</span>", html);
             Assert.DoesNotContain("could not be loaded", html);
+        }
+
+        [Fact]
+        public void TheRowMenusDeleteRemovesTheRightClickedRowOfALaterPageAfterASortAndASearch()
+        {
+            string code = "XV_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            for (int i = 1; i <= 6; i++)
+            {
+                Scalar("INSERT INTO tSys_MessageTemplates (ContextID, AccountID, Code, Culture, Body, IsActive, IsContextTemplate, Description) VALUES (1, 1, @Code, 'en', 'b', 1, 0, 'd')", code + i);
+            }
+            string search = HttpUtility.UrlEncode("view$_MESSAGETEMPLATES_SEARCH1_CODE") + "=" + code;
+            string[] secondPage = Rows(this.Grid("&GridPageIndex=2&GridSortExpression=Code&GridSortDirection=D&RegionID=Grid1&SvcID=SMessageTemplatesSelectByCustomFields", search));
+            string key = Convert.ToString(Scalar("SELECT MessageTemplateID FROM tSys_MessageTemplates WHERE Code = @Code", code + 6));
+            Assert.Equal(new[] { key }, secondPage);
+
+            Browser browser = new Browser(this.site.Probe);
+            string prefix = ViewPrefix(browser.Get(WorkArea));
+            string html = browser.PostBack(new Dictionary<string, string>
+            {
+                { prefix + "_MESSAGETEMPLATES_SEARCH1_CODE", code },
+                { prefix.Replace("$", "_") + "G_MESSAGETEMPLATES_GRID1_RightClickedRow", key },
+            }, prefix + "RowMenu1$Item0");
+            Assert.Equal(5, Rows(html).Length);
+            Assert.DoesNotContain(key, Rows(html));
+            Assert.Equal(5, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tSys_MessageTemplates WHERE Code LIKE @Code", code + "%")));
+            Scalar("DELETE FROM tSys_MessageTemplates WHERE Code LIKE @Code", code + "%");
         }
 
         [Fact]

@@ -121,16 +121,20 @@ namespace SylaVan.Core.Web.XGrids
         /// <summary>Number of columns created at the last data binding.</summary>
         public int CountColumns { get { return this.countColumns; } }
 
-        /// <summary>The row whose context menu was opened, as posted back by the client.</summary>
-        public GridViewRow RightClickedRow
+        /// <summary>
+        /// The key values of the row whose context menu was opened: the client posts back the row's
+        /// value of Key, whatever page, sort and search it shows.
+        /// </summary>
+        public DataKey RightClickedRow
         {
             get
             {
-                int index;
                 string posted = this.Page != null ? this.Page.Request.Form[this.ClientID + "_RightClickedRow"] : null;
-                if (posted != null && int.TryParse(posted, out index) && index >= 0 && index < this.Rows.Count)
+                if (!string.IsNullOrEmpty(posted))
                 {
-                    return this.Rows[index];
+                    System.Collections.Specialized.OrderedDictionary keys = new System.Collections.Specialized.OrderedDictionary();
+                    keys.Add(this.Key, posted);
+                    return new DataKey(keys);
                 }
                 return null;
             }
@@ -208,19 +212,13 @@ namespace SylaVan.Core.Web.XGrids
         #endregion
 
         #region Data Binding
-        protected override void OnDataBinding(EventArgs e)
-        {
-            if (this.InitializeLayout != null)
-            {
-                this.InitializeLayout(this, new InitializeLayoutEventArgs(this, this.DisplayLayout));
-            }
-            base.OnDataBinding(e);
-        }
-
         /// <summary>
-        /// Selects from the data source once the region's service has set it up (its select command,
-        /// GridManager.ExecuteService); a binding before that, such as the view's own DataBind of its
-        /// controls, finds nothing to select and leaves the grid as it is.
+        /// Lays out the columns (InitializeLayout) and selects from the data source once the region's
+        /// service has set it up (its select command, GridManager.ExecuteService); a binding before
+        /// that, such as the view's own DataBind of its controls, finds nothing to select and leaves
+        /// the grid as it is. The layout comes before the base select marks the grid as bound: its
+        /// settings (key, page size, ...) ask for a new binding, which Mono's grid runs at once after
+        /// PreRender, laying out and binding again without end (a post back that binds the grid).
         /// </summary>
         protected override void PerformSelect()
         {
@@ -228,6 +226,10 @@ namespace SylaVan.Core.Web.XGrids
             if (source != null && string.IsNullOrEmpty(source.SelectCommand))
             {
                 return;
+            }
+            if (this.InitializeLayout != null)
+            {
+                this.InitializeLayout(this, new InitializeLayoutEventArgs(this, this.DisplayLayout));
             }
             base.PerformSelect();
         }

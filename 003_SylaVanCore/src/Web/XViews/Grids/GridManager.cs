@@ -22,6 +22,7 @@ using SylaVan.Core.Configuration.Documents.Models;
 using SylaVan.Core.Configuration.Documents.Views;
 using SylaVan.Core.Configuration.Documents.Views.Regions;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Fields;
+using SylaVan.Core.Configuration.Documents.Views.Regions.Operations;
 using Field = SylaVan.Core.Configuration.Documents.Views.Regions.Fields.Field;
 using SylaVan.Core.Configuration.Documents.Views.Regions.Settings;
 using SylaVan.Core.Applications.Services;
@@ -632,7 +633,7 @@ namespace SylaVan.Core.Web.XViews.Grids
         {
             if (this.Region.Grid.RightClickedRow != null)
             {
-                int rightClickedRowIndex = this.Region.Grid.RightClickedRow.RowIndex;
+                DataKey rightClickedRow = this.Region.Grid.RightClickedRow;
                 string commandName = e.CommandName;
 
                 switch (commandName)
@@ -642,25 +643,33 @@ namespace SylaVan.Core.Web.XViews.Grids
                             // Edit opens the right-clicked row as the link of a grid field into a region
                             // of this view does: the link's copies, from the row's key values, go into
                             // the target region, whose service then runs with them.
-                            foreach (Field field in this.Region.RegionDoc.Fields.Values)
+                            Region target = null;
+                            Field link = this.CopyRightClickedRow(rightClickedRow, out target);
+                            if (link != null)
                             {
-                                Region target = null;
-                                if (field.IsLink && this.Region.ViewControl.Regions.TryGetValue(field.Link.Target.RegionID, out target))
-                                {
-                                    foreach (System.Xml.XmlNode copy in field.Link.Copy)
-                                    {
-                                        System.Xml.XmlNode to = copy.SelectSingleNode("To");
-                                        XView.SetControlValue(this.Region.ViewControl, SylaVan.Helpers.XView.GetFieldUniqueID(XMLHelper.GetAttributeTypeStringEmpty(to, "ViewID"), XMLHelper.GetAttributeTypeStringEmpty(to, "RegionID"), XMLHelper.GetAttributeTypeStringEmpty(to, "FieldID")),
-                                            Convert.ToString(this.Region.Grid.DataKeys[rightClickedRowIndex][XMLHelper.GetAttributeTypeStringEmpty(copy.SelectSingleNode("From"), "FieldID")]));
-                                    }
-                                    target.ExecuteService(field.Link.Target.ServiceID);
-                                    break;
-                                }
+                                target.ExecuteService(link.Link.Target.ServiceID);
                             }
                         }
                         break;
                     case "Delete":
                         {
+                            // Delete removes the right-clicked row as Edit opens it: the row's key values
+                            // go into the link's target region, whose delete (the service of its
+                            // operation that verifies the delete right, the form's Delete) then runs;
+                            // the grid then lists its rows again.
+                            Region target = null;
+                            if (this.CopyRightClickedRow(rightClickedRow, out target) != null)
+                            {
+                                foreach (Operation operation in target.RegionDoc.Operations.Values)
+                                {
+                                    if (operation.VerifyAuthDelete)
+                                    {
+                                        target.ExecuteService(operation.ServiceID);
+                                        break;
+                                    }
+                                }
+                                this.ExecuteService(this.Region.RegionDoc.AutoExecuteServiceID);
+                            }
                         }
                         break;
                     default:
@@ -669,6 +678,30 @@ namespace SylaVan.Core.Web.XViews.Grids
                         break;
                 }
             }
+        }
+
+        /// <summary>
+        /// Copies the right-clicked row's key values, as the link of a grid field into a region of
+        /// this view copies them, into that target region; gives back the link's field, or null
+        /// when no grid field links into a region of this view.
+        /// </summary>
+        private Field CopyRightClickedRow(DataKey rightClickedRow, out Region target)
+        {
+            target = null;
+            foreach (Field field in this.Region.RegionDoc.Fields.Values)
+            {
+                if (field.IsLink && this.Region.ViewControl.Regions.TryGetValue(field.Link.Target.RegionID, out target))
+                {
+                    foreach (System.Xml.XmlNode copy in field.Link.Copy)
+                    {
+                        System.Xml.XmlNode to = copy.SelectSingleNode("To");
+                        XView.SetControlValue(this.Region.ViewControl, SylaVan.Helpers.XView.GetFieldUniqueID(XMLHelper.GetAttributeTypeStringEmpty(to, "ViewID"), XMLHelper.GetAttributeTypeStringEmpty(to, "RegionID"), XMLHelper.GetAttributeTypeStringEmpty(to, "FieldID")),
+                            Convert.ToString(rightClickedRow[XMLHelper.GetAttributeTypeStringEmpty(copy.SelectSingleNode("From"), "FieldID")]));
+                    }
+                    return field;
+                }
+            }
+            return null;
         }
     }
 }

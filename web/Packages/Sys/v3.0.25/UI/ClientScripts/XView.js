@@ -339,7 +339,7 @@ XGrid.prototype.RowLink = function (key) {
 };
 
 // Shows the region's row menu (XGrids.RowMenu) at the mouse for the row; the menu's items post back with the
-// row's index in the hidden field "<grid>_RightClickedRow".
+// row's key (its cell of the grid's unique value field) in the hidden field "<grid>_RightClickedRow".
 XGrid.prototype.ShowRowMenu = function (e, row, index) {
     var menu = this.RowMenu();
     if (!menu) {
@@ -354,7 +354,7 @@ XGrid.prototype.ShowRowMenu = function (e, row, index) {
         field.name = this.clientID + '_RightClickedRow';
         document.forms[0].appendChild(field);
     }
-    field.value = index;
+    field.value = this.RowValue(this.uniqueValueField);
     menu.style.left = (e.pageX !== undefined ? e.pageX : e.clientX + document.documentElement.scrollLeft) + 'px';
     menu.style.top = (e.pageY !== undefined ? e.pageY : e.clientY + document.documentElement.scrollTop) + 'px';
     if (menu.parentNode !== document.forms[0]) {
