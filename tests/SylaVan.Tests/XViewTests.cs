@@ -56,15 +56,15 @@ namespace SylaVan.Tests
         /// Runs a service of the view's document through the services page with the form's fields, as an operation
         /// button does; gives back the ServiceResponse's XML.
         /// </summary>
-        private string Operation(string serviceID, IDictionary<string, string> form)
+        private string Operation(string serviceID, IDictionary<string, string> form, string view = "MessageTemplates")
         {
-            string fields = string.Join("&", form.Select(f => HttpUtility.UrlEncode(Prefix + "_MESSAGETEMPLATES_FORM1_" + f.Key.ToUpper()) + "=" + HttpUtility.UrlEncode(f.Value)));
+            string fields = string.Join("&", form.Select(f => HttpUtility.UrlEncode(Prefix + "_" + view.ToUpper() + "_FORM1_" + f.Key.ToUpper()) + "=" + HttpUtility.UrlEncode(f.Value)));
             Exchange answer = this.site.Probe.Send(new Exchange
             {
                 Page = Pages + "Services.aspx?aid=1",
                 Verb = "POST",
-                Form = "applicationGuid=2747fbd9-a27d-4bde-9a8f-152935814197&viewDocID=MessageTemplates&viewCtrlID=" + HttpUtility.UrlEncode(Prefix) +
-                    "&viewData=&serviceID=" + serviceID + "&servicePath=" + HttpUtility.UrlEncode(@"\Sys\UI\Views\MessageTemplates\MessageTemplates.xml") +
+                Form = "applicationGuid=2747fbd9-a27d-4bde-9a8f-152935814197&viewDocID=" + view + "&viewCtrlID=" + HttpUtility.UrlEncode(Prefix) +
+                    "&viewData=&serviceID=" + serviceID + "&servicePath=" + HttpUtility.UrlEncode(@"\Sys\UI\Views\MessageTemplates\" + view + ".xml") +
                     "&regionID=Form1&serviceData=&" + fields,
             });
             Assert.Equal(200, answer.Status);
@@ -241,6 +241,41 @@ namespace SylaVan.Tests
             Assert.DoesNotContain(key, Rows(html));
             Assert.Equal(5, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tSys_MessageTemplates WHERE Code LIKE @Code", code + "%")));
             Scalar("DELETE FROM tSys_MessageTemplates WHERE Code LIKE @Code", code + "%");
+        }
+
+        [Fact]
+        public void ConfigFieldsAddsEditsAndDeletesAFieldThatTheFormShowsAndSaves()
+        {
+            string text = "XV_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Browser browser = new Browser(this.site.Probe);
+            Match button = Regex.Match(HttpUtility.HtmlDecode(browser.Get(WorkArea)), "OpenConfigFields\\('/([^']*)'");
+            Assert.True(button.Success, "no custom fields button");
+            browser.Get(button.Groups[1].Value);
+
+            string html = browser.PostBack(new Dictionary<string, string> { { "tbTextDefault", text }, { "tbOrder", "30" } }, "btnAddField");
+            string row = Regex.Matches(html.Substring(0, html.IndexOf(text)), "Edit\\$(\\d+)").Cast<Match>().Last().Groups[1].Value;
+            browser.PostBack(new Dictionary<string, string> { { "__EVENTARGUMENT", "Edit$" + row } }, "gvwFields");
+            Dictionary<string, string> edited = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(browser.Html, "<input type=\"text\"[^>]*name=\"(gvwFields[^\"]*)\"[^>]*>"))
+            {
+                edited[input.Groups[1].Value] = HttpUtility.HtmlDecode(Regex.Match(input.Value, "value=\"([^\"]*)\"").Groups[1].Value);
+            }
+            edited[edited.Keys.First()] = text + " edited";
+            edited["__EVENTARGUMENT"] = "Update$" + row;
+            Assert.Contains(text + " edited", browser.PostBack(edited, "gvwFields"));
+
+            string field = Convert.ToString(Scalar("SELECT FieldGuid FROM tSys_ContextMetaData WHERE ConfigXml LIKE @Code", "%" + text + "%"));
+            html = this.site.Probe.Get(WorkArea);
+            Assert.Contains(text + " edited", html);
+            Assert.Contains("_MESSAGETEMPLATEFIELDS_FORM1_" + field.ToUpper() + "\"", html);
+            string response = this.Operation("SMessageTemplateFieldsUpdate", new Dictionary<string, string> { { "MessageTemplateID", "1002" }, { field, "Saved" } }, "MessageTemplateFields");
+            Assert.Contains("<HasExceptions>false</HasExceptions>", response);
+            response = this.Operation("SMessageTemplateFieldsSelect", new Dictionary<string, string> { { "MessageTemplateID", "1002" } }, "MessageTemplateFields");
+            Assert.Equal("Saved", Output(response, field));
+
+            browser.PostBack(new Dictionary<string, string> { { "__EVENTARGUMENT", "Delete$" + row } }, "gvwFields");
+            Assert.DoesNotContain(text + " edited", browser.Html);
+            Assert.DoesNotContain(text + " edited", this.site.Probe.Get(WorkArea));
         }
 
         [Fact]
