@@ -54,7 +54,10 @@ namespace SylaVan.Tests
 			AppDomainSetup setup = new AppDomainSetup();
 			setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
 			setup.ConfigurationFile = this.configurationFile;
-			this.Domain = AppDomain.CreateDomain("SylaVan.Core.Tests", null, setup);
+			lock (WebSiteFixture.DomainLock)
+			{
+				this.Domain = AppDomain.CreateDomain("SylaVan.Core.Tests", null, setup);
+			}
 		}
 
 		public AppDomain Domain { get; private set; }

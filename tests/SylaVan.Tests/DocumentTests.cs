@@ -165,7 +165,10 @@ namespace SylaVan.Tests
             {
                 File.Copy(file, Path.Combine(root, "bin", Path.GetFileName(file)));
             }
-            return (ServiceProbe)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(ServiceProbe), "/", root);
+            lock (WebSiteFixture.DomainLock)
+            {
+                return (ServiceProbe)System.Web.Hosting.ApplicationHost.CreateApplicationHost(typeof(ServiceProbe), "/", root);
+            }
         }
 
         /// <summary>

@@ -55,7 +55,10 @@ namespace SylaVan.Tests
                 AppDomainSetup setup = new AppDomainSetup();
                 setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
                 setup.ConfigurationFile = this.ConfigFile;
-                this.domain = AppDomain.CreateDomain("SylaVan.Explorer.Tests", null, setup);
+                lock (WebSiteFixture.DomainLock)
+                {
+                    this.domain = AppDomain.CreateDomain("SylaVan.Explorer.Tests", null, setup);
+                }
                 this.Driver = (ExplorerDriver)this.domain.CreateInstanceAndUnwrap(typeof(ExplorerDriver).Assembly.FullName, typeof(ExplorerDriver).FullName);
                 this.Driver.Start(this.Bin);
             }

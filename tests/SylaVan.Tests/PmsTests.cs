@@ -129,8 +129,11 @@ namespace SylaVan.Tests
 
         public PmsProbes()
         {
-            this.Soap = (PmsProbe)ApplicationHost.CreateApplicationHost(typeof(PmsProbe), "/", this.site.Root);
-            this.Services = (PmsProbe)ApplicationHost.CreateApplicationHost(typeof(PmsProbe), "/", this.site.Root);
+            lock (WebSiteFixture.DomainLock)
+            {
+                this.Soap = (PmsProbe)ApplicationHost.CreateApplicationHost(typeof(PmsProbe), "/", this.site.Root);
+                this.Services = (PmsProbe)ApplicationHost.CreateApplicationHost(typeof(PmsProbe), "/", this.site.Root);
+            }
         }
 
         public PmsProbe Soap { get; private set; }

@@ -264,6 +264,12 @@ namespace SylaVan.Tests
     /// </summary>
     public sealed class WebSiteFixture : IDisposable
     {
+        /// <summary>
+        /// Held while a fixture makes an application domain: Mono makes a test domain's proxy of the default domain
+        /// at its first such call, and two threads making it at once fail (NullReferenceException in ObjRef.ServerType).
+        /// </summary>
+        internal static readonly object DomainLock = new object();
+
         private readonly string root = Path.Combine(Path.GetTempPath(), "sylavan-web-" + Guid.NewGuid().ToString("N"));
 
         public WebSiteFixture()
@@ -280,7 +286,10 @@ namespace SylaVan.Tests
                 }
             }
             File.Copy(typeof(PageProbe).Assembly.Location, Path.Combine(this.root, "bin", Path.GetFileName(typeof(PageProbe).Assembly.Location)));
-            this.Probe = (PageProbe)ApplicationHost.CreateApplicationHost(typeof(PageProbe), "/", this.root);
+            lock (WebSiteFixture.DomainLock)
+            {
+                this.Probe = (PageProbe)ApplicationHost.CreateApplicationHost(typeof(PageProbe), "/", this.root);
+            }
         }
 
         public PageProbe Probe { get; private set; }
