@@ -105,8 +105,8 @@ RETURNS text LANGUAGE sql STABLE AS $$
 	  AND (a."ApplicationID" IS NULL OR a."ApplicationID" = $2);
 $$;
 
--- The ancestors of a work area, nearest first, as "ModuleID#TypeID#WorkAreaID#Name#TitleKey#MenuKey#MenuImage;"
--- (the format of WorkArea.Parents, which turns it into a list from the root down).
+-- A work area and its ancestors, itself first, as "ModuleID#TypeID#WorkAreaID#Name#TitleKey#MenuKey#MenuImage;"
+-- (the format of WorkArea.Parents, which turns it into a list from the root down to the work area).
 CREATE OR REPLACE FUNCTION dbo."fnSys_WorkAreaParents"("WorkAreaID" integer)
 RETURNS text LANGUAGE sql STABLE AS $$
 	WITH RECURSIVE up("WorkAreaID", "ParentWorkAreaID", depth) AS (
@@ -118,8 +118,7 @@ RETURNS text LANGUAGE sql STABLE AS $$
 	SELECT coalesce(string_agg(concat_ws('#', coalesce(w."ModuleID", -1), w."TypeID", w."WorkAreaID", w."Name",
 			coalesce(w."TitleLocalizationKey", ''), coalesce(w."MenuLocalizationKey", ''),
 			coalesce(w."MenuImagePath", '')), ';' ORDER BY up.depth) || ';', '')
-	FROM up JOIN dbo."tSys_WorkAreas" w ON w."WorkAreaID" = up."WorkAreaID"
-	WHERE up.depth > 0;
+	FROM up JOIN dbo."tSys_WorkAreas" w ON w."WorkAreaID" = up."WorkAreaID";
 $$;
 
 -- How deep a work area sits: 0 for one without a parent.

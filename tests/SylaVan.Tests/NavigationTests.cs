@@ -38,12 +38,14 @@ namespace SylaVan.Tests
             SignInTests.SignIn(browser, "admin", "admin");
             string menu = Text(browser.Get(Members), "ctl00_Menu1");
             string crumbs = Text(browser.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=News"), "ctl00_BreadCrumbs1");
+            string hotels = Text(browser.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=SignUpPMS"), "ctl00_MenuCSS1");
 
             Assert.Contains("Sign up your business for a CRM application", dashboard);
             Assert.Contains("Sign up your hotel for a property management application", dashboard);
             Assert.DoesNotContain("The pages of the registered users", dashboard);
             Assert.Matches("CRM\\s+Hotels\\s+Members", menu);
-            Assert.Matches("Services\\s*>\\s*Members", crumbs);
+            Assert.Matches("Services\\s*>\\s*Members\\s*>\\s*News", crumbs);
+            Assert.Matches("CRM\\s+Hotels\\s+Members", hotels);
         }
 
         [Fact]
