@@ -37,8 +37,8 @@ namespace SylaVan.Helpers
         public const string QS_EnableAutomaticDefaults = "EnableAutomaticDefaults";
         public const string QS_DocID = "DocID";
         public const string QS_DocPath = "DocPath";
-        public const string QS_DocSource = "DocSource";
-        public const string QS_DocCulture = "DocCulture";
+        public const string QS_DocSource = "DocSrc";
+        public const string QS_DocCulture = "DocClt";
 
         #endregion
 

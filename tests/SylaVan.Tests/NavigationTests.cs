@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using System.Web;
 using Xunit;
 
 namespace SylaVan.Tests
@@ -46,6 +47,19 @@ namespace SylaVan.Tests
             Assert.Matches("CRM\\s+Hotels\\s+Members", menu);
             Assert.Matches("Services\\s*>\\s*Members\\s*>\\s*News", crumbs);
             Assert.Matches("CRM\\s+Hotels\\s+Members", hotels);
+        }
+
+        [Fact]
+        public void TheHeadersHelpOpensTheDocumentOfTheWorkArea()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            SignInTests.SignIn(browser, "admin", "admin");
+
+            string html = HttpUtility.HtmlDecode(browser.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=News"));
+            Match help = Regex.Match(html, "OpenDoc2\\('/([^']*Doc.aspx[^']*)'");
+
+            Assert.True(help.Success, "no help");
+            Assert.Contains("What is new for the members", browser.Get(help.Groups[1].Value));
         }
 
         [Fact]
