@@ -295,8 +295,8 @@ END
 $$;
 
 -- The children of a work area (-1: the work areas without a parent); with SelectAll the whole branch below it.
--- Two result sets: those that belong to the application, then all of them. The rows carry the localization
--- keys, which the code resolves in the culture; Localize and Culture do not change the rows.
+-- Two result sets: those that belong to the application, then all of them but other applications' own. The rows
+-- carry the localization keys, which the code resolves in the culture; Localize and Culture do not change the rows.
 CREATE OR REPLACE FUNCTION dbo."spSys_GetWorkAreas"("ApplicationID" integer DEFAULT NULL,
 	"ParentWorkAreaID" integer DEFAULT NULL, "Culture" text DEFAULT NULL, "Localize" boolean DEFAULT NULL,
 	"SelectAll" boolean DEFAULT NULL)
@@ -313,6 +313,7 @@ BEGIN
 	RETURN NEXT app;
 	OPEN template FOR SELECT w.* FROM dbo."fnSys_WorkAreasFor"($1) w
 		WHERE w."WorkAreaID" IN (SELECT dbo."fnSys_WorkAreaBranch"(parent, $5))
+		  AND (w."ExtensionApplicationID" IS NULL OR w."ExtensionApplicationID" = $1)
 		ORDER BY w."NestLevel", w."WorkAreaOrder", w."WorkAreaID";
 	RETURN NEXT template;
 END
