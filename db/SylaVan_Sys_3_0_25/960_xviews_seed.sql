@@ -12,8 +12,9 @@ INSERT INTO dbo."tSys_Views" ("ViewID", "ViewGuid", "PackageID", "Name", "Path",
 
 INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "WorkAreaOrder", "IsRoot",
 	"IsDefault", "Name", "TemplateID", "ShowMenu", "MenuDepth", "ShowMenuSystem", "ShowSideBar", "ShowBreadCrumbs",
-	"ShowTab") VALUES
-	(1000, gen_random_uuid(), 1, 1, 10, true, false, 'MessageTemplates', 1, true, 1, true, false, true, false);
+	"ShowTab", "MenuLocalizationKey") VALUES
+	(1000, gen_random_uuid(), 1, 1, 10, true, false, 'MessageTemplates', 1, true, 1, true, false, true, false,
+	'LCL_WA_MESSAGETEMPLATES');
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(1000, NULL, 1, '*'),
@@ -73,7 +74,9 @@ SELECT v.* FROM (VALUES
 	(1018, 0, 'en', 'LCL_WEBMANAGER_LOADMESSAGES_PART2', 'Error:', 0, 0),
 	(1019, 0, 'en', 'LCL_FOOTER_REQUEST', 'Request help', 0, 0),
 	(1020, 0, 'en', 'LCL_BUTTONS_REQUEST_HELP', 'Request help', 0, 0),
-	(1021, 0, 'en', 'LCL_XGRID_EMPTY', 'No rows found.', 0, 0)
+	(1021, 0, 'en', 'LCL_XGRID_EMPTY', 'No rows found.', 0, 0),
+	(10000, 0, 'en', 'LCL_WA_MESSAGETEMPLATES', 'Message templates', 0, 0),
+	(10001, 0, 'es', 'LCL_WA_MESSAGETEMPLATES', 'Plantillas de mensajes', 0, 0)
 ) AS v("LocalID", "ModuleID", "Culture", "Key", "Value", "Status", "Type")
 WHERE NOT EXISTS (SELECT 1 FROM dbo."tSys_Localizations" l
 	WHERE l."ModuleID" = v."ModuleID" AND l."Culture" = v."Culture" AND l."Key" = v."Key")

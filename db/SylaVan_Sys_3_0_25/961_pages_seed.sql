@@ -12,9 +12,9 @@ INSERT INTO dbo."tSys_Views" ("ViewID", "ViewGuid", "PackageID", "Name", "Path",
 
 INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "WorkAreaOrder", "IsRoot",
 	"IsDefault", "Name", "TemplateID", "ShowMenu", "MenuDepth", "ShowMenuSystem", "ShowSideBar", "ShowBreadCrumbs",
-	"ShowTab", "DocID", "DocPath") VALUES
+	"ShowTab", "DocID", "DocPath", "MenuLocalizationKey") VALUES
 	(2000, gen_random_uuid(), 1, 1, 20, true, false, 'MessageTemplateWizard', 1, true, 1, true, true, true, false,
-	'MessageTemplateWizard', '\Sys\UI\Views\MessageTemplates\MessageTemplateWizard.xml');
+	'MessageTemplateWizard', '\Sys\UI\Views\MessageTemplates\MessageTemplateWizard.xml', 'LCL_WA_MESSAGETEMPLATEWIZARD');
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(2000, NULL, 1, '*'),
@@ -62,7 +62,9 @@ SELECT v.* FROM (VALUES
 	(2012, 0, 'en', 'LCL_SIDEBAR_FAVORITES', 'Favorites', 0, 0),
 	(2013, 0, 'en', 'LCL_SIDEBAR_LASTACTIONS', 'Last actions', 0, 0),
 	(2014, 0, 'en', 'LCL_HEADER_SIDEBAR', 'Side bar', 0, 0),
-	(2015, 0, 'en', 'LCL_BUTTONS_HELP', 'Help', 0, 0)
+	(2015, 0, 'en', 'LCL_BUTTONS_HELP', 'Help', 0, 0),
+	(10002, 0, 'en', 'LCL_WA_MESSAGETEMPLATEWIZARD', 'New message template', 0, 0),
+	(10003, 0, 'es', 'LCL_WA_MESSAGETEMPLATEWIZARD', 'Nueva plantilla de mensaje', 0, 0)
 ) AS v("LocalID", "ModuleID", "Culture", "Key", "Value", "Status", "Type")
 WHERE NOT EXISTS (SELECT 1 FROM dbo."tSys_Localizations" l
 	WHERE l."ModuleID" = v."ModuleID" AND l."Culture" = v."Culture" AND l."Key" = v."Key")

@@ -10,7 +10,9 @@ INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "
 	(5106, 0, 'en', 'LCL_CONFIGEDITOR_NAVIGATOR', 'Folder', 0, 0),
 	(5107, 0, 'en', 'LCL_CONFIGEDITOR_SAVE', 'Save', 0, 0),
 	(5108, 0, 'en', 'LCL_CONFIGEDITOR_SAVEAS', 'Save as', 0, 0),
-	(5109, 0, 'en', 'LCL_CONFIGEDITOR_LINKS', 'Files of this document', 0, 0);
+	(5109, 0, 'en', 'LCL_CONFIGEDITOR_LINKS', 'Files of this document', 0, 0),
+	(10004, 0, 'en', 'LCL_WA_DESIGNER', 'Designer', 0, 0),
+	(10005, 0, 'es', 'LCL_WA_DESIGNER', 'Diseñador', 0, 0);
 
 -- Texts of the module HOME for the designer's localization folders, one
 -- of the module (LCL_DESIGNER_MODULE_TITLE, in English and Spanish) and one of its work area Home
@@ -29,10 +31,10 @@ INSERT INTO dbo."tSys_Localization_WorkAreas" ("LocalAreaID", "WorkAreaID", "Loc
 -- against the application schema (EnableValidation), so that what the designer saves shows there.
 INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "WorkAreaOrder", "IsRoot",
 	"IsDefault", "Name", "TemplateID", "MenuUrl", "ShowMenu", "MenuDepth", "ShowMenuSystem", "ShowSideBar",
-	"ShowBreadCrumbs", "ShowTab") VALUES
+	"ShowBreadCrumbs", "ShowTab", "MenuLocalizationKey") VALUES
 	(5000, gen_random_uuid(), 1, 1, 20, true, false, 'Designer', 1,
 	'/Packages/Sys/v3.0.25/UI/Web/WorkAreas/Administration/WebDesigner.aspx?aid=1&waid=5000', true, 1, true, false, true,
-	false);
+	false, 'LCL_WA_DESIGNER');
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(5000, NULL, 1, '*');

@@ -45,5 +45,6 @@ INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "
 	(6012, 0, 'en', 'LCL_WAV_DATABASE_EXPORT_OK', 'Exported to', 0, 0),
 	(6013, 0, 'en', 'LCL_UPDATE_CONFIRM_ACTION', 'Install the updates now?', 0, 0),
 	(6014, 0, 'en', '$DATA', 'Data', 0, 0),
-	(6015, 0, 'en', '@DATA', 'Data', 0, 0)
+	(6015, 0, 'en', '@DATA', 'Data', 0, 0),
+	(10006, 0, 'es', '@DATA', 'Datos', 0, 0)
 ON CONFLICT DO NOTHING;
