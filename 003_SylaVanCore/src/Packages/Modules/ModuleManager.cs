@@ -441,7 +441,7 @@ namespace SylaVan.Core.Packages.Modules
                 if (mod != null)
                 {
                     SylaVan.Core.Packages.Modules.WorkAreas.WorkArea wa = new SylaVan.Core.Packages.Modules.WorkAreas.WorkArea(mod);
-                    wa.LoadData(data, false, false, false, true);
+                    wa.LoadData(data, false, false, false, false);
                     workAreas.Add(wa);
                 }
             }
