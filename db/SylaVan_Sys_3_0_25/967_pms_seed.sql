@@ -60,17 +60,24 @@ INSERT INTO dbo."tSys_ApplicationModules" ("ApplicationModuleID", "ApplicationID
 
 INSERT INTO dbo."tSys_WorkAreas" ("WorkAreaID", "WorkAreaGuid", "ModuleID", "TypeID", "ParentWorkAreaID",
 	"WorkAreaOrder", "IsRoot", "IsDefault", "Name", "TemplateID", "ShowMenu", "MenuDepth", "ShowMenuSystem",
-	"ShowSideBar", "ShowBreadCrumbs", "ShowTab") VALUES
-	(8000, gen_random_uuid(), 8000, 1, NULL, 1, true, true, 'PMS', 8000, true, 2, true, false, true, false),
-	(8001, gen_random_uuid(), 8000, 1, 8000, 1, false, false, 'ACCOUNTS', 8000, true, 2, true, false, true, false),
-	(8002, gen_random_uuid(), 8000, 1, 8000, 2, false, false, 'DOCUMENTS_VIEW', 8000, true, 2, true, false, true, false),
-	(8003, gen_random_uuid(), 8000, 1, 8000, 3, false, false, 'CAMPAIGNS', 8000, true, 2, true, false, true, false),
-	(8004, gen_random_uuid(), 8000, 1, 8000, 4, false, false, 'SEO', 8000, true, 2, true, false, true, false),
-	(8010, gen_random_uuid(), 8001, 1, NULL, 1, true, true, 'HOTEL', 8001, true, 2, true, false, true, false),
-	(8011, gen_random_uuid(), 8001, 1, 8010, 1, false, false, 'HOTEL_BOOKINGS', 8001, true, 2, true, false, true, false),
-	(8020, gen_random_uuid(), 8002, 1, NULL, 1, true, true, 'PMS_GUESTS', 8001, true, 2, true, false, true, false),
+	"ShowSideBar", "ShowBreadCrumbs", "ShowTab", "MenuLocalizationKey") VALUES
+	(8000, gen_random_uuid(), 8000, 1, NULL, 1, true, true, 'PMS', 8000, true, 2, true, false, true, false, 'LCL_WA_PMS'),
+	(8001, gen_random_uuid(), 8000, 1, 8000, 1, false, false, 'ACCOUNTS', 8000, true, 2, true, false, true, false,
+	'LCL_WA_PMS_ACCOUNTS'),
+	(8002, gen_random_uuid(), 8000, 1, 8000, 2, false, false, 'DOCUMENTS_VIEW', 8000, true, 2, true, false, true, false,
+	'LCL_WA_PMS_DOCUMENTS_VIEW'),
+	(8003, gen_random_uuid(), 8000, 1, 8000, 3, false, false, 'CAMPAIGNS', 8000, true, 2, true, false, true, false,
+	'LCL_WA_PMS_CAMPAIGNS'),
+	(8004, gen_random_uuid(), 8000, 1, 8000, 4, false, false, 'SEO', 8000, true, 2, true, false, true, false,
+	'LCL_WA_PMS_SEO'),
+	(8010, gen_random_uuid(), 8001, 1, NULL, 1, true, true, 'HOTEL', 8001, true, 2, true, false, true, false,
+	'LCL_WA_HOTEL'),
+	(8011, gen_random_uuid(), 8001, 1, 8010, 1, false, false, 'HOTEL_BOOKINGS', 8001, true, 2, true, false, true, false,
+	'LCL_WA_HOTEL_BOOKINGS'),
+	(8020, gen_random_uuid(), 8002, 1, NULL, 1, true, true, 'PMS_GUESTS', 8001, true, 2, true, false, true, false,
+	'LCL_WA_PMS_GUESTS'),
 	(8021, gen_random_uuid(), 8002, 1, 8020, 1, false, false, 'PMS_GUESTS_NEW_RESERVATIONS', 8001, true, 2, true, false,
-	true, false);
+	true, false, 'LCL_WA_PMS_GUESTS_NEW_RESERVATIONS');
 
 INSERT INTO dbo."tSys_WorkAreaAuths" ("WorkAreaAuthID", "WorkAreaID", "ApplicationID", "RoleID", "AuthType") VALUES
 	(8000, 8000, NULL, 1, '*'), (8001, 8000, NULL, 10, 'V'),
@@ -136,8 +143,17 @@ INSERT INTO dbo."tSys_Authorizations" ("AuthorizationID", "UserID", "Application
 	(8003, 1, 8001, 1), (8004, 1, 8001, 10),
 	(8005, 1, 8002, 1), (8006, 1, 8002, 10);
 
--- English texts of the Pms views (modules PMS and PMS_PUB).
+-- English texts of the Pms views (modules PMS and PMS_PUB), and the menu texts of the work areas (system module 0).
 INSERT INTO dbo."tSys_Localizations" ("LocalID", "ModuleID", "Culture", "Key", "Value", "Status", "Type") VALUES
+	(10007, 0, 'en', 'LCL_WA_PMS', 'Hotel', 0, 0),
+	(10008, 0, 'en', 'LCL_WA_PMS_ACCOUNTS', 'Folio', 0, 0),
+	(10009, 0, 'en', 'LCL_WA_PMS_DOCUMENTS_VIEW', 'Document', 0, 0),
+	(10010, 0, 'en', 'LCL_WA_PMS_CAMPAIGNS', 'Campaigns', 0, 0),
+	(10011, 0, 'en', 'LCL_WA_PMS_SEO', 'Search engines', 0, 0),
+	(10012, 0, 'en', 'LCL_WA_HOTEL', 'Hotel', 0, 0),
+	(10013, 0, 'en', 'LCL_WA_HOTEL_BOOKINGS', 'Bookings', 0, 0),
+	(10014, 0, 'en', 'LCL_WA_PMS_GUESTS', 'Guests', 0, 0),
+	(10015, 0, 'en', 'LCL_WA_PMS_GUESTS_NEW_RESERVATIONS', 'New reservation', 0, 0),
 	(8000, 8000, 'en', 'LCL_ACCOUNTVIEW_INVALID_ACCOUNT', 'Choose an account and give the account to transfer to.', 0, 0),
 	(8001, 8000, 'en', 'LCL_ACCOUNTVIEW_NOT_AUTHORIZED_TO_SAVE', 'You may not post on accounts.', 0, 0),
 	(8002, 8000, 'en', 'LCL_ACCOUNTVIEW_PROCESSING_ACCOUNT_WITHOUT_VALID_ENTITY', 'The account has no guest to issue the document to.', 0, 0),
