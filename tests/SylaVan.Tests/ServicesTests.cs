@@ -216,6 +216,33 @@ namespace SylaVan.Tests
             Assert.Matches("\r\n1,[0-9a-f-]{36},1,HOME,", csv);
         }
 
+        /// <summary>
+        /// Generates with GenerateConfigurations a table's base work area under DATA (6000) and its search work area,
+        /// and the other work areas whose boxes are named; the page's message.
+        /// </summary>
+        private static string Generate(Browser browser, string package, string table, string name, params string[] boxes)
+        {
+            browser.Get(Administration + "GenerateConfigurations.aspx?aid=1&waid=1");
+            browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "rblPackages"), package } }, SignInTests.Field(browser, "rblPackages"));
+            Dictionary<string, string> fields = new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "ddlObjectName"), table },
+                { SignInTests.Field(browser, "ddlModuleID"), "1" },
+                { SignInTests.Field(browser, "ddlParentID"), "6000" },
+                { SignInTests.Field(browser, "tbWorkAreaName"), name },
+                { SignInTests.Field(browser, "tbMenuDescription1"), name },
+                { SignInTests.Field(browser, "tbDescription1"), name + " of the site" },
+                { SignInTests.Field(browser, "cbGenerateBaseWorkArea"), "on" },
+                { SignInTests.Field(browser, "cbGenerateSearchWorkArea"), "on" },
+                { SignInTests.Field(browser, "btnGenerateWorkAreas"), "x" },
+            };
+            foreach (string box in boxes)
+            {
+                fields[SignInTests.Field(browser, box)] = "on";
+            }
+            return Message(browser.PostBack(fields));
+        }
+
         [Fact]
         public void GenerateConfigurationsMakesATablesDocumentsAndWorkAreasThatListItsRows()
         {
@@ -226,23 +253,7 @@ namespace SylaVan.Tests
             try
             {
                 Browser browser = this.SignedIn();
-                browser.Get(Administration + "GenerateConfigurations.aspx?aid=1&waid=1");
-                browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "rblPackages"), "Pms" } }, SignInTests.Field(browser, "rblPackages"));
-
-                string message = Message(browser.PostBack(new Dictionary<string, string>
-                {
-                    { SignInTests.Field(browser, "ddlObjectName"), "tPms_Departments" },
-                    { SignInTests.Field(browser, "ddlModuleID"), "1" },
-                    { SignInTests.Field(browser, "ddlParentID"), "6000" },
-                    { SignInTests.Field(browser, "tbWorkAreaName"), name },
-                    { SignInTests.Field(browser, "tbMenuDescription1"), "Departments" },
-                    { SignInTests.Field(browser, "tbDescription1"), "Departments of the hotel" },
-                    { SignInTests.Field(browser, "cbGenerateBaseWorkArea"), "on" },
-                    { SignInTests.Field(browser, "cbGenerateSearchWorkArea"), "on" },
-                    { SignInTests.Field(browser, "btnGenerateWorkAreas"), "x" },
-                }));
-
-                Assert.StartsWith("Successfully generated", message);
+                Assert.StartsWith("Successfully generated", Generate(browser, "Pms", "tPms_Departments", name));
                 string document = File.ReadAllText(Path.Combine(this.site.Root, "Packages", "Pms", "v3.0.25", "UI", "Views", "Departments", "Search.xml"));
                 Assert.Contains("<View ID=\"Departments_Search1\"", document);
                 Assert.Contains("<Table ID=\"tPms_Departments\" />", document);
@@ -257,6 +268,25 @@ namespace SylaVan.Tests
             finally
             {
                 Execute(pms, "DELETE FROM tPms_Departments WHERE Code = '" + name + "'");
+            }
+        }
+
+        [Fact]
+        public void TheGeneratedSearchWorkAreaOfASysTableListsItsRows()
+        {
+            string name = "TYPES" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            Execute(SqlServerFixture.ConnectionString, "INSERT INTO tSys_ApplicationTypes (Code, IsActive, IsDefault, Description) VALUES ('" + name + "', 0, 0, 'Kiosk')");
+            try
+            {
+                Browser browser = this.SignedIn();
+                Assert.StartsWith("Successfully generated", Generate(browser, "Sys", "tSys_ApplicationTypes", name));
+
+                string list = browser.Get("saas.aspx?aid=1&ModuleName=HOME&WorkAreaName=" + name + "_SEARCH");
+                Assert.Matches("<td align=\"left\">" + name + "</td>.*<td align=\"left\">Kiosk</td>", list);
+            }
+            finally
+            {
+                Execute(SqlServerFixture.ConnectionString, "DELETE FROM tSys_ApplicationTypes WHERE Code = '" + name + "'");
             }
         }
 

@@ -1067,12 +1067,12 @@ namespace SylaVan.Core.Configuration.Documents
 
         public static string GetDocSampleWebDir(SylaVan.Core.Packages.Package system)
         {
-            return system.WebPath + "/ui/views/samples/";
+            return system.WebPath + "/UI/Views/samples/";
         }
 
         public static string GetDocSampleDir(Core.Packages.Package system)
         {
-            return system.PackageVersionPhysicalPath + "\\ui\\views\\samples\\";
+            return system.PackageVersionPhysicalPath + "\\UI\\Views\\samples\\";
         }
 
         /// <summary>

@@ -349,7 +349,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             //registering the include file for the editarea_definition file
             if (!Page.ClientScript.IsClientScriptIncludeRegistered(includeScriptKey))
             {
-                Page.ClientScript.RegisterClientScriptInclude(includeScriptKey, SystemManager.RawWebPath + "/shared/editor/edit_area_full_v2.js");
+                Page.ClientScript.RegisterClientScriptInclude(includeScriptKey, SystemManager.RawWebPath + "/Shared/editor/edit_area_full_v2.js");
             }
 
             string initEditAreaScripKey = "EDITAREA_INIT";

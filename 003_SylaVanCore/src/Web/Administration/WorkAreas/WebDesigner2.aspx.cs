@@ -769,7 +769,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 			string includeKey = "EDITAREA_INCLUDE";
 			if (!this.Page.ClientScript.IsClientScriptIncludeRegistered(includeKey))
 			{
-				this.Page.ClientScript.RegisterClientScriptInclude(includeKey, SylaVan.Core.Applications.SystemManager.RawWebPath + "/shared/editor/edit_area_full.js");
+				this.Page.ClientScript.RegisterClientScriptInclude(includeKey, SylaVan.Core.Applications.SystemManager.RawWebPath + "/Shared/editor/edit_area_full.js");
 			}
 
 			string startScriptKey1 = "EDITAREA_INIT";
