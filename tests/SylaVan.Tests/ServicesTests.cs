@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -287,6 +288,49 @@ namespace SylaVan.Tests
             finally
             {
                 Execute(SqlServerFixture.ConnectionString, "DELETE FROM tSys_ApplicationTypes WHERE Code = '" + name + "'");
+            }
+        }
+
+        /// <summary>
+        /// Runs a service of the generated manage document of tPms_RoomTypes through the services page with a room
+        /// type's fields, as its operation buttons do; gives back the ServiceResponse's XML.
+        /// </summary>
+        private string RoomType(string serviceID, string id, string code, string description)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>
+            {
+                { "RoomTypeID", id }, { "PropertyID", "1" }, { "Code", code }, { "IsActive", "1" }, { "CreationDate", "2026-12-13" }, { "Description", description },
+            };
+            Exchange answer = this.site.Probe.Send(new Exchange
+            {
+                Page = "Packages/Sys/v3.0.25/UI/Web/WorkAreas/Services.aspx?aid=1",
+                Verb = "POST",
+                Form = "viewDocID=RoomTypes_Form1&viewCtrlID=view%24&viewData=&serviceID=" + serviceID + "&servicePath=" + HttpUtility.UrlEncode(@"\pms\ui\views\roomtypes\manage.xml") +
+                    "&regionID=Form1&serviceData=&" + string.Join("&", fields.Select(f => HttpUtility.UrlEncode("view$_ROOMTYPES_FORM1_FORM1_" + f.Key.ToUpper()) + "=" + HttpUtility.UrlEncode(f.Value))),
+            });
+            Assert.Contains("<HasExceptions>false</HasExceptions>", answer.Body);
+            return answer.Body;
+        }
+
+        [Fact]
+        public void TheGeneratedManageWorkAreaAddsSavesAndDeletesARow()
+        {
+            string name = "ROOMTYPES" + Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+            string pms = string.Format(PmsConnectionString, "SylaVan_Pms_3_0_25");
+            try
+            {
+                Assert.StartsWith("Successfully generated", Generate(this.SignedIn(), "Pms", "tPms_RoomTypes", name, "cbGenerateManageWorkArea"));
+
+                string id = XViewTests.Output(this.RoomType("SRoomTypesInsert", string.Empty, name, "Added"), "RoomTypeID");
+                Assert.Equal("Added", Scalar(pms, "SELECT Description FROM tPms_RoomTypes WHERE RoomTypeID = " + id + " AND Code = '" + name + "'"));
+                this.RoomType("SRoomTypesUpdate", id, name, "Saved");
+                Assert.Equal("Saved", Scalar(pms, "SELECT Description FROM tPms_RoomTypes WHERE RoomTypeID = " + id));
+                this.RoomType("SRoomTypesDelete", id, name, string.Empty);
+                Assert.Equal(0, Convert.ToInt32(Scalar(pms, "SELECT COUNT(*) FROM tPms_RoomTypes WHERE Code = '" + name + "'")));
+            }
+            finally
+            {
+                Execute(pms, "DELETE FROM tPms_RoomTypes WHERE Code = '" + name + "'");
             }
         }
 

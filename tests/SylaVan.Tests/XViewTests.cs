@@ -104,7 +104,7 @@ namespace SylaVan.Tests
         /// <summary>
         /// The value that a service's answer gives back for an output field (ReturnResultValues).
         /// </summary>
-        private static string Output(string response, string field)
+        internal static string Output(string response, string field)
         {
             string data = HttpUtility.HtmlDecode(Regex.Match(response, "<XmlData>(.*)</XmlData>", RegexOptions.Singleline).Groups[1].Value);
             Match value = Regex.Match(data, "<ParameterValue>([^<]*)</ParameterValue><ParameterOutputField>" + field + "</ParameterOutputField>");

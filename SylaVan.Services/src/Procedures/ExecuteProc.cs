@@ -39,10 +39,14 @@ namespace SylaVan.Services.Procedures
             bool hasOutputTables = false;
             bool hasOutputValues = false;
 
-            SylaVan.Data.Task.ExecuteStoredProcedure(connection, this.Service.Context.ContextID, this.TaskDoc.ID,
+            if (SylaVan.Data.Task.ExecuteStoredProcedure(connection, this.Service.Context.ContextID, this.TaskDoc.ID,
                 this.StoredProcedureAccountNamePrefix + this.TaskDoc.SQLTaskID, this.TaskDoc.ParametersNode,
                 this.Service.OutputDataSet, this.Service.OutputDataSource, ref hasOutputTables, ref hasOutputValues,
-                this.Service.MessageManager);
+                this.Service.MessageManager))
+            {
+                // A database error (its text is in the details) fails the service, so that its caller may compile it.
+                this.Service.MessageManager.AddException(null, "Error in running the procedure of task " + this.TaskDoc.ID + ".", false);
+            }
 
             if (hasOutputTables)
             {

@@ -78,6 +78,17 @@ namespace SylaVan.Core.Applications.Services.Engine {
 
                     if (s != null) {
                         ds = s.Execute();
+                        if (messageManager.HasExceptions) {
+                            // As the grid does (GridManager): a service whose call fails is compiled (its procedures are
+                            // made from their task files) and run again, with messages of its own.
+                            messageManager = new SylaVan.Helpers.MessageManager(this.ServiceEngine.Application.PackageManager.System.DBManager.SqlConnection, this.ServiceEngine.Application.ID, SystemManager.ProductVersion);
+                            messageManager.LogDetail = sr.LogDetail;
+                            new Service(this.ServiceEngine.Application.DefaultContext, serviceDoc, messageManager).Compile(null);
+                            s = new Service(this.ServiceEngine.Application.DefaultContext, serviceDoc, messageManager);
+                            s.SourceViewCtrlID = viewCtrlID;
+                            s.SourceViewDocID = viewDocID;
+                            ds = s.Execute();
+                        }
 
                         sr.HasOutputTables = s.HasOutputTables;
                         sr.HasOutputValues = s.HasOutputValues;
