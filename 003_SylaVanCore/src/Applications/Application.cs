@@ -708,7 +708,7 @@ namespace SylaVan.Core.Applications
             List<Application> applications = new List<Application>();
             using (SylaVan.Data.Linq.SysDataContext db = new SylaVan.Data.Linq.SysDataContext(ConfigurationManager.AppSettings["SylaVan.Database.SqlConnection.SylaVan_Sys_3_0_25"]))
             {
-                List<int> ids = db.tSys_Applications.Where(a => a.AccountID == accountID).Select(a => a.ApplicationID).ToList();
+                List<int> ids = db.tSys_Applications.Where(a => a.AccountID == accountID).OrderBy(a => a.ApplicationID).Select(a => a.ApplicationID).ToList();
                 foreach (int applicationID in ids)
                 {
                     applications.Add(GetApplicationWithBasicData(applicationID));

@@ -254,7 +254,9 @@ namespace SylaVan.Core.Web.Views
         /// <summary>
         /// The value of the root node above a node of the tree. Mono's tree populates a node from the
         /// client on a stand-in whose parents carry their index among their siblings in place of their
-        /// value: the root is then the tree's own node at that index.
+        /// value, under a root of index 0: that root takes the value of the tree's own root at its index
+        /// and goes into the tree's roots at that index, so that the nodes added below it get their path
+        /// and value path in the tree.
         /// </summary>
         protected static string GetRootValue(TreeView tree, TreeNode node)
         {
@@ -262,7 +264,13 @@ namespace SylaVan.Core.Web.Views
             {
                 node = node.Parent;
             }
-            return tree.Nodes.Contains(node) ? node.Value : tree.Nodes[int.Parse(node.Value)].Value;
+            if (!tree.Nodes.Contains(node))
+            {
+                int index = int.Parse(node.Value);
+                node.Value = tree.Nodes[index].Value;
+                tree.Nodes.AddAt(index, node);
+            }
+            return node.Value;
         }
 
         /// <summary>
