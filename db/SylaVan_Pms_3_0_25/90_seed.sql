@@ -18,8 +18,10 @@ INSERT INTO dbo."tPms_Sys_Countries" ("CountryCode", "Name", "ContinentCode", "I
 -- folio, guests with e-mail and phone contacts, their room stays and accounts with transactions, and the hotel's
 -- pictures. Room stays: 101 and 201 checked in (from yesterday for three nights), 102 reserved (in ten days),
 -- and every room booked from day 60 to day 64 from today (the fully booked range of the availability search).
-INSERT INTO dbo."tPms_Sys_Contexts" ("ContextID", "ActivePropertyID", "Name", "IsActive", "Description") VALUES
-	(8000, 8000, 'Hotel Sylvan', true, 'The first hotel');
+-- The context's company is the account it belongs to (account 1, tSys_Contexts of the system database).
+INSERT INTO dbo."tPms_Sys_Contexts" ("ContextID", "ActiveCompanyID", "ActivePropertyID", "Name", "IsActive",
+	"Description") VALUES
+	(8000, 1, 8000, 'Hotel Sylvan', true, 'The first hotel');
 
 INSERT INTO dbo."tPms_Properties" ("PropertyID", "ContextID", "Code", "Name", "Address", "AddressCity", "AddressZip",
 	"AddressCountryCode", "Email", "Phone", "DefaultCurrencyCode", "OnlinePaymentCurrencyCode", "DefaultCulture",

@@ -192,7 +192,9 @@ namespace SylaVan.Stubs.SqlServer
                     break;
                 case TdsType.DecimalN:
                 case TdsType.NumericN:
-                    this.Byte(DecimalLength(column.Precision));
+                    // the largest length, as SQL Server gives it: SqlClient's bulk copy sends each decimal in 17 bytes
+                    // under the length that the target's columns give
+                    this.Byte(17);
                     this.Byte(column.Precision);
                     this.Byte(column.Scale);
                     break;
