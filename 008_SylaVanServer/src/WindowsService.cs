@@ -281,8 +281,7 @@ namespace SylaVan.Server
                 if (streamWriter != null) streamWriter.WriteLine(DateTime.Now.ToString() + ": Trying to start Service "+this.ServiceName+". [Puid:" + Peer.Puid + "] [WebServerPort:" + WebServerPort.ToString() + "] [VirtualDir:" + VirtualDir + "] [WebServerPhysicalPath:" + WebServerPhysicalPath + "] [LogRequests:" + LogRequests + "]");
                 // start the web server
                 PeerServer = new PeerServer(Peer, WebServerPort, VirtualDir, WebServerPhysicalPath, LogRequests);
-                // Errors here are logged but not rethrown, so the service still reports as started
-                // even when no server runs.
+                // A port that can't be bound throws here, so the log says the start failed.
                 PeerServer.Start();
                 if (streamWriter != null) streamWriter.WriteLine(DateTime.Now.ToString() + ": Started Service "+this.ServiceName+".");
             }

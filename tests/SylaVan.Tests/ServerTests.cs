@@ -40,12 +40,13 @@ namespace SylaVan.Tests
             }
         }
 
-        [Fact]
-        public void ServiceServesTheSiteOnItsConfiguredPortUntilItStops()
+        /// <summary>
+        /// Starts the service on the site's bin under mono-service, fetches saas.aspx from its port (waiting up to two
+        /// minutes for it to answer) and stops the service; the page, or null when the port never answered.
+        /// </summary>
+        private string ServeOnce(int port)
         {
             string bin = Path.Combine(this.site.Root, "bin");
-            int port = ExplorerFixture.FreePort();
-            SetPort(Path.Combine(bin, "SylaVan.Explorer.exe.config"), port);
             string lockFile = Path.Combine(this.site.Root, "server.lock");
 
             Run("mono-service", "-l:\"" + lockFile + "\" -d:\"" + bin + "\" \"" + Path.Combine(bin, "SylaVan.Server.exe") + "\"");
@@ -70,12 +71,34 @@ namespace SylaVan.Tests
             {
                 Thread.Sleep(500);
             }
+            return html;
+        }
+
+        [Fact]
+        public void ServiceServesTheSiteOnItsConfiguredPortUntilItStops()
+        {
+            int port = ExplorerFixture.FreePort();
+            SetPort(Path.Combine(this.site.Root, "bin", "SylaVan.Explorer.exe.config"), port);
+
+            string html = this.ServeOnce(port);
 
             Assert.Contains("<h1>Welcome to SylaVan</h1>", html);
             Assert.False(PeerServer.IsLocalPortFromPeerServer(port));
             string log = File.ReadAllText(Path.Combine(this.site.Root, "logs", "WindowsService.log"));
             Assert.Contains("WebServerPort is " + port, log);
             Assert.Contains("Stopped Service SylaVan Server.", log);
+        }
+
+        [Fact]
+        public void ServiceStoppedAndStartedAgainAtOnceServesItsPort()
+        {
+            int port = ExplorerFixture.FreePort();
+            SetPort(Path.Combine(this.site.Root, "bin", "SylaVan.Explorer.exe.config"), port);
+            this.ServeOnce(port);
+
+            string html = this.ServeOnce(port);
+
+            Assert.Contains("<h1>Welcome to SylaVan</h1>", html);
         }
 
         [Fact]

@@ -530,7 +530,6 @@ namespace SylaVan.Core.Servers
             Boolean startListen = true;
 
             this.socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            this.socket.ExclusiveAddressUse = true;
 
             try
             {
@@ -545,6 +544,7 @@ namespace SylaVan.Core.Servers
                 startListen = false;
                 if (this.socket != null)
                     this.socket.Close();
+                throw;
             }
             if (startListen)
             {
