@@ -51,12 +51,13 @@ namespace SylaVan.Tests
             return logs.ToString();
         }
 
-        [Fact]
-        public void ServiceServesTheSiteOnItsConfiguredPortUntilItStops()
+        /// <summary>
+        /// Starts the service on the site's bin under mono-service, fetches saas.aspx from its port (waiting up to two
+        /// minutes for it to answer) and stops the service; the page, or null when the port never answered.
+        /// </summary>
+        private string ServeOnce(int port)
         {
             string bin = Path.Combine(this.site.Root, "bin");
-            int port = ExplorerFixture.FreePort();
-            SetPort(Path.Combine(bin, "SylaVan.Explorer.exe.config"), port);
             string lockFile = Path.Combine(this.site.Root, "server.lock");
 
             Run("mono-service", "-l:\"" + lockFile + "\" -d:\"" + bin + "\" \"" + Path.Combine(bin, "SylaVan.Server.exe") + "\"");
@@ -81,6 +82,16 @@ namespace SylaVan.Tests
             {
                 Thread.Sleep(500);
             }
+            return html;
+        }
+
+        [Fact]
+        public void ServiceServesTheSiteOnItsConfiguredPortUntilItStops()
+        {
+            int port = ExplorerFixture.FreePort();
+            SetPort(Path.Combine(this.site.Root, "bin", "SylaVan.Explorer.exe.config"), port);
+
+            string html = this.ServeOnce(port);
 
             Assert.True(html != null, "The server did not answer on port " + port + ". Its logs:\n" + Logs(this.site.Root));
             Assert.Contains("<h1>Welcome to SylaVan</h1>", html);
@@ -88,6 +99,19 @@ namespace SylaVan.Tests
             string log = File.ReadAllText(Path.Combine(this.site.Root, "logs", "WindowsService.log"));
             Assert.Contains("WebServerPort is " + port, log);
             Assert.Contains("Stopped Service SylaVan Server.", log);
+        }
+
+        [Fact]
+        public void ServiceStoppedAndStartedAgainAtOnceServesItsPort()
+        {
+            int port = ExplorerFixture.FreePort();
+            SetPort(Path.Combine(this.site.Root, "bin", "SylaVan.Explorer.exe.config"), port);
+            this.ServeOnce(port);
+
+            string html = this.ServeOnce(port);
+
+            Assert.True(html != null, "The server did not answer on port " + port + " again. Its logs:\n" + Logs(this.site.Root));
+            Assert.Contains("<h1>Welcome to SylaVan</h1>", html);
         }
 
         [Fact]
