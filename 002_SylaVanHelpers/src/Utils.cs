@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -37,11 +38,21 @@ namespace SylaVan.Helpers
         #region Public Properties
 
         /// <summary>
-        /// Gets the base folder of the running application (ends with the path separator).
+        /// Gets the application's root folder (ends with the path separator): the web site's folder, where
+        /// the site's application domain starts, and the same folder for a program that runs from the
+        /// site's bin folder (the Explorer).
         /// </summary>
         public static string BaseDirectory
         {
-            get { return AppDomain.CurrentDomain.BaseDirectory; }
+            get
+            {
+                string path = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+                if (string.Equals(Path.GetFileName(path), "bin", StringComparison.OrdinalIgnoreCase))
+                {
+                    path = Path.GetDirectoryName(path);
+                }
+                return path + Path.DirectorySeparatorChar;
+            }
         }
 
         #endregion

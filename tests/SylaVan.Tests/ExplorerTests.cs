@@ -16,7 +16,8 @@ namespace SylaVan.Tests
     /// <summary>
     /// The Explorer installed in a copy of web/ (its bin holds the program's settings, SylaVan.Explorer.exe.config,
     /// with a free port for its web server and no licence dialog at the start), running on an X display (an Xvfb
-    /// of its own when DISPLAY is not set) in an application domain that reads those settings.
+    /// of its own when DISPLAY is not set) in an application domain based in that bin folder that reads those
+    /// settings.
     /// </summary>
     public sealed class ExplorerFixture : IDisposable
     {
@@ -51,9 +52,18 @@ namespace SylaVan.Tests
                 ((XmlElement)config.SelectSingleNode("/configuration/SylaVan/WebServer")).SetAttribute("Port", FreePort().ToString());
                 ((XmlElement)config.SelectSingleNode("/configuration/SylaVan/Explorer")).SetAttribute("ShowLicenseCheck", "false");
                 config.Save(this.ConfigFile);
+                // The Explorer runs from its site's bin folder, which also gets the tests' own assemblies.
+                foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                {
+                    string target = Path.Combine(this.Bin, Path.GetFileName(file));
+                    if (!File.Exists(target))
+                    {
+                        File.Copy(file, target);
+                    }
+                }
 
                 AppDomainSetup setup = new AppDomainSetup();
-                setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
+                setup.ApplicationBase = this.Bin;
                 setup.ConfigurationFile = this.ConfigFile;
                 this.domain = AppDomain.CreateDomain("SylaVan.Explorer.Tests", null, setup);
                 this.Driver = (ExplorerDriver)this.domain.CreateInstanceAndUnwrap(typeof(ExplorerDriver).Assembly.FullName, typeof(ExplorerDriver).FullName);
@@ -402,6 +412,16 @@ namespace SylaVan.Tests
             Assert.Contains("Your license key is invalid. Please contact sales@sylavan.example for a valid license.", this.explorer.Driver.Messages);
             Assert.Contains("This is an invalid key.", this.explorer.Driver.Messages);
             Assert.DoesNotContain("AB123", File.ReadAllText(this.explorer.WebConfigFile));
+        }
+
+        [Fact]
+        public void LicenseCheckCountsTheTrialDaysOfAFreshInstall()
+        {
+            this.explorer.Driver.WhenDialog("LicenseCheck", "lblHeader?", "btnContinueTrial!");
+            this.explorer.Driver.ClickMenu("&Tools", "&License...");
+
+            string[] messages = this.explorer.Driver.Messages;
+            Assert.Matches("^GalbeVio Services Only - You have [0-9]+ trial days$", messages[messages.Length - 1]);
         }
 
         [Fact]
