@@ -90,10 +90,14 @@ bash "$ROOT/stubs/SearchEngines/start.sh"
 # "web/start.sh explorer": the Explorer (004) in place of the web host. It runs from web/bin, where the build puts
 # it with its settings (SylaVan.Explorer.exe.config), and serves web/ itself on the port of its settings (8089). On
 # a display it shows there; without one (DISPLAY unset) it runs under Xvfb (xvfb-run, package xvfb) on display
-# :$XVFB_NUM (default 99), where "import -display :99 -window root shot.png" takes a screenshot.
+# :$XVFB_NUM (default 99), where "import -display :99 -window root shot.png" takes a screenshot. The links that
+# it opens (Process.Start of a URL) go to the desktop's URL opener, xdg-open (package xdg-utils).
 if [ "$1" = "explorer" ]; then
 	cd "$WEB/bin"
 	export MONO_IOMAP=all
+	if ! command -v xdg-open >/dev/null; then
+		apt-get install -y -q xdg-utils >/dev/null
+	fi
 	if [ -n "$DISPLAY" ]; then
 		exec mono SylaVan.Explorer.exe
 	fi
