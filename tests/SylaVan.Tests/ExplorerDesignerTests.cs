@@ -281,6 +281,17 @@ namespace SylaVan.Tests
             Assert.Equal("120", screen.GetAttribute("PosX"));
             Assert.Equal("64", screen.GetAttribute("PosY"));
         }
+
+        [Fact]
+        public void ViewDesignerSavedWithoutAChangeKeepsTheFieldsVisible()
+        {
+            this.OpenSample();
+            this.designer.ClickDesignerButton("Save View Designer");
+
+            XmlDocument view = new XmlDocument();
+            view.Load(this.sample);
+            Assert.Equal("true", ((XmlElement)view.SelectSingleNode("//Field[@ID='Greeting']")).GetAttribute("IsVisible"));
+        }
     }
 
     [CollectionDefinition(ExplorerDesignerTests.Windows)]
