@@ -292,6 +292,18 @@ namespace SylaVan.Tests
             view.Load(this.sample);
             Assert.Equal("true", ((XmlElement)view.SelectSingleNode("//Field[@ID='Greeting']")).GetAttribute("IsVisible"));
         }
+
+        [Fact]
+        public void ViewDesignerShowsTheMessageTemplatesRegionsAndFields()
+        {
+            this.designer.Select("Sys", "Views", "MessageTemplates", "MessageTemplates.xml");
+            string[] regions = this.designer.SurfaceRegions();
+            // The view designer loads a view when its document opens: sample.xml opens anew in the other tests.
+            this.designer.ClickDesignerMenu("Close All Documents");
+
+            Assert.Equal(new[] { "Search1", "Grid1", "Form1", "Report1" }, regions.Select(r => r.Substring(0, r.IndexOf(':'))));
+            Assert.Contains("Report1: Code,Culture,Description,Body", regions);
+        }
     }
 
     [CollectionDefinition(ExplorerDesignerTests.Windows)]

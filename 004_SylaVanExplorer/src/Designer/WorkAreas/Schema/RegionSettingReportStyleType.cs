@@ -11,5 +11,8 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Schema {
         
         /// <remarks/>
         custom,
+        
+        /// <remarks/>
+        table,
     }
 }

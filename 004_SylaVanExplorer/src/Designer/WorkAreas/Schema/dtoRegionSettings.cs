@@ -292,7 +292,7 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Schema {
         
         private Design designField;
         
-        private string extraConfigsField;
+        private object extraConfigsField;
         
         private bool exportField;
         
@@ -338,7 +338,7 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Schema {
             }
         }
         
-        public string ExtraConfigs {
+        public object ExtraConfigs {
             get {
                 return this.extraConfigsField;
             }
