@@ -90,8 +90,10 @@ bash "$ROOT/stubs/SearchEngines/start.sh"
 # "web/start.sh explorer": the Explorer (004) in place of the web host. It runs from web/bin, where the build puts
 # it with its settings (SylaVan.Explorer.exe.config), and serves web/ itself on the port of its settings (8089). On
 # a display it shows there; without one (DISPLAY unset) it runs under Xvfb (xvfb-run, package xvfb) on display
-# :$XVFB_NUM (default 99), where "import -display :99 -window root shot.png" takes a screenshot. The links that
-# it opens (Process.Start of a URL) go to the desktop's URL opener, xdg-open (package xdg-utils).
+# :$XVFB_NUM (default 99), where "import -display :99 -window root shot.png" takes a screenshot. It installs the
+# desktop's URL opener, xdg-open (package xdg-utils), when missing; but Debian 12's Mono 6.8 never hands a URL to
+# it: its shell execute looks xdg-open up and then gives up without running it, so Process.Start of a URL (the
+# links that the Explorer opens) throws Win32Exception "Cannot find the specified file" whatever is installed.
 if [ "$1" = "explorer" ]; then
 	cd "$WEB/bin"
 	export MONO_IOMAP=all
