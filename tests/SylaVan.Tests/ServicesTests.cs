@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -297,19 +296,12 @@ namespace SylaVan.Tests
         /// </summary>
         private string RoomType(string serviceID, string id, string code, string description)
         {
-            Dictionary<string, string> fields = new Dictionary<string, string>
+            string response = XViewTests.Operation(this.site.Probe, @"\pms\ui\views\roomtypes\manage.xml", "RoomTypes_Form1", serviceID, new Dictionary<string, string>
             {
                 { "RoomTypeID", id }, { "PropertyID", "1" }, { "Code", code }, { "IsActive", "1" }, { "CreationDate", "2026-12-13" }, { "Description", description },
-            };
-            Exchange answer = this.site.Probe.Send(new Exchange
-            {
-                Page = "Packages/Sys/v3.0.25/UI/Web/WorkAreas/Services.aspx?aid=1",
-                Verb = "POST",
-                Form = "viewDocID=RoomTypes_Form1&viewCtrlID=view%24&viewData=&serviceID=" + serviceID + "&servicePath=" + HttpUtility.UrlEncode(@"\pms\ui\views\roomtypes\manage.xml") +
-                    "&regionID=Form1&serviceData=&" + string.Join("&", fields.Select(f => HttpUtility.UrlEncode("view$_ROOMTYPES_FORM1_FORM1_" + f.Key.ToUpper()) + "=" + HttpUtility.UrlEncode(f.Value))),
             });
-            Assert.Contains("<HasExceptions>false</HasExceptions>", answer.Body);
-            return answer.Body;
+            Assert.Contains("<HasExceptions>false</HasExceptions>", response);
+            return response;
         }
 
         [Fact]

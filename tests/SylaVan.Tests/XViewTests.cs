@@ -58,13 +58,22 @@ namespace SylaVan.Tests
         /// </summary>
         private string Operation(string serviceID, IDictionary<string, string> form, string view = "MessageTemplates")
         {
+            return Operation(this.site.Probe, @"\Sys\UI\Views\MessageTemplates\" + view + ".xml", view, serviceID, form);
+        }
+
+        /// <summary>
+        /// Runs a service of a view's document (its path, the view's ID) through the services page with the fields of
+        /// the view's region Form1, as an operation button does; gives back the ServiceResponse's XML.
+        /// </summary>
+        internal static string Operation(PageProbe probe, string servicePath, string view, string serviceID, IDictionary<string, string> form)
+        {
             string fields = string.Join("&", form.Select(f => HttpUtility.UrlEncode(Prefix + "_" + view.ToUpper() + "_FORM1_" + f.Key.ToUpper()) + "=" + HttpUtility.UrlEncode(f.Value)));
-            Exchange answer = this.site.Probe.Send(new Exchange
+            Exchange answer = probe.Send(new Exchange
             {
                 Page = Pages + "Services.aspx?aid=1",
                 Verb = "POST",
                 Form = "applicationGuid=2747fbd9-a27d-4bde-9a8f-152935814197&viewDocID=" + view + "&viewCtrlID=" + HttpUtility.UrlEncode(Prefix) +
-                    "&viewData=&serviceID=" + serviceID + "&servicePath=" + HttpUtility.UrlEncode(@"\Sys\UI\Views\MessageTemplates\" + view + ".xml") +
+                    "&viewData=&serviceID=" + serviceID + "&servicePath=" + HttpUtility.UrlEncode(servicePath) +
                     "&regionID=Form1&serviceData=&" + fields,
             });
             Assert.Equal(200, answer.Status);
