@@ -127,11 +127,17 @@ namespace SylaVan.Tests
             }
             string clientData = "2747fbd9-a27d-4bde-9a8f-152935814197;1;-1;en-US;" + requestType + ";" + HttpUtility.UrlEncode(requestData);
 
-            string answer = this.GetNavData(clientData);
+            string answer;
+            object order;
+            lock (AdministrationTests.WorkAreas)
+            {
+                answer = this.GetNavData(clientData);
+                order = HomeOrder();
+            }
 
             Match result = Regex.Match(answer ?? string.Empty, "<GetNavDataResult>(.*)</GetNavDataResult>");
             Assert.True(result.Success, answer);
-            Assert.Contains(string.Format(expected, HomeOrder()), HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
+            Assert.Contains(string.Format(expected, order), HttpUtility.UrlDecode(HttpUtility.HtmlDecode(result.Groups[1].Value)));
         }
 
         /// <summary>Home's order among the root work areas (the work-area manager's tests renumber them).</summary>

@@ -31,47 +31,50 @@ namespace SylaVan.Tests
         [Fact]
         public void TheEditorsViewEditButtonOpensTheViewWhoseChangesShowOnTheWorkArea()
         {
-            Browser browser = this.SignIn();
-            int id = A.NewChild(browser);
-            string name = null;
-            try
+            lock (A.WorkAreas)
             {
-                browser.PostBack(new Dictionary<string, string>
+                Browser browser = this.SignIn();
+                int id = A.NewChild(browser);
+                string name = null;
+                try
                 {
-                    { SignInTests.Field(browser, "lbMiddleArea"), A.Option(browser, "lbMiddleArea", 0) },
-                    { SignInTests.Field(browser, "btnMiddleEdit") + ".x", "1" },
-                    { SignInTests.Field(browser, "btnMiddleEdit") + ".y", "1" },
-                });
-                Assert.Contains("ViewEdit.aspx?aid=1", browser.Page);
-                int viewID = Convert.ToInt32(A.Scalar("SELECT [WorkAreaViewID] FROM [dbo].[tSys_WorkAreaViews] WHERE [WorkAreaID] = @p0", id));
-                Assert.Contains("wvid=" + viewID, browser.Page);
+                    browser.PostBack(new Dictionary<string, string>
+                    {
+                        { SignInTests.Field(browser, "lbMiddleArea"), A.Option(browser, "lbMiddleArea", 0) },
+                        { SignInTests.Field(browser, "btnMiddleEdit") + ".x", "1" },
+                        { SignInTests.Field(browser, "btnMiddleEdit") + ".y", "1" },
+                    });
+                    Assert.Contains("ViewEdit.aspx?aid=1", browser.Page);
+                    int viewID = Convert.ToInt32(A.Scalar("SELECT [WorkAreaViewID] FROM [dbo].[tSys_WorkAreaViews] WHERE [WorkAreaID] = @p0", id));
+                    Assert.Contains("wvid=" + viewID, browser.Page);
 
-                const string Tree = "AuthorizationControl_tvAuthorizations";
-                string title = "Title " + Guid.NewGuid().ToString("N");
-                name = "Renamed" + id;
-                Dictionary<string, string> fields = A.Checked(browser.Html);
-                fields[A.Box(browser.Html, Tree, A.NodePath(browser.Html, Tree, A.NodePath(browser.Html, Tree, string.Empty, "Users that signed in"), "Edit"))] = "on";
-                fields[SignInTests.Field(browser, "tbViewName")] = name;
-                fields[SignInTests.Field(browser, "tbLocalizeTitleEN")] = title;
-                fields[SignInTests.Field(browser, "cbShowHeaderTitle")] = "on";
-                fields[SignInTests.Field(browser, "tbHeight")] = "333";
-                Assert.Contains("The view is saved.", browser.PostBack(fields, A.LinkTarget(browser, "Save")));
+                    const string Tree = "AuthorizationControl_tvAuthorizations";
+                    string title = "Title " + Guid.NewGuid().ToString("N");
+                    name = "Renamed" + id;
+                    Dictionary<string, string> fields = A.Checked(browser.Html);
+                    fields[A.Box(browser.Html, Tree, A.NodePath(browser.Html, Tree, A.NodePath(browser.Html, Tree, string.Empty, "Users that signed in"), "Edit"))] = "on";
+                    fields[SignInTests.Field(browser, "tbViewName")] = name;
+                    fields[SignInTests.Field(browser, "tbLocalizeTitleEN")] = title;
+                    fields[SignInTests.Field(browser, "cbShowHeaderTitle")] = "on";
+                    fields[SignInTests.Field(browser, "tbHeight")] = "333";
+                    Assert.Contains("The view is saved.", browser.PostBack(fields, A.LinkTarget(browser, "Save")));
 
-                Assert.Equal(name + " $_" + name + " t 333", A.Scalar("SELECT CONCAT([Name], ' ', [TitleLocalizationKey], ' ', [ShowHeaderTitle], ' ', [Height]) FROM [dbo].[tSys_WorkAreaViews] WHERE [WorkAreaViewID] = @p0", viewID));
-                Assert.Equal(1, Convert.ToInt32(A.Scalar("SELECT COUNT(*) FROM [dbo].[tSys_WorkAreaViewAuths] WHERE [WorkAreaViewID] = @p0 AND [RoleID] = 10 AND [AuthType] = 'VE'", viewID)));
+                    Assert.Equal(name + " $_" + name + " t 333", A.Scalar("SELECT CONCAT([Name], ' ', [TitleLocalizationKey], ' ', [ShowHeaderTitle], ' ', [Height]) FROM [dbo].[tSys_WorkAreaViews] WHERE [WorkAreaViewID] = @p0", viewID));
+                    Assert.Equal(1, Convert.ToInt32(A.Scalar("SELECT COUNT(*) FROM [dbo].[tSys_WorkAreaViewAuths] WHERE [WorkAreaViewID] = @p0 AND [RoleID] = 10 AND [AuthType] = 'VE'", viewID)));
 
-                // The work area shows the new title; its view's Configure button opens the editor again.
-                string html = browser.Get("saas.aspx?aid=1&waid=" + id);
-                Assert.Contains(title, html);
-                Match configure = Regex.Match(html, "href=\"(/[^\"]*ViewEdit\\.aspx\\?[^\"]*wvid=" + viewID + ")\"");
-                Assert.True(configure.Success, "no Configure button");
-                browser.Get(System.Web.HttpUtility.HtmlDecode(configure.Groups[1].Value).TrimStart('/'));
-                Assert.Contains("value=\"" + title + "\"", browser.Html);
-            }
-            finally
-            {
-                A.Delete(id);
-                A.Scalar("DELETE FROM [dbo].[tSys_Localizations] WHERE [Key] = @p0", "$_" + name);
+                    // The work area shows the new title; its view's Configure button opens the editor again.
+                    string html = browser.Get("saas.aspx?aid=1&waid=" + id);
+                    Assert.Contains(title, html);
+                    Match configure = Regex.Match(html, "href=\"(/[^\"]*ViewEdit\\.aspx\\?[^\"]*wvid=" + viewID + ")\"");
+                    Assert.True(configure.Success, "no Configure button");
+                    browser.Get(System.Web.HttpUtility.HtmlDecode(configure.Groups[1].Value).TrimStart('/'));
+                    Assert.Contains("value=\"" + title + "\"", browser.Html);
+                }
+                finally
+                {
+                    A.Delete(id);
+                    A.Scalar("DELETE FROM [dbo].[tSys_Localizations] WHERE [Key] = @p0", "$_" + name);
+                }
             }
         }
 
