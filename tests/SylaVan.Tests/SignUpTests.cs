@@ -22,6 +22,8 @@ namespace SylaVan.Tests
         public SignUpTests(SqlServerFixture sqlServer, WebSiteFixture site)
         {
             this.site = site;
+            // the site's mail pickup folder, which web/start.sh makes: without it the sign-ups' mails are not written
+            Directory.CreateDirectory("/tmp/sylavan-mail");
         }
 
         private static string NewEmail(string kind)
