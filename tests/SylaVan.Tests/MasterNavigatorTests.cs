@@ -29,11 +29,12 @@ namespace SylaVan.Tests
             ServerTests.SetPort(Path.Combine(bin, "SylaVan.Explorer.exe.config"), this.Port);
             this.lockFile = Path.Combine(this.site.Root, "server.lock");
             ServerTests.Run("mono-service", "-l:\"" + this.lockFile + "\" -d:\"" + bin + "\" \"" + Path.Combine(bin, "SylaVan.Server.exe") + "\"");
-            for (int i = 0; i < 120 && this.Send("GET", "saas.aspx", null, null) == null; i++)
+            string answer = null;
+            for (int i = 0; i < 120 && (answer = this.Send("GET", "saas.aspx", null, null)) == null; i++)
             {
                 Thread.Sleep(1000);
             }
-            if (this.Send("GET", "saas.aspx", null, null) == null)
+            if (answer == null)
             {
                 string logs = ServerTests.Logs(this.site.Root);
                 this.Dispose();
