@@ -7,7 +7,8 @@
 #      the page works without it),
 #   4. the SQL Server stand-in (stubs/SqlServer/start.sh, 127.0.0.1:1433) and the search engines' stand-in
 #      (stubs/SearchEngines/start.sh, 127.0.0.1:8095, that the CIntel views' search proxies call),
-#   5. the ASP.NET host serving web/ on 127.0.0.1:$PORT (default 8088) with MONO_IOMAP=all, in the background:
+#   5. the ASP.NET host serving web/ on 127.0.0.1:$PORT (default 8088) with MONO_IOMAP=all and
+#      MONO_MANAGED_WATCHER=1 (see README), in the background:
 #      xsp4 where it runs. Debian 12's xsp4 4.2 does not run on its Mono 6.8 (TypeLoadException on the removed
 #      Mono.Security.Protocol.Tls types), so there Mono's FastCGI server (mono-fastcgi-server4, on
 #      127.0.0.1:$FCGI_PORT, default 9088) behind nginx (nginx-light) takes its place.
@@ -96,7 +97,7 @@ bash "$ROOT/stubs/SearchEngines/start.sh"
 # links that the Explorer opens) throws Win32Exception "Cannot find the specified file" whatever is installed.
 if [ "$1" = "explorer" ]; then
 	cd "$WEB/bin"
-	export MONO_IOMAP=all
+	export MONO_IOMAP=all MONO_MANAGED_WATCHER=1
 	if ! command -v xdg-open >/dev/null; then
 		apt-get install -y -q xdg-utils >/dev/null
 	fi
@@ -115,7 +116,7 @@ if answers "$PORT"; then
 	exit 0
 fi
 cd "$WEB"
-export MONO_IOMAP=all
+export MONO_IOMAP=all MONO_MANAGED_WATCHER=1
 if xsp4 --version >/dev/null 2>&1; then
 	nohup xsp4 --root "$WEB" --address 127.0.0.1 --port "$PORT" --nonstop >>"$RUN/xsp4.log" 2>&1 </dev/null &
 	echo $! >"$RUN/xsp4.pid"
