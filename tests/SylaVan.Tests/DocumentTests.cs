@@ -118,6 +118,9 @@ namespace SylaVan.Tests
     /// </summary>
     public sealed class ServiceProbe : MarshalByRefObject
     {
+        /// <summary>The probe's application, which is unloaded before its folder is deleted (see WebSiteFixture.Dispose).</summary>
+        public AppDomain Domain { get { return AppDomain.CurrentDomain; } }
+
         public string[] Execute(string documentFile, string serviceID)
         {
             // The service request of the browser: documents are cached in the request's cache.
@@ -178,9 +181,10 @@ namespace SylaVan.Tests
         public void ServiceRunsItsStoredProcedureThroughExecuteProc()
         {
             string root = Path.Combine(Path.GetTempPath(), "sylavan-service-" + Guid.NewGuid().ToString("N"));
+            ServiceProbe probe = null;
             try
             {
-                ServiceProbe probe = CreateHostedProbe(root);
+                probe = CreateHostedProbe(root);
                 File.WriteAllText(Path.Combine(root, "Task.xml"), TaskXml);
                 File.WriteAllText(Path.Combine(root, "Service.xml"), string.Format(Xml, Path.Combine(root, "Task.xml")));
 
@@ -192,6 +196,10 @@ namespace SylaVan.Tests
             }
             finally
             {
+                if (probe != null)
+                {
+                    AppDomain.Unload(probe.Domain);
+                }
                 Directory.Delete(root, true);
             }
         }

@@ -20,6 +20,9 @@ namespace SylaVan.Tests
     /// </summary>
     public sealed class PmsProbe : MarshalByRefObject
     {
+        /// <summary>The probe's application, which is unloaded before its folder is deleted (see WebSiteFixture.Dispose).</summary>
+        public AppDomain Domain { get { return AppDomain.CurrentDomain; } }
+
         public const string ServicePath = "Packages/Pms/v3.0.25/UI/Web/Services/PmsService.svc";
 
         /// <summary>The SOAP 1.1 GetData call of the image browser's proxy; returns the response.</summary>
@@ -142,6 +145,8 @@ namespace SylaVan.Tests
 
         public void Dispose()
         {
+            AppDomain.Unload(this.Soap.Domain);
+            AppDomain.Unload(this.Services.Domain);
             this.site.Dispose();
         }
     }

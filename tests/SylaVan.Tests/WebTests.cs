@@ -36,6 +36,9 @@ namespace SylaVan.Tests
     /// </summary>
     public sealed class PageProbe : MarshalByRefObject
     {
+        /// <summary>The probe's application, which is unloaded before its folder is deleted (see WebSiteFixture.Dispose).</summary>
+        public AppDomain Domain { get { return AppDomain.CurrentDomain; } }
+
         public string Get(string page)
         {
             return this.Send(new Exchange { Page = page }).Body;
@@ -296,8 +299,13 @@ namespace SylaVan.Tests
 
         public string Root { get { return this.root; } }
 
+        /// <summary>
+        /// Unloads the application first: under MONO_MANAGED_WATCHER=1 its file watchers poll the site's folders, and
+        /// one that finds a folder gone midway throws on its own thread, which ends the test process.
+        /// </summary>
         public void Dispose()
         {
+            AppDomain.Unload(this.Probe.Domain);
             Directory.Delete(this.root, true);
         }
     }
