@@ -21,7 +21,7 @@ namespace SylaVan.Tests
         private const string Wizard = "saas.aspx?waid=2000";
 
         // The pickup folder of web.config's mail settings.
-        private const string MailFolder = "/tmp/sylavan-mail";
+        internal const string MailFolder = "/tmp/sylavan-mail";
 
         private readonly WebSiteFixture site;
 

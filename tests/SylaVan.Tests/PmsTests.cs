@@ -159,7 +159,6 @@ namespace SylaVan.Tests
     [Collection(SignInTests.Site)]
     public class PmsTests : IClassFixture<PmsProbes>
     {
-        private const string MailFolder = "/tmp/sylavan-mail";
         private readonly WebSiteFixture site;
         private readonly PmsProbes probes;
 
@@ -429,14 +428,14 @@ namespace SylaVan.Tests
             string campaignID = Regex.Match(added[1], "<ParameterName>@CampaignID</ParameterName>.*?<ParameterValue>(\\d+)</ParameterValue>", RegexOptions.Singleline).Groups[1].Value;
             Assert.NotEqual(string.Empty, campaignID);
 
-            Directory.CreateDirectory(MailFolder);
+            Directory.CreateDirectory(PagesTests.MailFolder);
             string[] sent = this.probes.Services.Service(document, "SManageEmailCampaign", "ManageEmailCampaign", fields.Concat(new[] { "OperationOperator=SEND", "CampaignID=" + campaignID }).ToArray());
             Assert.True(sent[2] == "False", sent[0]);
             string[] mails = new string[0];
             for (int wait = 0; wait < 40 && mails.Length < 2; wait++)
             {
                 Thread.Sleep(250);
-                mails = Directory.GetFiles(MailFolder, "*.eml").Select(File.ReadAllText).Where(m => m.Contains("Subject: " + subject)).ToArray();
+                mails = Directory.GetFiles(PagesTests.MailFolder, "*.eml").Select(File.ReadAllText).Where(m => m.Contains("Subject: " + subject)).ToArray();
             }
             Assert.Equal(2, mails.Length);
             Assert.Single(mails, m => m.Contains("To: anna.berg@guests.localhost") && m.Contains("&amp;__ENTITYID=8000") && m.Contains("A spring weekend"));

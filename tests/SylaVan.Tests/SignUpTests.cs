@@ -23,7 +23,7 @@ namespace SylaVan.Tests
         {
             this.site = site;
             // the site's mail pickup folder, which web/start.sh makes: without it the sign-ups' mails are not written
-            Directory.CreateDirectory("/tmp/sylavan-mail");
+            Directory.CreateDirectory(PagesTests.MailFolder);
         }
 
         private static string NewEmail(string kind)
@@ -110,7 +110,7 @@ namespace SylaVan.Tests
                 }
                 Assert.Equal(new[] { "100", "200", "300" }, rooms);
             }
-            Assert.Contains(Directory.GetFiles("/tmp/sylavan-mail", "*.eml").Select(File.ReadAllText), mail => mail.Contains("To: " + email) && mail.Contains("Subject: Welcome to Sample SignUpPMS"));
+            Assert.Contains(Directory.GetFiles(PagesTests.MailFolder, "*.eml").Select(File.ReadAllText), mail => mail.Contains("To: " + email) && mail.Contains("Subject: Welcome to Sample SignUpPMS"));
             html = SignInAtTheNewApplication(browser, email);
             Assert.Contains("id=\"ctl00_sloff\"", html);
         }
@@ -175,7 +175,7 @@ namespace SylaVan.Tests
             });
 
             Assert.Contains("A mail was sent to " + email + ".", html);
-            string mail = Directory.GetFiles("/tmp/sylavan-mail", "*.eml").Select(File.ReadAllText).Single(m => m.Contains("To: " + email));
+            string mail = Directory.GetFiles(PagesTests.MailFolder, "*.eml").Select(File.ReadAllText).Single(m => m.Contains("To: " + email));
             Match link = Regex.Match(mail, "<a href=\"http://localhost/([^\"]*)\"");
             browser.Get(HttpUtility.HtmlDecode(link.Groups[1].Value));
             html = browser.PostBack(new Dictionary<string, string>
