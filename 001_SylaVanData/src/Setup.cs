@@ -77,7 +77,7 @@ namespace SylaVan.Data
 			string owner = string.Empty;
 			string pattern;
 			Regex regex;
-			if(!string.Equals(ConfigurationManager.AppSettings["SylaVan.Database.Owner"], string.Empty))
+			if(!string.IsNullOrEmpty(ConfigurationManager.AppSettings["SylaVan.Database.Owner"]))
 			{
 				owner = ConfigurationManager.AppSettings["SylaVan.Database.Owner"];
 				// Replaces only dbo preceded by a non-word character and followed by a dot, or dbo
@@ -101,7 +101,7 @@ namespace SylaVan.Data
 
 			setupScript = setupScript.Replace("##TOKEN1##", "dbo.sys");
 						
-			if(!string.Equals(ConfigurationManager.AppSettings["SylaVan.Database.Owner"], string.Empty))
+			if(!string.IsNullOrEmpty(ConfigurationManager.AppSettings["SylaVan.Database.Owner"]))
 			{
 				owner = ConfigurationManager.AppSettings["SylaVan.Database.Owner"];
 				setupScript = setupScript.Replace("%DATABASE_OWNER%", owner);
@@ -156,7 +156,7 @@ namespace SylaVan.Data
 							sqlCommand.Connection = connection;
 							sqlCommand.CommandType = System.Data.CommandType.Text;
 							sqlCommand.CommandText = command;
-							if(ConfigurationManager.AppSettings["Setup.SQL.Timeout"] != string.Empty)
+							if(!string.IsNullOrEmpty(ConfigurationManager.AppSettings["Setup.SQL.Timeout"]))
 								sqlCommand.CommandTimeout = int.Parse(ConfigurationManager.AppSettings["Setup.SQL.Timeout"]);
 							else
 								sqlCommand.CommandTimeout = 180;
@@ -213,7 +213,7 @@ namespace SylaVan.Data
 		{
 			FileStream fss = null;
 			StreamReader sr = null;
-			if(string.Equals(ConfigurationManager.AppSettings["Setup.ReadFrom.DefaultEncoding"].ToLower(), "true"))
+			if(string.Equals((ConfigurationManager.AppSettings["Setup.ReadFrom.DefaultEncoding"] ?? string.Empty).ToLower(), "true"))
 			{
 				Encoding encoding = Encoding.Default;
 				fss = new FileStream(scriptPath, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -224,7 +224,7 @@ namespace SylaVan.Data
 			}
 			string script = sr.ReadToEnd();
 
-			if(string.Equals(ConfigurationManager.AppSettings["Setup.ReadFrom.DefaultEncoding"].ToLower(), "true")){
+			if(string.Equals((ConfigurationManager.AppSettings["Setup.ReadFrom.DefaultEncoding"] ?? string.Empty).ToLower(), "true")){
 				if (fss != null)
 					fss.Close();
 			}
