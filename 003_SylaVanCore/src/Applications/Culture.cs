@@ -103,13 +103,14 @@ namespace SylaVan.Core.Applications
 
                     foreach (CultureInfo culture in Cultures)
                     {
+                        string languageName = culture.IsNeutralCulture ? culture.Name : culture.Parent.Name;
                         bool exists = false;
 
                         foreach (CultureInfo languageCulture in this.languages)
                         {
                             // Two cultures with the same parent, such as "fr-FR" and "fr-CA", add
                             // only one language entry.
-                            if (culture.Parent.Name == languageCulture.Name)
+                            if (languageName == languageCulture.Name)
                             {
                                 exists = true;
                                 break;
@@ -122,13 +123,13 @@ namespace SylaVan.Core.Applications
 
                             // "zh-CHS" is listed as "zh-CN" so that it agrees with GetLanguage,
                             // which reports every Chinese variant as "zh-CN".
-                            if (culture.Parent.Name == "zh-CHS")
+                            if (languageName == "zh-CHS")
                             {
                                 languageCulture = new CultureInfo("zh-CN");
                             }
                             else
                             {
-                                languageCulture = new CultureInfo(culture.Parent.Name);
+                                languageCulture = new CultureInfo(languageName);
                             }
 
                             languages.Add(languageCulture);
