@@ -54,9 +54,8 @@ namespace SylaVan.Core.Applications
             Guid appGuid = Guid.Empty;
             try
             {
-                // LoadDataWithDependencies returns false only when it caught an exception, so an
-                // application that is simply missing (no rows) does not by itself trigger the
-                // fallback.
+                // LoadDataWithDependencies returns false when it caught an exception or when the
+                // application is missing (no rows), and either case triggers the fallback.
                 if (!LoadDataWithDependencies(guid, applicationID, domainAddress))
                 {		  
                     // if application isn't found, try to load default application
@@ -121,10 +120,12 @@ namespace SylaVan.Core.Applications
 
                 // Read is called once to position on the first row; HasRows then decides whether
                 // that row is loaded. An empty first set leaves the Application fields untouched
-                // but still loads the later sets.
+                // and returns false without loading the later sets.
                 reader.Read();
                 if (reader.HasRows)
                     LoadData(reader, false);
+                else
+                    return false;
 
                 // Each later set is consumed only if the reader advances to it, so a shorter batch
                 // stops loading at the first missing set without error.
