@@ -878,7 +878,7 @@ namespace SylaVan.Core.Applications.Services
 
                         // Throws if the parameter element has no Value attribute; that exception,
                         // like any other here, stops filling the remaining parameters of this task
-                        // and is reported rather than rethrown.
+                        // and is reported and rethrown, so the task is not executed.
                         sqlParameter.Attributes["Value"].Value = value;
                         if (this.MessageManager.LogDetail)
                         {
@@ -891,6 +891,7 @@ namespace SylaVan.Core.Applications.Services
             {
                 string message = "Error in Setting $" + taskDoc.ID.ToUpper() + " [" + regionID + "].[" + fieldID + "] = '" + value +"'";
                 this.MessageManager.AddException(exc, message, true);
+                throw;
             }
         }
 
