@@ -127,7 +127,7 @@ namespace SylaVan.Core.Applications.Services.Tasks {
 
             Dictionary<string, string> keyValues = new Dictionary<string, string>();
 
-            string[] rows = rowValues.Split(";".ToCharArray());
+            string[] rows = (rowValues ?? string.Empty).Split(";".ToCharArray());
 
             if (rows != null && rows.Length > 0) {
 
