@@ -1163,13 +1163,14 @@ namespace SylaVan.Core.Configuration.Documents
                         filePath = accountPhysicalPath;
                         webPath = "/" + strEnd.Replace("\\", "/");
                         webPath = application.Account.GetAccountWebPath(-1, "CONFIGS", webPath);
+                        blankDoc.WebPath = webPath;
                     }
                 }
 
                 // The memory-cache key is built from filePath after the account override has been
                 // applied, so an account copy and the shared file get separate entries. The disk
-                // cache is keyed differently: blankDoc took webPath before the swap, so UniqueID
-                // comes from the requested path.
+                // cache follows the same split: blankDoc takes webPath after the swap, so UniqueID
+                // comes from the account path when an account copy exists.
                 cacheKeyDoc = "$DC." + filePath;
                 doc = (Document)CacheManager.DocumentGet(cacheKeyDoc);
 
