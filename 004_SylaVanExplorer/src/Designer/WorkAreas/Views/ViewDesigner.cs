@@ -721,16 +721,18 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views
         }
 
         /// <summary>
-        /// Orders fields by their Order text parsed as an integer. Every Order must be integer text
-        /// or the sort throws. Equal orders compare as equal, and List.Sort does not keep the file
-        /// order of equal items.
+        /// Orders fields by their Order text parsed as an integer. An Order that is missing or not
+        /// integer text counts as 0. Equal orders compare as equal, and List.Sort does not keep the
+        /// file order of equal items.
         /// </summary>
         private class FieldComparer : IComparer<Field>
         {
             int IComparer<Field>.Compare(Field fieldDataX, Field fieldDataY)
             {
-                int x = int.Parse(fieldDataX.FieldData.Order);
-                int y = int.Parse(fieldDataY.FieldData.Order);
+                int x;
+                int y;
+                int.TryParse(fieldDataX.FieldData.Order, out x);
+                int.TryParse(fieldDataY.FieldData.Order, out y);
                 if (x == y) 
                     return 0; 
                 else if (x < y) 

@@ -782,10 +782,12 @@ namespace SylaVan.Core.Configuration.Documents.Views.Regions.Fields
         /// <returns>Int</returns>
         int IComparer<Field>.Compare(Field x, Field y)
         {
-            // int.Parse throws if Order is empty or not numeric, which includes a missing Order
-            // attribute.
-            int iXOrder = int.Parse(x.Order);
-            int iYOrder = int.Parse(y.Order);
+            // An Order that is empty or not numeric, which includes a missing Order attribute,
+            // counts as 0.
+            int iXOrder;
+            int iYOrder;
+            int.TryParse(x.Order, out iXOrder);
+            int.TryParse(y.Order, out iYOrder);
 
             // Equal orders return 0, so fields that share an order keep no fixed relative position
             // under List.Sort.
