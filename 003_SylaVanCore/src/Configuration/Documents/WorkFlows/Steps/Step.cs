@@ -107,7 +107,7 @@ namespace SylaVan.Core.Configuration.Documents.WorkFlows.Steps{
 					if(evaluate == null){
 						// InnerText is never null, so after the first successful read the value is
 						// cached and the node is not queried again.
-						evaluate = node.SelectSingleNode("Evaluate").InnerText;
+						evaluate = node.SelectSingleNode("Evaluate") != null ? node.SelectSingleNode("Evaluate").InnerText : string.Empty;
 					}
 					return evaluate;
 				}
