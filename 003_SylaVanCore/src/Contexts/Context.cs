@@ -268,7 +268,14 @@ namespace SylaVan.Core.Contexts
                     }
                 case TokenAccountEmail:
                     {
-                        return Application.UserManager.CurrentUser.Email;
+                        if (Application.UserManager.CurrentUser != null)
+                        {
+                            return Application.UserManager.CurrentUser.Email;
+                        }
+                        else
+                        {
+                            return string.Empty;
+                        }
                     }
                 case TokenURL:
                     {
@@ -329,7 +336,8 @@ namespace SylaVan.Core.Contexts
                 case TokenAccountID:
                 case TokenActiveAccountID:
                     {
-                        if (HttpContext.Current != null && HttpContext.Current.Request.QueryString["_CTX_ACCOUNTID"] != null)
+                        if (HttpContext.Current != null && HttpContext.Current.Request.QueryString["_CTX_ACCOUNTID"] != null
+                            && Application.UserManager.CurrentUser != null && Application.UserManager.CurrentUser.IsAdministrator)
                         {
                             return HttpContext.Current.Request.QueryString["_CTX_ACCOUNTID"].ToString();
                         }

@@ -25,7 +25,7 @@ namespace SylaVan.Core.Web.Administration.Views
         {
             get
             {
-                if (HttpContext.Current != null && HttpContext.Current.Request.QueryString["_CTX_ACCOUNTID"] != null)
+                if (HttpContext.Current != null && HttpContext.Current.Request.QueryString["_CTX_ACCOUNTID"] != null && Application.UserManager.CurrentUser.IsAdministrator)
                 {
                     return int.Parse(HttpContext.Current.Request.QueryString["_CTX_ACCOUNTID"].ToString());
                 }
