@@ -1111,9 +1111,13 @@ namespace SylaVan.Core.Exports
 					{
 						result.Append("@" + column.Name + " nvarchar(max)");
 					}
-					else if (column.DataType.SqlDataType.ToString().ToLower() == "nvarchar")
+					else if (column.DataType.SqlDataType.ToString().ToLower() == "nvarchar" || column.DataType.SqlDataType.ToString().ToLower() == "varchar" || column.DataType.SqlDataType.ToString().ToLower() == "char" || column.DataType.SqlDataType.ToString().ToLower() == "nchar")
 					{
 						result.Append("@" + column.Name + " " + column.DataType.SqlDataType.ToString().ToLower() + "(" + column.DataType.MaximumLength + ")");
+					}
+					else if (column.DataType.SqlDataType.ToString().ToLower() == "numeric" || column.DataType.SqlDataType.ToString().ToLower() == "decimal")
+					{
+						result.Append("@" + column.Name + " " + column.DataType.SqlDataType.ToString().ToLower() + "(" + column.DataType.NumericPrecision + ", " + column.DataType.NumericScale + ")");
 					}
 					else
 					{
