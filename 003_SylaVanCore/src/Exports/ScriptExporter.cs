@@ -345,10 +345,12 @@ namespace SylaVan.Core.Exports
             //-------------
             Dictionary<string, StringCollection> viewsScriptDrop = new Dictionary<string, StringCollection>();
             Dictionary<string, StringCollection> viewsScript = new Dictionary<string, StringCollection>();
+            Dictionary<string, Microsoft.SqlServer.Management.Smo.View> viewObjects = new Dictionary<string, Microsoft.SqlServer.Management.Smo.View>();
             foreach (Microsoft.SqlServer.Management.Smo.View view in this.ExportManager.Database.Views)
             {
                 if (!view.IsSystemObject)
                 {
+                    viewObjects[view.Name] = view;
                     if (scriptDrops)
                     {
                         ScriptOptions.ScriptDrops = true;
@@ -436,9 +438,9 @@ namespace SylaVan.Core.Exports
             Dictionary<string, StringCollection> viewsScriptDependencies = new Dictionary<string, StringCollection>();
             foreach (KeyValuePair<string, StringCollection> pair in viewsScript)
             {
-                // The view is looked up again by name alone, so the lookup uses the database's
-                // default schema.
-                Microsoft.SqlServer.Management.Smo.View view = this.ExportManager.Database.Views[pair.Key];
+                // The view object kept while collecting scripts is reused, so its own schema is
+                // kept.
+                Microsoft.SqlServer.Management.Smo.View view = viewObjects[pair.Key];
                 Microsoft.SqlServer.Management.Smo.UrnCollection urns = new Microsoft.SqlServer.Management.Smo.UrnCollection();
                 urns.Add(view.Urn);
 
