@@ -44,7 +44,11 @@ namespace Google.GData.Analytics
             {
                 if (this.definition == null)
                 {
-                    this.definition = this.FindExtensions<Definition>("definition", "http://schemas.google.com/analytics/2009")[0];
+                    var found = this.FindExtensions<Definition>("definition", "http://schemas.google.com/analytics/2009");
+                    if (found.Count > 0)
+                    {
+                        this.definition = found[0];
+                    }
                 }
                 return this.definition;
             }
