@@ -337,27 +337,29 @@ namespace SylaVan.Core.Packages
 
                     if (dt.Rows.Count > 0)
                     {
-                        string activeCompanyID = dt.Rows[0]["ActiveCompanyID"].ToString();
-                        string activePropertyID = dt.Rows[0]["ActivePropertyID"].ToString();
+                        string activeCompanyID = dt.Rows[0]["ActiveCompanyID"] == DBNull.Value ? "NULL" : dt.Rows[0]["ActiveCompanyID"].ToString();
+                        string activePropertyID = dt.Rows[0]["ActivePropertyID"] == DBNull.Value ? "NULL" : dt.Rows[0]["ActivePropertyID"].ToString();
 
                         sqlstr = new StringBuilder();
-                        // The IDs are inserted into the SQL as text; a null value turns into an
-                        // empty string and produces invalid SQL.
+                        // The IDs are inserted into the SQL as text; a null value is written as
+                        // NULL.
                         sqlstr.AppendLine("UPDATE tPms_Sys_Contexts SET ActiveCompanyID=" + activeCompanyID + ", ActivePropertyID=" + activePropertyID + " WHERE ContextID=" + toContext);
                         toDatabase.ExecuteNonQuery(sqlstr.ToString());
                     }
                     else
                     {
                         message.AppendLine("Invalid from contextID " + fromContext);
-                        // These early returns leave constraints and triggers switched off on the
-                        // target database, because the finally block that turns them back on has
-                        // not been reached yet.
+                        // These early returns switch constraints and triggers back on themselves,
+                        // because the finally block that turns them back on has not been reached
+                        // yet.
+                        toDatabase.ExecuteNonQuery("exec sp_MSforeachtable 'ALTER TABLE ? CHECK CONSTRAINT ALL'\nexec sp_MSforeachtable 'ALTER TABLE ? ENABLE TRIGGER ALL'");
                         return;
                     }
                 }
                 else
                 {
                     message.AppendLine("Invalid to contextID " + toContext);
+                    toDatabase.ExecuteNonQuery("exec sp_MSforeachtable 'ALTER TABLE ? CHECK CONSTRAINT ALL'\nexec sp_MSforeachtable 'ALTER TABLE ? ENABLE TRIGGER ALL'");
                     return;
                 }
             }
@@ -378,6 +380,7 @@ namespace SylaVan.Core.Packages
                 else
                 {
                     message.AppendLine("Invalid contextID " + toContext);
+                    toDatabase.ExecuteNonQuery("exec sp_MSforeachtable 'ALTER TABLE ? CHECK CONSTRAINT ALL'\nexec sp_MSforeachtable 'ALTER TABLE ? ENABLE TRIGGER ALL'");
                     return;
                 }
             }
