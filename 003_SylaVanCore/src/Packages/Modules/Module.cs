@@ -679,10 +679,10 @@ namespace SylaVan.Core.Packages.Modules
         {
             WorkArea workArea = new WorkArea(this);
 
-            int moduleID = GetParentModuleID(workPage.WorkArea.ParentID);
+            int moduleID = GetParentModuleID(workPage.WorkArea.ID);
             // Only an account admin in an APP type application may skip the parent check. Everyone
-            // else is refused, with null, when the module found for the current work area's parent
-            // is 1000. GetParentModuleID gives -1 for an unknown parent, and -1 passes this check.
+            // else is refused, with null, when the module found for the current work area, the new
+            // parent, is 1000. GetParentModuleID gives -1 for an unknown parent, and -1 passes this check.
             if (this.Application.Type == ApplicationType.APP && this.Application.UserManager.CurrentUser != null && this.Application.UserManager.CurrentUser.IsAccountAdmin)
             {
                 //It's a package, we can add a work area to be the child of a non application work area.
