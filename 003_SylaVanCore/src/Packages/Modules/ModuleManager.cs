@@ -355,9 +355,9 @@ namespace SylaVan.Core.Packages.Modules
                                 cm = cm.Deserialize();
                             }
                         }
-                        // This throws when Deserialize returns null, since cm is then used
-                        // directly.
-                        if (cm.Data != null)
+                        // When Deserialize returns null, the read is logged as an error and
+                        // no module is returned.
+                        if (cm != null && cm.Data != null)
                         {
                             module = cm.Data;
                             if (module != null)
