@@ -103,7 +103,7 @@ namespace SylaVan.Core.Packages.Modules.Views
             // Resetting binded makes the next Settings or Get call rebuild from SettingsData or
             // the database.
             this.binded = false;
-            this.settings.Clear();
+            if (this.settings != null) this.settings.Clear();
             this.settings = null;
         }
 
@@ -504,12 +504,13 @@ namespace SylaVan.Core.Packages.Modules.Views
                 setting.Order = cSetting.Order;
                 setting.Required = cSetting.IsRequired;
                 // Default first, then replaced by the cached Value; if no saved value was found,
-                // Value holds whatever Setting left unset, not the default.
+                // the default is kept.
                 setting.Value = cSetting.DefaultValue;
                 setting.EnglishName = cSetting.LocalizationKey;
                 setting.Description = cSetting.Description;
 
-                setting.Value = cSetting.Value;
+                if (cSetting.Value != null && cSetting.Value.ToString() != String.Empty)
+                    setting.Value = cSetting.Value;
                 // Names in SettingsData are unique dictionary keys, so this Add never collides.
                 settings.Add(cSetting.Name, setting);
             }
