@@ -7,6 +7,7 @@ using System.IO;
 using System.Web.Mail;
 using System.Xml.Xsl;
 using System.Collections;
+using System.Security;
 using System.Configuration;
 using System.Web;
 using SylaVan.Data;
@@ -378,7 +379,7 @@ namespace SylaVan.Core.Packages.Updates
             ret.Append(" ApplicationGuid='");
             ret.Append(this.PackageManager.Application.Guid.ToString());
             ret.Append("' ApplicationName='");
-            ret.Append(this.PackageManager.Application.Name);
+            ret.Append(SecurityElement.Escape(this.PackageManager.Application.Name));
             ret.Append("'>");
 
             foreach(Package package in this.PackageManager.Packages.Values)
@@ -388,22 +389,22 @@ namespace SylaVan.Core.Packages.Updates
                 ret.Append(package.ID);
                 
                 ret.Append("' Name='");
-                ret.Append(package.Name);
+                ret.Append(SecurityElement.Escape(package.Name));
 
                 ret.Append("' IsSystem='");
                 ret.Append(package.IsSystem);
                 
                 ret.Append("' WebPath='");
-                ret.Append(package.WebPath);
+                ret.Append(SecurityElement.Escape(package.WebPath));
 
                 ret.Append("' FullWebPath='");
-                ret.Append(package.FullWebPath);
+                ret.Append(SecurityElement.Escape(package.FullWebPath));
 
                 ret.Append("' PhysicalPath='");
-                ret.Append(package.PackageVersionPhysicalPath);
+                ret.Append(SecurityElement.Escape(package.PackageVersionPhysicalPath));
                 
                 ret.Append("' Description='");
-                ret.Append(package.Description);
+                ret.Append(SecurityElement.Escape(package.Description));
                 
                 ret.Append("'>");
                 
@@ -650,23 +651,28 @@ namespace SylaVan.Core.Packages.Updates
                 HttpWebRequest Request = (HttpWebRequest)WebRequest.Create(url);
                 Request.Credentials = CredentialCache.DefaultCredentials;
                 Response = (HttpWebResponse)Request.GetResponse();
-
-                Stream ResponseStream = null;
-                ResponseStream = Response.GetResponseStream();
-
-                byte[] buffer = new byte[4096];
-                int bytesRead;
-
-                FileStream fileStream = File.Open(targetFilePath, FileMode.Create, FileAccess.Write);
-
-                bytesRead = ResponseStream.Read(buffer, 0, 4096);
-                while (bytesRead > 0)
+                using (Response)
                 {
-                    fileStream.Write(buffer, 0, bytesRead);
-                    bytesRead = ResponseStream.Read(buffer, 0, 4096);
-                }
+                    Stream ResponseStream = null;
+                    ResponseStream = Response.GetResponseStream();
+                    using (ResponseStream)
+                    {
+                        byte[] buffer = new byte[4096];
+                        int bytesRead;
 
-                fileStream.Close();
+                        using (FileStream fileStream = File.Open(targetFilePath, FileMode.Create, FileAccess.Write))
+                        {
+                            bytesRead = ResponseStream.Read(buffer, 0, 4096);
+                            while (bytesRead > 0)
+                            {
+                                fileStream.Write(buffer, 0, bytesRead);
+                                bytesRead = ResponseStream.Read(buffer, 0, 4096);
+                            }
+
+                            fileStream.Close();
+                        }
+                    }
+                }
             }
             catch (Exception exc)
             {
