@@ -273,7 +273,7 @@ namespace SylaVan.Core.Servers
             {
                 if (LogRequests) Log("SERVER - Start Start");
                 // Binds on all interfaces, not just loopback. If Bind fails, the socket is closed
-                // but the field is not cleared, so IsRunning can still report true.
+                // and the field is cleared, so IsRunning reports false.
                 socket.Bind(new IPEndPoint(IPAddress.Any, port));
                 if (LogRequests) Log("SERVER - Start Bind Ok");
             }
@@ -284,6 +284,7 @@ namespace SylaVan.Core.Servers
                 if (socket != null)
                 {
                     socket.Close();
+                    socket = null;
                 }
             }
 
