@@ -104,7 +104,7 @@ namespace SylaVan.Core.Web.Administration.ConfigEditor
 			    // Write the contents of the textbox to the file as string
 			    swLines.Write(tbCodeText.Text);
 			    swLines.Close();
-			    Response.Write("<script>alert('File saved successfully\\nName: " + Request.QueryString["File"].ToString() + "\\nTime: " + System.DateTime.Now.ToString() + "'); document.location=\"editor.aspx?Path=" + Request.QueryString["Path"].ToString() + "&File=" + Request.QueryString["File"].ToString() + "\";</script>");
+			    Response.Write("<script>alert('File saved successfully\\nName: " + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["File"].ToString()) + "\\nTime: " + System.DateTime.Now.ToString() + "'); document.location=\"editor.aspx?Path=" + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["Path"].ToString()) + "&File=" + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["File"].ToString()) + "\";</script>");
 
             }
 		    catch (UnauthorizedAccessException unAccEx)
@@ -141,14 +141,16 @@ namespace SylaVan.Core.Web.Administration.ConfigEditor
 	                string svrPath = Server.MapPath(Server.UrlDecode(Request["File"].ToString()));
 	                string path = Path.GetDirectoryName(svrPath);
                     FileInfo objFileInfo = new FileInfo(path + "\\" + tbSaveAsTxt.Text);
+                    if (!string.Equals(objFileInfo.DirectoryName, path, StringComparison.OrdinalIgnoreCase))
+                        throw new UnauthorizedAccessException("Save As accepts a file name in the current directory only.");
 				    StreamWriter swLines = objFileInfo.CreateText();
 				    swLines.Write(tbCodeText.Text);
 				    swLines.Close();
                     // Force refresh upon save			    
 				    if(Request.QueryString["Path"].ToString() == "/")
-					    Response.Write("<script>alert('File saved successfully\\nName: " + tbSaveAsTxt.Text + "\\nTime: " + System.DateTime.Now.ToString() + "'); document.location=\"Editor.aspx?Path=" + Request.QueryString["Path"].ToString() + "&File=" + Request.QueryString["Path"].ToString() + tbSaveAsTxt.Text + "\";</script>");
+					    Response.Write("<script>alert('File saved successfully\\nName: " + System.Web.HttpUtility.JavaScriptStringEncode(tbSaveAsTxt.Text) + "\\nTime: " + System.DateTime.Now.ToString() + "'); document.location=\"Editor.aspx?Path=" + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["Path"].ToString()) + "&File=" + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["Path"].ToString() + tbSaveAsTxt.Text) + "\";</script>");
 				    else
-					    Response.Write("<script>alert('File saved successfully\\nName: " + tbSaveAsTxt.Text + "\\nTime: " + System.DateTime.Now.ToString() + "'); document.location=\"Editor.aspx?Path=" + Request.QueryString["Path"].ToString() + "&File=" + Request.QueryString["Path"].ToString() + "/" + tbSaveAsTxt.Text + "\";</script>");
+					    Response.Write("<script>alert('File saved successfully\\nName: " + System.Web.HttpUtility.JavaScriptStringEncode(tbSaveAsTxt.Text) + "\\nTime: " + System.DateTime.Now.ToString() + "'); document.location=\"Editor.aspx?Path=" + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["Path"].ToString()) + "&File=" + System.Web.HttpUtility.JavaScriptStringEncode(Request.QueryString["Path"].ToString() + "/" + tbSaveAsTxt.Text) + "\";</script>");
 			    }
 			    catch (Exception ex)
 			    {
