@@ -64,6 +64,12 @@ namespace SylaVan.Core.Web.Administration.ConfigEditor {
                     //Build the path were we are going to save it on the server, remove the \ from the file name that comes from the posted file
 
                     string retPath = serverPath + "/" + path.Remove(0, path.LastIndexOf("\\") + 1);
+                    foreach (string segment in retPath.Split('/', '\\')) {
+                        if (segment.Trim().Trim('.') == "" && segment.IndexOf("..") >= 0) {
+                            FileHelper.ReportError(this.lblMessages, "Upload failed.", "Invalid path", "");
+                            return;
+                        }
+                    }
                     //Save the file on the server
                     fileToUpload.PostedFile.SaveAs(Server.MapPath(retPath));
                     //Gets the file size we can reference this for error handling or limiting users to very large file sizes
