@@ -65,9 +65,12 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             
             lblLastSelection.Text = string.Empty;
             lblLastSelectionTitle.Visible = false;
-            tbTableOwner.Text = string.Empty;
-            tbViewOwner.Text =string.Empty;
-            tbStoredProcedureOwner.Text = string.Empty;
+            if (!IsPostBack)
+            {
+                tbTableOwner.Text = string.Empty;
+                tbViewOwner.Text =string.Empty;
+                tbStoredProcedureOwner.Text = string.Empty;
+            }
 
             if (!IsPostBack)
             {
