@@ -187,7 +187,10 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                             tbWorkAreaName.Text, tbMenuDescription1.Text, tbDescription1.Text, tbMenuDescription2.Text, tbDescription2.Text, cbSetButtonStyleLink.Checked);
 
                         // The new areas stay hidden from the menu until the cache is cleared.
-                        lblMessage.Text = "Successfully generated search and manage workareas. <STRONG><B>*** Please clean cache and refresh ***</B></STRONG> to view the new workareas attached to the parent workarea id " + ddlParentID.SelectedValue + ".";
+                        if (lblMessage.Text == string.Empty)
+                        {
+                            lblMessage.Text = "Successfully generated search and manage workareas. <STRONG><B>*** Please clean cache and refresh ***</B></STRONG> to view the new workareas attached to the parent workarea id " + ddlParentID.SelectedValue + ".";
+                        }
                     }
                     catch (Exception ex)
                     {
