@@ -230,6 +230,10 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 
         private void cbCheckAgain_CheckedChanged(object sender, EventArgs e)
         {
+            if (!Application.UserManager.CurrentUser.IsAuthenticated)
+            {
+                return;
+            }
             DateTime nextUpdate;
             if (cbCheckAgain.Checked)
             {
