@@ -394,6 +394,12 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             return Convert.ToString(name).Replace("]", "]]");
         }
 
+        private bool IsInAccountDirectory(string absolutePath)
+        {
+            string accountDirectory = Path.GetFullPath(System.Web.HttpContext.Current.Server.MapPath(Application.Account.WebPath)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            return Path.GetFullPath(absolutePath).StartsWith(accountDirectory, StringComparison.OrdinalIgnoreCase);
+        }
+
         void TableOperations(bool addTable, bool deleteTable)
         {
             string[] results = null;
@@ -596,7 +602,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 absoluteNewStyleFile = System.Web.HttpContext.Current.Server.MapPath(stylePath);
             }
 
-            if (File.Exists(absoluteNewStyleFile))
+            if (File.Exists(absoluteNewStyleFile) && IsInAccountDirectory(absoluteNewStyleFile))
             {
                 File.Delete(absoluteNewStyleFile);
                 this.tbEditBox.InnerText = string.Empty;
@@ -611,6 +617,10 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             if ((stylePath.ToLower()).Contains(Application.Account.WebPath.ToLower()))
             {
                 absoluteNewStyleFile = System.Web.HttpContext.Current.Server.MapPath(stylePath);
+                if (!IsInAccountDirectory(absoluteNewStyleFile))
+                {
+                    return;
+                }
             }
             else
             {
@@ -658,6 +668,10 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 if (configPath.ToLower().Contains(Application.Account.WebPath.ToLower()))
                 {
                     absoluteNewConfigFile = System.Web.HttpContext.Current.Server.MapPath(configPath);
+                    if (!IsInAccountDirectory(absoluteNewConfigFile))
+                    {
+                        return;
+                    }
                 }
                 else
                 {
@@ -699,7 +713,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 absoluteNewConfigFile = System.Web.HttpContext.Current.Server.MapPath(configPath);
             }
 
-            if (File.Exists(absoluteNewConfigFile))
+            if (File.Exists(absoluteNewConfigFile) && IsInAccountDirectory(absoluteNewConfigFile))
             {
                 File.Delete(absoluteNewConfigFile);
                 this.tbEditBox.InnerText = string.Empty;
@@ -824,6 +838,10 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                         else
                         {
                              string absNewPath = System.Web.HttpContext.Current.Server.MapPath(path);
+                             if (!IsInAccountDirectory(absNewPath) && Application.UserManager.CurrentUser.IsAdministrator != true)
+                             {
+                                 break;
+                             }
                            
                              if (File.Exists(absNewPath) && updateType != string.Empty)
                              {
@@ -1411,8 +1429,8 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 string path = viewName.Replace("\\", "/");
                 string fileUrl = path;
                 string value = string.Empty;
-                string text = "EDIT PACKAGE VIEW:" + fileUrl + " (After changing file press save)";
-                viewActive.Text = path;
+                string text = "EDIT PACKAGE VIEW:" + HttpUtility.HtmlEncode(fileUrl).Replace("%", "%25") + " (After changing file press save)";
+                viewActive.Text = HttpUtility.HtmlEncode(path);
                 viewActive.NavigateUrl =
                         "javascript:NH(\"" + HttpUtility.UrlEncode(path) + "\",\"" + HttpUtility.UrlEncode(fileUrl) + "\",\"" + HttpUtility.UrlEncode(value) + "\",\"" + text + "\");";
                 parentNode.ChildNodes.Add(viewActive);
