@@ -236,6 +236,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 			string newMasterPageBody = newMasterPagePath + ".body.htm";
 
 			bool hasMissingTokens = false;
+			bool writeStarted = false;
 
 			try
 			{
@@ -250,8 +251,8 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 				string defaultMasterPagePath = HttpContext.Current.Server.MapPath(WorkArea.Template.TemplatePath); // Template default path
 				string defaultMasterPageHead = defaultMasterPagePath + ".default.htm";
 				// The .default.htm file is read without an existence check. If it is absent, the
-				// exception goes to the catch block, which deletes the account's master page
-				// files.
+				// exception goes to the catch block, which leaves the account's master page
+				// files untouched.
 				string defaultMasterPage = File.ReadAllText(defaultMasterPageHead);
 
 				// Root
@@ -625,6 +626,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 				if ( !hasMissingTokens )
 				{
 					// save all this masterpage data
+					writeStarted = true;
 
 					// Save header content
 					File.WriteAllText(newMasterPageHead, this.masterPageHeadData.Value);
@@ -644,18 +646,18 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 			{
 				Application.Log("SaveAccountMasterPage Exception:", e);
 
-				// if error occurs delete any master page
-				if (File.Exists(newMasterPagePath))
+				// if error occurs while writing, delete any master page
+				if (writeStarted && File.Exists(newMasterPagePath))
 				{
 					File.Delete(newMasterPagePath);
 				}
 				string newMasterPageBodyPath = newMasterPagePath + ".body.htm";
-				if (File.Exists(newMasterPageBodyPath))
+				if (writeStarted && File.Exists(newMasterPageBodyPath))
 				{
 					File.Delete(newMasterPageBodyPath);
 				}
 				string newMasterPageHeadPath = newMasterPagePath + ".head.htm";
-				if (File.Exists(newMasterPageHeadPath))
+				if (writeStarted && File.Exists(newMasterPageHeadPath))
 				{
 					File.Delete(newMasterPageHeadPath);
 				}
