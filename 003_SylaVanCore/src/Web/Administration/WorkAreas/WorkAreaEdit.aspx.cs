@@ -33,6 +33,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
     public partial class WorkAreaEdit : WorkPage
     {
         SylaVan.Core.Configuration.WorkAreas workareaSettings = null;
+        bool hasSaveErrors = false;
 
         protected override void OnPreInit(EventArgs e)
         {
@@ -778,7 +779,10 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             if (this.Page.IsValid)
             {
                 this.Save();
-                this.Close();
+                if (!hasSaveErrors)
+                {
+                    this.Close();
+                }
             }
         }
 
@@ -939,6 +943,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 Messages.Visible = true;
                 Messages.Controls.Add(new LiteralControl(errors.ToString()));
                 Messages.CssClass = "CSS_ERROR";
+                hasSaveErrors = true;
             }
         }
 
