@@ -695,7 +695,8 @@ namespace SylaVan.Core.Web
                 }
             }
 
-            if (Request.UserHostAddress.IndexOf(ConfigurationManager.AppSettings.Get("SylaVan.Filter.IP.BlackList")) > -1)
+            string ipBlackList = ConfigurationManager.AppSettings.Get("SylaVan.Filter.IP.BlackList");
+            if (!string.IsNullOrEmpty(ipBlackList) && Request.UserHostAddress.IndexOf(ipBlackList) > -1)
                 throw new System.Web.HttpException(404, "not found");
 
             if (httpApplication.Request.Path.EndsWith("Reserved.ReportViewerWebControl.axd") && httpApplication.Request.QueryString["ResourceStreamID"] != null && httpApplication.Request.QueryString["ResourceStreamID"].ToLower().Contains("blank.gif"))
