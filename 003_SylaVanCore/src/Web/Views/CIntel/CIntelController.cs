@@ -287,7 +287,7 @@ namespace SylaVan.Core.Web.Views.CIntel
 					url = this.View.WorkArea.Module.ModuleManager.BuildUrl(this.View.WorkArea.Module.Name, this.View.WorkArea.Name, string.Empty, true, false);
 					url = url.Replace("/" + Global.DefaultPageName, "/Q_" + System.Web.HttpUtility.UrlEncode(term.ToUpper()) + "/V_" + nOfTimes + "/" + Global.DefaultPageName);
 
-					result.Append("<LI class=\"MV_BaseTerms2_B\"><A class=\"MV_BaseTerms2_C\" href=\"" + url + "\">" + term + "</A></LI>");
+					result.Append("<LI class=\"MV_BaseTerms2_B\"><A class=\"MV_BaseTerms2_C\" href=\"" + url + "\">" + System.Web.HttpUtility.HtmlEncode(term) + "</A></LI>");
 				}
 			}
 			else
@@ -298,7 +298,7 @@ namespace SylaVan.Core.Web.Views.CIntel
 					url = this.View.WorkArea.Module.ModuleManager.BuildUrl(this.View.WorkArea.Module.Name, this.View.WorkArea.Name, string.Empty, true, false);
 					url = url.Replace("/" + Global.DefaultPageName, "/Q_" + System.Web.HttpUtility.UrlEncode(term.ToUpper()) + "/V_" + nOfTimes + "/" + Global.DefaultPageName);
 
-					result.Append("<A class=\"MENUT\" style=\"font-size:12px;\" href=\"" + url + "\">" + term + "</A>,&nbsp;&nbsp;");
+					result.Append("<A class=\"MENUT\" style=\"font-size:12px;\" href=\"" + url + "\">" + System.Web.HttpUtility.HtmlEncode(term) + "</A>,&nbsp;&nbsp;");
 				}
 
 				if(result.ToString().EndsWith(",&nbsp;&nbsp;"))
