@@ -80,10 +80,10 @@ namespace SylaVan.Core.Web.Views
                     if (contentData != string.Empty)
                     {
                         contentData = Server.HtmlDecode(contentData);
-                        // Translates the English text, but the source culture given is
-                        // defaultCulture, not "en". The result is saved under the current culture,
+                        // Translates the English text, with "en" given as the source
+                        // culture. The result is saved under the current culture,
                         // so later loads find it directly.
-                        string translatedContent = LocalizationEngine.Translate(contentData, defaultCulture, culture, true, false);
+                        string translatedContent = LocalizationEngine.Translate(contentData, "en", culture, true, false);
                         if (translatedContent != string.Empty)
                         {
                             // Content is stored encoded and decoded just before display, so the
