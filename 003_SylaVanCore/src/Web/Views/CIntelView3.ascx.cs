@@ -572,6 +572,10 @@ namespace SylaVan.Core.Web.Views
         /// </summary>
         private void ProcessAdminTasks()
         {
+            if (!Application.UserManager.CurrentUser.IsAuthenticated || !Application.UserManager.CurrentUser.IsAdministrator)
+            {
+                return;
+            }
             object o1 = HttpContext.Current.Request.QueryString["BOX_A"];
             object o2 = HttpContext.Current.Request.QueryString["BOX_R"];
             string boxId = null;

@@ -457,6 +457,11 @@ namespace SylaVan.Core.Web.Views
 
         private void ProcessAdminTasks()
         {
+            // Only an administrator gets the approval links, so only an administrator may approve.
+            if (!Application.UserManager.CurrentUser.IsAuthenticated || !Application.UserManager.CurrentUser.IsAdministrator)
+            {
+                return;
+            }
             object boxA = HttpContext.Current.Request.QueryString["BOX_A"];
             object boxR = HttpContext.Current.Request.QueryString["BOX_R"];
             if (boxA != null)
