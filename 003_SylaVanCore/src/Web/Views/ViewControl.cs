@@ -282,7 +282,7 @@ namespace SylaVan.Core.Web.Views
             if (btnDelete != null)
             {
                 btnDelete.Visible = true;
-                string strMessage = this.WorkArea.Localize("LCL_BUTTONS_DELETE_CONFIRM_MESSAGE");
+                string strMessage = this.WorkArea.Localize("LCL_BUTTONS_DELETE_CONFIRM_MESSAGE").Replace("\\", "\\\\").Replace("'", "\\'");
                 // The confirmation goes in front of any existing handler. Because of the return, a
                 // declined confirmation stops the rest of the handler and the postback.
                 if (btnDelete.Attributes["onClick"] != null)
@@ -472,7 +472,7 @@ namespace SylaVan.Core.Web.Views
         {
             this.OnInit(null);
             this.OnLoad(null);
-            return this.Content;
+            return this.content;
         }
 
         #region UI

@@ -575,9 +575,8 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 }
             }
 
-            // The localized message is inserted into a single-quoted JavaScript string, so a quote
-            // in the translation would break the confirmation script.
-            string confirmMessage = ActiveWorkArea.Localize("LCL_BUTTONS_DELETE_CONFIRM_MESSAGE");
+            // The localized message is inserted into a single-quoted JavaScript string.
+            string confirmMessage = ActiveWorkArea.Localize("LCL_BUTTONS_DELETE_CONFIRM_MESSAGE").Replace("\\", "\\\\").Replace("'", "\\'");
             this.btnLeftDelete.Attributes.Add("OnClick",
                 "return ConfirmAction('" + confirmMessage + "')");
             this.btnRightDelete.Attributes.Add("OnClick",
