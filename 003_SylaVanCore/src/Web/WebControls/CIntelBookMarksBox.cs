@@ -141,6 +141,7 @@ namespace SylaVan.Core.Web.WebControls
 
 
                     XmlNodeList nodelist = document.SelectNodes(xpath);
+                    string originalUrl = bookmarkUrl, originalTitle = bookmarkTitle, originalDescription = bookmarkDescription, originalTags = bookmarkTags;
 
                     foreach (XmlNode row in nodelist)
                     {
@@ -224,8 +225,11 @@ namespace SylaVan.Core.Web.WebControls
                                         }
                                     }
 
-                                    // These assignments change the shared values, so each later
-                                    // bookmark starts from the text left by earlier ones.
+                                    // Each bookmark starts again from the original values.
+                                    bookmarkUrl = originalUrl;
+                                    bookmarkTitle = originalTitle;
+                                    bookmarkDescription = originalDescription;
+                                    bookmarkTags = originalTags;
                                     string signature = string.Empty;
                                     XmlNode signatureNode = row.SelectSingleNode("Signature");
                                     if (signatureNode != null)
@@ -236,7 +240,7 @@ namespace SylaVan.Core.Web.WebControls
                                     {
                                         // The signature is appended to the description before
                                         // truncation, so a short description limit can cut it off.
-                                        bookmarkDescription = bookmarkDescription + " " + HttpUtility.UrlEncode(signature);
+                                        bookmarkDescription = bookmarkDescription + " " + signature;
                                     }
 
                                     // A size of zero or less, or a missing attribute, means no
