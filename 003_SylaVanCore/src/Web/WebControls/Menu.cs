@@ -99,9 +99,9 @@ namespace SylaVan.Core.Web.WebControls
 			// skipped as well.
 			if (WorkPage.WorkArea == null) return;
 
-			// The menu is built only on the first request; view state is off, so a postback
-			// renders no items.
-			if(!this.Page.IsPostBack)
+			// The menu is built on the first request, and on every postback while view state
+			// is off, since no items are restored then.
+			if(!this.Page.IsPostBack || !EnableViewState)
 			{
 				workareaSettings = SylaVan.Core.Configuration.WorkAreas.Settings;
 
@@ -211,8 +211,8 @@ namespace SylaVan.Core.Web.WebControls
 						this.Style.Add("background-repeat", "repeat");
 					}
 
-					// base.OnLoad runs only on this visible, first-load path; a hidden menu or a
-					// postback never reaches it.
+					// base.OnLoad runs only on this visible build path; a hidden menu never
+					// reaches it.
 					base.OnLoad (e);
 
 					LogHelper.Debug("Menu.OnLoad.End");
