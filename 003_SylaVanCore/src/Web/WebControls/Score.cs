@@ -458,7 +458,7 @@ namespace SylaVan.Core.Web.WebControls
                     connectionKeyClickStr.Append("=");
                     // The current URL is URL-encoded here as the view-path query value, and again
                     // below as the second OpenX argument.
-                    connectionKeyClickStr.Append(System.Web.HttpUtility.UrlEncode(System.Web.HttpContext.Current.Request.Url.ToString()));
+                    connectionKeyClickStr.Append(System.Web.HttpUtility.UrlEncode(System.Web.HttpContext.Current.Request.Url.ToString()).Replace("'", "%27"));
 
                     connectionKeyClickStr.Append("&");
                     connectionKeyClickStr.Append(SylaVan.Helpers.XView.QS_TargetApplicationID);
@@ -467,7 +467,7 @@ namespace SylaVan.Core.Web.WebControls
 
                     connectionKeyClickStr.Append("','");
 
-                    string urlPath = System.Web.HttpUtility.UrlEncode(System.Web.HttpContext.Current.Request.Url.ToString());
+                    string urlPath = System.Web.HttpUtility.UrlEncode(System.Web.HttpContext.Current.Request.Url.ToString()).Replace("'", "%27");
                     connectionKeyClickStr.Append(urlPath);
 
                     connectionKeyClickStr.Append("','");
@@ -480,7 +480,7 @@ namespace SylaVan.Core.Web.WebControls
                     connectionKeyClickStr.Append(");");
                     // The link runs script directly. It needs XView.js, which OnInit registers
                     // only for authenticated users with a visible box.
-                    hcControl.NavigateUrl = "javascript:"+connectionKeyClickStr.ToString();
+                    hcControl.NavigateUrl = "javascript:"+connectionKeyClickStr.ToString().Replace("%", "%25");
                 }
 
                 Table tblScore = new Table();
