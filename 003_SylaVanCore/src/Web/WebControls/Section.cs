@@ -341,7 +341,7 @@ namespace SylaVan.Core.Web.WebControls
 
                 if(this.WorkPage.Application.UserManager.CurrentUser.EnableTreeUI)
                 {
-                    link.NavigateUrl += "?__sfr=2";    
+                    link.NavigateUrl += (link.NavigateUrl.Contains("?") ? "&" : "?") + "__sfr=2";    
                 }
 
                 link.Text = workarea.LocalizedTitle;
