@@ -455,13 +455,14 @@ namespace SylaVan.Core.Web.WorkAreas
                 {
                     Application.UserManager.CurrentUser.Profile.Events = null; //recargar los eventos que se quieren compartir con otros usuarios pero no se quieren
                                                                                //guardar en la configuracíón del usuario
+                }
                         foreach (UserEvent evento in Application.UserManager.CurrentUser.Profile.Events)
                         {
                             sideBarEvents.Add(evento);
                         }
 
-          
-
+                if (!this.IsPostBack)
+                {
                     Application.UserManager.CurrentUser.Profile.Messages = null;
 
                     gvwMessages.DataSource = Application.UserManager.CurrentUser.Profile.Messages;
