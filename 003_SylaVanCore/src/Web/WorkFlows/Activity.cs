@@ -97,7 +97,7 @@ namespace SylaVan.Core.Web.WorkFlows
             tableCell.HorizontalAlign = HorizontalAlign.Left;
             // If the view path could not be resolved, ActiveView is null and this cell gets no
             // view.
-            tableCell.Controls.Add(this.ActiveView);
+            if (this.ActiveView != null) tableCell.Controls.Add(this.ActiveView);
             tableRow.Cells.Add(tableCell);
             table.Rows.Add(tableRow);
 
