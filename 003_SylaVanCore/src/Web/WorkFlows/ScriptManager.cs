@@ -190,7 +190,7 @@ namespace SylaVan.Core.Web.WorkFlows
         private string LoadStepEvaluate(Step step)
         {
 
-            string evalName = "Step_" + step.Activity.WorkFlow.ID + "_" + step.Activity.ID + "_" + step.ID;
+            string evalName = "Step_" + step.Activity.WorkFlow.ID.Replace(".", "_") + "_" + step.Activity.ID + "_" + step.ID;
 
             StringBuilder block = new StringBuilder();
 
