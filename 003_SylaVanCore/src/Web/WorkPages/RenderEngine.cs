@@ -183,6 +183,8 @@ namespace SylaVan.Core.Web.WorkPages
                                 {
                                     FileInfo newCssFile = new FileInfo(filepath);
                                     StreamWriter newCssWriter = newCssFile.CreateText();
+                                    try
+                                    {
                                     foreach (string cssScript in this.WorkPage.CssAccountCollection)
                                     {
                                         strTmp = cssScript;
@@ -203,6 +205,13 @@ namespace SylaVan.Core.Web.WorkPages
                                             newCssWriter.Write(cssData);
 
                                         }
+                                    }
+                                    }
+                                    catch
+                                    {
+                                        newCssWriter.Close();
+                                        newCssFile.Delete();
+                                        throw;
                                     }
                                     newCssWriter.Close();
                                     this.WorkPage.Application.Log("CSS:Created New -> " + filepath + " for " + sbCss.ToString());
@@ -266,6 +275,8 @@ namespace SylaVan.Core.Web.WorkPages
                             {
                                 FileInfo newJsFile = new FileInfo(filepath);
                                 StreamWriter newJsWriter = newJsFile.CreateText();
+                                try
+                                {
                                 foreach (object jsScript in this.WorkPage.ScriptCollection.Values)
                                 {
                                     strTmp = (string)jsScript;
@@ -286,6 +297,13 @@ namespace SylaVan.Core.Web.WorkPages
                                         newJsWriter.Write(jsData);
 
                                     }
+                                }
+                                }
+                                catch
+                                {
+                                    newJsWriter.Close();
+                                    newJsFile.Delete();
+                                    throw;
                                 }
                                 newJsWriter.Close();
 
