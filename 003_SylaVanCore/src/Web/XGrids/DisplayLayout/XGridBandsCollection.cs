@@ -166,7 +166,7 @@ namespace SylaVan.Core.Web.XGrids.DisplayLayout
 		/// In full mode, bands from the snapshot are saved as Pairs. New bands are saved as
 		/// Triplets, using a known-type index where possible. Otherwise only bands with state are
 		/// saved, keyed by position: with three bands where only the second has state, the result
-		/// is [false, Pair(1, s)]. Both modes return null when no band returned state.
+		/// is [false, Pair(1, s)]. The partial mode returns null when no band returned state.
 		/// </summary>
 		object System.Web.UI.IStateManager.SaveViewState()
 		{
@@ -225,7 +225,7 @@ namespace SylaVan.Core.Web.XGrids.DisplayLayout
 					result = ar.ToArray();
 				}
 			}
-			return hasViewState ? result : null;		// don't bother returning an object array unless we have an object to return.
+			return (saveEverything || hasViewState) ? result : null;		// don't bother returning an object array unless we have an object or a full list to return.
 
 		}
 
