@@ -138,6 +138,7 @@ namespace SylaVan.Core.Web.XGrids.DisplayLayout
 			{
 				state = new object[items.Count + 1];
 				state[0] = true;
+				changes = true;
 				for (int n = 0; n < items.Count; n++)
 				{
 					IStateManager item = (IStateManager)items[n];
