@@ -179,7 +179,7 @@ namespace SylaVan.Core.Web.XGrids.Fields
             object value = GetValue(container);            
             // Assign the value to the control
 
-            bool? nullable_bool = (bool?)value;
+            bool? nullable_bool = (value == null || value is DBNull) ? (bool?)null : (bool)value;
 
             if (!nullable_bool.HasValue)
             {
