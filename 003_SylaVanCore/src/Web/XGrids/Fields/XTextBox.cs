@@ -81,6 +81,7 @@ namespace SylaVan.Core.Web.XGrids.Fields
                 // Validators find the box by this ID within the same naming container, so both
                 // must keep it.
                 requiredFieldValidator.ControlToValidate = textBox.ID;
+                requiredFieldValidator.ValidationGroup = ValidationGroup;
                 Controls.Add(requiredFieldValidator);
             }
 
@@ -95,7 +96,7 @@ namespace SylaVan.Core.Web.XGrids.Fields
                 compareValidator.Text = XGridColumn.ValidationErrorMessage;
                 compareValidator.ControlToValidate = textBox.ID;
                 // Read when child controls are built, so ValidationGroup must be set before then;
-                // the required-field validator gets no group.
+                // the required-field validator gets the same group.
                 compareValidator.ValidationGroup = ValidationGroup;
                 Controls.Add(compareValidator);
             }
