@@ -919,8 +919,8 @@ namespace SylaVan.Core.Web.XGrids
                             {
                                 
                                 // SumAll totals every row of the underlying DataView table and
-                                // skips nulls. Values must be int or decimal; any other type makes
-                                // the cast throw InvalidCastException.
+                                // skips nulls. Values that are not int are converted to
+                                // Decimal with Convert.ToDecimal.
                                 case XGridFooterType.SumAll:
 
                                     foreach (DataRow drow in Grid.DataView.Table.Rows)
@@ -937,7 +937,7 @@ namespace SylaVan.Core.Web.XGrids
                                         }
                                         else
                                         {
-                                            total += (Decimal)drow[xfield.DataField];
+                                            total += Convert.ToDecimal(drow[xfield.DataField]);
                                         }
 
                                     }
@@ -961,7 +961,7 @@ namespace SylaVan.Core.Web.XGrids
                                         }
                                         else
                                         {
-                                            total += (Decimal)drow[xfield.DataField];
+                                            total += Convert.ToDecimal(drow[xfield.DataField]);
                                         }
                                     
                                     }
@@ -989,7 +989,7 @@ namespace SylaVan.Core.Web.XGrids
                                         }
                                         else
                                         {
-                                            total += (Decimal)drow[xfield.DataField];
+                                            total += Convert.ToDecimal(drow[xfield.DataField]);
                                         }  
                                     }
 
@@ -1051,11 +1051,11 @@ namespace SylaVan.Core.Web.XGrids
 
 
                 // Outside Internet Explorer, hidden layout columns are also hidden with CSS. This
-                // check uses Columns[pos] without a range check, unlike the check above.
+                // check uses the same range check on Columns[pos] as the check above.
                 if (!Utils.IsBrowserInternetExplorer())
                 {
                     var bShouldBeVisible__ = true;
-                    if (Grid.DisplayLayout.Bands[bandID].Columns.Count > 0)
+                    if (Grid.DisplayLayout.Bands[bandID].Columns.Count > 0 && Grid.DisplayLayout.Bands[bandID].Columns.Count > pos)
                     {
                         bShouldBeVisible__ = Grid.DisplayLayout.Bands[bandID].Columns[pos].Visible;
                     }
