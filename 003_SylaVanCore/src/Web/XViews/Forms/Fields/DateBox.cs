@@ -135,7 +135,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
                 int ciWidth = System.Convert.ToInt32(width.Value);
                 if (ciWidth > 16)
                 { ciWidth = ciWidth - 16; }
-                ConfigureFieldSize(textField, ciWidth, null);
+                ConfigureFieldSize(textField, width != Unit.Empty ? ciWidth : (int?)null, null);
                 ConfigureFieldBodyStyle(textField);
 
                 if (this.FieldDoc.HasEvents)
