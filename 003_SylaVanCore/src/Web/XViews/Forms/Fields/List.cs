@@ -153,6 +153,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
         {
             try
             {
+                listViewControl = new ListView();
                 listViewControl.ID = FieldDoc.UniqueID;
                 listViewControl.Enabled = !FieldDoc.IsReadOnly;
                 listViewControl.EnableViewState = FieldDoc.List.EnableViewState;
@@ -209,6 +210,10 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 		/// </summary>
 		public override void DataBind()
 		{
+			if (listControl == null)
+			{
+				return;
+			}
 			LoadData();
 		}
 
@@ -376,7 +381,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 
                         // Localisation runs before the data is cached. The cache key has no
                         // culture part, so later cache hits reuse this localised text.
-                        Region.ViewControl.WorkArea.LocalizeList(listData.Tables[0], localizationID, listControl.DataTextField);
+                        Region.ViewControl.WorkArea.LocalizeList(listData.Tables[0], localizationID, FieldDoc.List.Data.TextField);
                     }
 
                     // The data is cached for 3600 seconds (one hour). It is also tied to the
