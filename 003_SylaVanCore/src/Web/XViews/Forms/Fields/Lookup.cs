@@ -110,6 +110,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
                     String id = XMLHelper.GetAttributeTypeStringEmpty(n, "LocalID");
                     text = this.Region.ViewControl.WorkArea.Localize(id);
                     XmlAttribute xa = n.Attributes["Text"];
+                    if (xa == null) xa = n.Attributes.Append(n.OwnerDocument.CreateAttribute("Text"));
                     xa.Value = text;
                 }
                 XmlAttribute la = n.Attributes["LocalID"];
