@@ -346,7 +346,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 			// An empty value shows a 1x1 placeholder so the image tag never points at nothing.
 			if (filePath.Text != string.Empty)
 			{
-				imgFile.ImageUrl = SystemManager.RawWebPath + filePath.Text;
+				imgFile.ImageUrl = filePath.Text.StartsWith(SystemManager.RawWebPath + "/") ? filePath.Text : SystemManager.RawWebPath + filePath.Text;
 			}
 			else
 			{
@@ -453,10 +453,6 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 				String fileName3 = imagePath + finalFileName + "_i3." + extension;
 
 				this.fileUpload.SaveAs(originalImage);
-				// The field value and the preview point at the first copy, not at the original.
-				// This file exists only when width 1 produced it.
-				this.filePath.Text = webPath + finalFileName + "_i1." + extension;
-				this.imgFile.ImageUrl = webPath + finalFileName + "_i1." + extension;
 
 				// After the postback, the page jumps to this field's anchor so the user sees the
 				// result.
@@ -494,6 +490,11 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 								width1, width2, width3,
 								height1, height2, height3,
 								ImageFormat.Jpeg);
+
+				// The field value and the preview point at the first copy, not at the original.
+				// This file exists only when width 1 produced it.
+				this.filePath.Text = webPath + finalFileName + "_i1." + extension;
+				this.imgFile.ImageUrl = webPath + finalFileName + "_i1." + extension;
 
 				// The uploaded original is deleted once the copies are made, so only the _i1 to
 				// _i3 files stay on disk.
@@ -574,7 +575,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 							float ratro = (float)imgOriginal.Height / (float)imgOriginal.Width;
 							int imgWidth = (int)(imageWidth1 * ratro);
 
-							System.Drawing.Bitmap oBitmap = new System.Drawing.Bitmap(imageWidth1, imgWidth, imgOriginal.PixelFormat);
+							System.Drawing.Bitmap oBitmap = new System.Drawing.Bitmap(imageWidth1, imgWidth, (imgOriginal.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : imgOriginal.PixelFormat);
 
 
 							System.Drawing.Graphics oGraphic = System.Drawing.Graphics.FromImage(oBitmap);
@@ -614,7 +615,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 							float ratro = (float)imgOriginal.Height / (float)imgOriginal.Width;
 							int imgWidth = (int)(imageWidth2 * ratro);
 
-							System.Drawing.Bitmap oBitmap = new System.Drawing.Bitmap(imageWidth2, imgWidth, imgOriginal.PixelFormat);
+							System.Drawing.Bitmap oBitmap = new System.Drawing.Bitmap(imageWidth2, imgWidth, (imgOriginal.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : imgOriginal.PixelFormat);
 
 
 							System.Drawing.Graphics oGraphic = System.Drawing.Graphics.FromImage(oBitmap);
@@ -654,7 +655,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 							float ratro = (float)imgOriginal.Height / (float)imgOriginal.Width;
 							int imgWidth = (int)(imageWidth3 * ratro);
 
-							System.Drawing.Bitmap oBitmap = new System.Drawing.Bitmap(imageWidth3, imgWidth, imgOriginal.PixelFormat);
+							System.Drawing.Bitmap oBitmap = new System.Drawing.Bitmap(imageWidth3, imgWidth, (imgOriginal.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : imgOriginal.PixelFormat);
 
 
 							System.Drawing.Graphics oGraphic = System.Drawing.Graphics.FromImage(oBitmap);
@@ -671,6 +672,7 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 			catch (Exception ex)
 			{
 				application.Log("Exception in creating thumbnails:", ex);
+				throw;
 			}
 		}
 
