@@ -170,8 +170,11 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
         protected override void OnLoad(EventArgs e)
         {
             // This runs in OnLoad, after CreateFieldBody has set ctrl. A null ctrl from a failed
-            // build throws here.
-            this.RegisterSilverLightData();
+            // build is skipped here.
+            if (this.ctrl != null)
+            {
+                this.RegisterSilverLightData();
+            }
 
             base.OnLoad(e);
         }
