@@ -179,13 +179,10 @@ namespace SylaVan.Core.Web.XViews.Forms
                             TableRow t = new TableRow();
                             cell = this.GetBox(fieldSet1, parentFieldSetID, ref t);
 
-                            // A header row is kept only for boxes that show a header, so boxRow
-                            // can be shorter than boxCells. Headers are later paired with boxes by
+                            // A header row is kept only for boxes that show a header. Other boxes
+                            // get a null entry, so headers are later paired with boxes by
                             // position.
-                            if (fieldSet1.ShowHeader)
-                            {
-                                boxRow.Add(t);
-                            }
+                            boxRow.Add(fieldSet1.ShowHeader ? t : null);
 
                             boxCells.Add(cell);
 
@@ -358,9 +355,9 @@ namespace SylaVan.Core.Web.XViews.Forms
                         boxTable.CellPadding = 0;
                         boxTable.CellSpacing = 0;
                        
-                        // The n-th kept header goes to the n-th box. The bound check stops the
-                        // index running past boxRow when fewer headers were kept than boxes.
-                        if (boxRow.Count > 0 && boxCount < boxRow.Count)
+                        // The n-th entry goes to the n-th box. A null entry means the box shows
+                        // no header.
+                        if (boxRow.Count > 0 && boxCount < boxRow.Count && boxRow[boxCount] != null)
                         {
                             boxTable.Rows.Add(boxRow[boxCount]);
                         }
@@ -402,7 +399,7 @@ namespace SylaVan.Core.Web.XViews.Forms
                         boxTable.CellPadding = 0;
                         boxTable.CellSpacing = 0;
                         
-                        if (boxRow.Count > 0 && boxCount < boxRow.Count)
+                        if (boxRow.Count > 0 && boxCount < boxRow.Count && boxRow[boxCount] != null)
                         {
                             boxTable.Rows.Add(boxRow[boxCount]);
                         }
@@ -636,8 +633,8 @@ namespace SylaVan.Core.Web.XViews.Forms
 
                 foreach (String s in sa)
                 {
-                    String[] ss = s.Split(':');
-                    cell.Style.Add(ss[0], ss[1]);
+                    String[] ss = s.Split(new char[] { ':' }, 2);
+                    if (ss.Length == 2) cell.Style.Add(ss[0].Trim(), ss[1].Trim());
                 }
             }
 
@@ -979,8 +976,8 @@ namespace SylaVan.Core.Web.XViews.Forms
 
                     foreach (String s in sa)
                     {
-                        String[] ss = s.Split(':');
-                        cell.Style.Add(ss[0], ss[1]);
+                        String[] ss = s.Split(new char[] { ':' }, 2);
+                        if (ss.Length == 2) cell.Style.Add(ss[0].Trim(), ss[1].Trim());
                     }
                 }
             }
