@@ -167,8 +167,8 @@ namespace SylaVan.Core.Web.XViews.Forms
             }
             TabContainer tabContainer2 = new TabContainer();
             web.Controls.Add(tabContainer2);
-            // This renames web, which in the box case is the enclosing control, not the tab.
-            web.ID = "TC_" + this.Region.RegionDoc.View.ID + "_" + this.Region.RegionDoc.RegionID + "_" + fieldSet.ID;
+            // The nested container gets its own ID, built from the group's ID.
+            tabContainer2.ID = "TC_" + this.Region.RegionDoc.View.ID + "_" + this.Region.RegionDoc.RegionID + "_" + fieldSet.ID;
 
             SetTabContainerStyles(tabContainer2);
 
