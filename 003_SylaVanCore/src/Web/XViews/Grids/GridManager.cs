@@ -248,8 +248,7 @@ namespace SylaVan.Core.Web.XViews.Grids
                         // style entries below override only when they are non-empty.
                         this.Region.Grid.ShowHeader = setting.Grid.ShowHeader;
                         this.Region.Grid.AllowPaging = setting.Grid.AllowPaging;
-                        // AllowSorting is taken from the setting's AllowPaging value.
-                        this.Region.Grid.AllowSorting = setting.Grid.AllowPaging;
+                        this.Region.Grid.AllowSorting = setting.Grid.AllowSorting;
                         this.Region.Grid.EnableRowMouseOver = setting.Grid.EnableRowMouseOver;
 
                         if (setting.Grid.HeaderStyleText != null && setting.Grid.HeaderStyleText != String.Empty)
