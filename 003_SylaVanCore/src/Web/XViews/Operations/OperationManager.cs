@@ -126,9 +126,9 @@ namespace SylaVan.Core.Web.XViews.Operations
                         confirmmessage = "_$ConfirmMessage";
                         if (operationDoc.ConfirmMessageLocalID != string.Empty)
                         {
-                            // Single quotes are replaced with spaces before localizing so the ID
-                            // cannot end the JavaScript string it is wrapped in.
-                            confirmmessage = "'" + this.Region.ViewControl.WorkArea.Localize(operationDoc.ConfirmMessageLocalID.Replace("'", " ")) + "'";
+                            // Single quotes are replaced with spaces in the ID and in the localized
+                            // text so neither can end the JavaScript string it is wrapped in.
+                            confirmmessage = "'" + this.Region.ViewControl.WorkArea.Localize(operationDoc.ConfirmMessageLocalID.Replace("'", " ")).Replace("'", " ") + "'";
                         }
                         // Opens a brace that is closed further down by "} else {return false;}",
                         // so every later fragment lands inside the confirmed branch.
@@ -141,7 +141,7 @@ namespace SylaVan.Core.Web.XViews.Operations
                     // isRefreshApplied keeps only one of these paths.
                     if (operationDoc.RegionID != string.Empty)
                     {
-                        if (region.RegionDoc.Type == "grid" || this.region.RegionDoc.Type == "editgrid")
+                        if (region.RegionDoc.Type == "grid" || region.RegionDoc.Type == "editgrid")
                         {
                             executionScript.Append(this.GetOperationRefreshGridScript(operationDoc, region));
                             isRefreshApplied = true;
