@@ -538,8 +538,8 @@ namespace SylaVan.Core.Web.XViews
             //$(XVIEW.ID).validatorManager.Initialize
             validatorBuilder.Append(ClientID);
             validatorBuilder.Append(".validatorManager.Initialize('");
-            // Placed inside single quotes without encoding.
-            validatorBuilder.Append(ViewControl.WorkArea.Localize("LCL_XDATAVIEW_CLEAN_VALIDATOR_MESSAGES"));
+            // Placed inside single quotes, so its single quotes become spaces as above.
+            validatorBuilder.Append(ViewControl.WorkArea.Localize("LCL_XDATAVIEW_CLEAN_VALIDATOR_MESSAGES").Replace("'", " "));
             validatorBuilder.Append("','");
             validatorBuilder.Append(System.Web.HttpUtility.UrlEncode(ViewControl.WorkArea.Template.GetImagePath("cleanErrors.gif", true)));
             validatorBuilder.Append("');");
@@ -856,6 +856,8 @@ namespace SylaVan.Core.Web.XViews
                         // The split is limited to 2 parts, so colons inside the value, as in a
                         // URL, stay in the value.
                         string[] stylePair = styleItem.Split(":".ToCharArray(), 2);
+                        if (stylePair.Length < 2)
+                            continue;
 
                         string val = stylePair[1];
                         // The property name is matched as a substring ignoring case.
