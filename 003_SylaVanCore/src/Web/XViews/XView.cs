@@ -302,7 +302,7 @@ namespace SylaVan.Core.Web.XViews
                             if (value.StartsWith("$LOCALIZE$"))
                             {
                                 value = value.Replace("$LOCALIZE$", string.Empty);
-                                value = application.ModuleManager.SysModule.Localize(value);
+                                value = application != null ? application.ModuleManager.SysModule.Localize(value) : value;
                                 hgc.InnerHtml = value;
                             }
                             // Set up html block inside script or style and process ad
@@ -552,8 +552,7 @@ namespace SylaVan.Core.Web.XViews
             {
                 if (key != null && key.StartsWith("_"))
                 {
-                    SetControlValue(this,
-                                    key.Remove(0, 1),
+                    SetControlValueFromRequest(key.Remove(0, 1),
                                     System.Web.HttpContext.Current.Request.QueryString[key]);
                 }
             }
@@ -564,8 +563,7 @@ namespace SylaVan.Core.Web.XViews
             {
                 if (key != null && key.StartsWith("$$"))
                 {
-                    SetControlValue(this,
-                                    key.Remove(0, 2),
+                    SetControlValueFromRequest(key.Remove(0, 2),
                                     System.Web.HttpContext.Current.Request.Form[key]);
                 }
             }
@@ -578,6 +576,19 @@ namespace SylaVan.Core.Web.XViews
                     SetControlValue(this, kpViewData.Key, kpViewData.Value);
             }
             #endregion
+        }
+
+        private void SetControlValueFromRequest(string controlID, string value)
+        {
+            Control c = SylaVan.Helpers.Utils.FindControlRecursive2(this, controlID);
+            if (c != null && c.GetType() == typeof(HtmlGenericControl))
+            {
+                ((HtmlGenericControl)c).InnerText = value;
+            }
+            else
+            {
+                SetControlValue(this, controlID, value);
+            }
         }
 
         private void ShowMessageBox()
