@@ -133,7 +133,7 @@ namespace SylaVan.Core.WebServices
           fullName =
           screenShotDir +
           @"spt_" +
-          HttpContext.Current.Request.UserHostAddress +
+          ToFileNamePart( HttpContext.Current.Request.UserHostAddress ) +
           @"_" +
           ToFileNamePart( productVersion ) +
           @"_" +
@@ -700,11 +700,41 @@ namespace SylaVan.Core.WebServices
       string targetUrl = HttpUtility.UrlDecode( contextKey );
 
       //******************* GET SCRAPED INFOR	
+      if( !IsPublicUrl( targetUrl ) ) return informationBuilder.ToString();
       ScrapedPage sp = new ScrapedPage();
       sp.Url = targetUrl;
       sp.Scrap();
       informationBuilder.Append( sp.GetStatsReport2() );
       return informationBuilder.ToString();
+    }
+
+    /// <summary>
+    /// Determines whether the url names no address of this machine or of a private network. A host
+    /// name that does not resolve here is left to the proxy.
+    /// </summary>
+    /// <param name="url">The URL.</param>
+    /// <returns></returns>
+    private static bool IsPublicUrl( string url )
+    {
+      if( string.IsNullOrEmpty( url ) ) return false;
+      if( url.IndexOf( "://" ) < 0 ) url = "http://" + url;
+      Uri uri;
+      if( !Uri.TryCreate( url, UriKind.Absolute, out uri ) ) return false;
+      if( uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps ) return false;
+      System.Net.IPAddress[] addresses;
+      try { addresses = System.Net.Dns.GetHostAddresses( uri.DnsSafeHost ); }
+      catch { return true; }
+      foreach( System.Net.IPAddress ip in addresses )
+      {
+        if( System.Net.IPAddress.IsLoopback( ip ) || ip.IsIPv6LinkLocal || ip.IsIPv6SiteLocal ) return false;
+        byte[] b = ip.GetAddressBytes();
+        if( ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork )
+        {
+          if( b[ 0 ] == 0 || b[ 0 ] == 10 || b[ 0 ] == 127 || ( b[ 0 ] == 172 && b[ 1 ] >= 16 && b[ 1 ] <= 31 ) || ( b[ 0 ] == 192 && b[ 1 ] == 168 ) || ( b[ 0 ] == 169 && b[ 1 ] == 254 ) ) return false;
+        }
+        else if( ( b[ 0 ] & 0xFE ) == 0xFC || ip.Equals( System.Net.IPAddress.IPv6Any ) ) return false;
+      }
+      return true;
     }
 
     /// <summary>
@@ -790,17 +820,17 @@ namespace SylaVan.Core.WebServices
             {
               informationBuilder.Append( "<TR>" );
               informationBuilder.Append( "<TD align=\"center\" valign=\"top\" style=\"border-top:2px dashed #c34014;border-bottom:2px dashed #c34014;\">" );
-              informationBuilder.Append( item.Title1 );
+              informationBuilder.Append( HttpUtility.HtmlEncode( item.Title1 ) );
               informationBuilder.Append( "</TD>" );
               informationBuilder.Append( "</TR>" );
             }
             informationBuilder.Append( "<TR>" );
             informationBuilder.Append( "<TD align=\"center\" valign=\"top\">" );
-            informationBuilder.Append( "<A href=\"" + item.Url1 + "\"  target=\"_blank\">" );
+            informationBuilder.Append( "<A href=\"" + HttpUtility.HtmlAttributeEncode( item.Url1 ) + "\"  target=\"_blank\">" );
             if( item.Data1 != string.Empty )
-              informationBuilder.Append( "<IMG src=\"" + item.Data1 + "\" border=\"0\" align=\"absmiddle\" />" );
+              informationBuilder.Append( "<IMG src=\"" + HttpUtility.HtmlAttributeEncode( item.Data1 ) + "\" border=\"0\" align=\"absmiddle\" />" );
             else
-              informationBuilder.Append( "<IMG height=\"128\" width=\"128\" src=\"" + item.Url1 + "\" border=\"0\" align=\"absmiddle\" />" );
+              informationBuilder.Append( "<IMG height=\"128\" width=\"128\" src=\"" + HttpUtility.HtmlAttributeEncode( item.Url1 ) + "\" border=\"0\" align=\"absmiddle\" />" );
             informationBuilder.Append( "</A>" );
             informationBuilder.Append( "</TD>" );
             informationBuilder.Append( "</TR>" );
@@ -808,7 +838,7 @@ namespace SylaVan.Core.WebServices
             {
               informationBuilder.Append( "<TR>" );
               informationBuilder.Append( "<TD align=\"center\" valign=\"top\">" );
-              informationBuilder.Append( item.Desc1 );
+              informationBuilder.Append( HttpUtility.HtmlEncode( item.Desc1 ) );
               informationBuilder.Append( "</TD>" );
               informationBuilder.Append( "</TR>" );
             }
@@ -1030,6 +1060,7 @@ namespace SylaVan.Core.WebServices
         }
 
         //******************** GET SCRAPED INFO
+        if( !IsPublicUrl( url ) ) return;
         ScrapedPage scrapedPage = new ScrapedPage();
         scrapedPage.Url = url;
         scrapedPage.Scrap();
