@@ -318,7 +318,7 @@ namespace SylaVan.Core.WebServices.Scraping {
                                     case "h1":
                                     case "h2":
                                     case "h3":
-                                    case "bold":
+                                    case "b":
                                         // Only the first chunk after the tag is captured, so text
                                         // that follows nested markup inside the element is left
                                         // out. Blank chunks add nothing. Each entry goes into
@@ -342,7 +342,7 @@ namespace SylaVan.Core.WebServices.Scraping {
                                                 case "h3":
                                                     Header3Tags.Add(w);
                                                     break;
-                                                case "bold":
+                                                case "b":
                                                     BoldTags.Add(w);
                                                     break;
                                             }
@@ -632,8 +632,8 @@ namespace SylaVan.Core.WebServices.Scraping {
                         string[] titleArray;
                         string metaDescription;
                         string[] metaDescriptionArray;
-                        // Commas, hyphens and pipes become word breaks. Keywords keep their case
-                        // and their dots. Body, title and description also lose dots and are
+                        // Commas, hyphens and pipes become word breaks. Keywords keep their dots
+                        // and are lower-cased for matching. Body, title and description also lose dots and are
                         // lower-cased, then split on single spaces. Runs of spaces give empty
                         // entries, which the counters skip.
                         keywords = MetaKeywords.Replace(",", " ").Replace("-", " ").Replace("|", " ").Trim();
@@ -647,7 +647,7 @@ namespace SylaVan.Core.WebServices.Scraping {
                         metaDescriptionArray = metaDescription.Split(" ".ToCharArray());
                         List<string> keywordsList = new List<string>();
                         foreach (string word in keywordsArray) {
-                            string keyword = word.Trim();
+                            string keyword = word.Trim().ToLower();
                             // Keywords of 1 or 2 characters are skipped. A keyword listed twice
                             // gets only one row, because keywordsList is filled after its row is
                             // written.
