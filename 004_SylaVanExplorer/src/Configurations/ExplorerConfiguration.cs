@@ -70,6 +70,7 @@ namespace SylaVan.Explorer.Configurations
         /// </summary>
         private System.Configuration.Configuration appConfig = null;
         private System.Configuration.Configuration webConfig = null;
+        private bool saveFailed = false;
 
         public ExplorerConfiguration(Explorer explorer)
         {
@@ -240,17 +241,23 @@ namespace SylaVan.Explorer.Configurations
             }
             catch (System.Exception exception)
             {
-                // A failed save only shows the message, and okButton_Click still goes on to report
-                // success and close.
+                // A failed save shows the message and is recorded so that okButton_Click does not
+                // report success or close.
+                saveFailed = true;
                 MessageBox.Show(exception.Message);
             }
         }
 
         private void okButton_Click(object sender, System.EventArgs e)
         {
+            saveFailed = false;
+
             SaveConfigFile(ref appConfig);
 
             SaveConfigFile(ref webConfig);
+
+            if (saveFailed)
+                return;
 
             Explorer.Settings.SaveSectionSetting("Browser", "DefaultStartPage", this.tbDefaultStartPage.Text.ToString());
             Explorer.Settings.SaveSectionSetting("WebServer", "Port", WebServerPort.Value.ToString());
