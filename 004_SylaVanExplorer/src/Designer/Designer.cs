@@ -443,7 +443,10 @@ namespace SylaVan.Explorer.Designer
         {            
             WindowDoc newWindow = LoadDoc(docPath, loadViewDesigner, textType);
             // The tab caption is replaced even when an already open window is reused.
-            newWindow.TabText = description;                                                             
+            if (newWindow != null)
+            {
+                newWindow.TabText = description;
+            }
         }
 
         public void LoadWebDocument(string name, string url, int docType, string data)        
