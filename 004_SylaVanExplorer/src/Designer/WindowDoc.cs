@@ -297,7 +297,7 @@ namespace SylaVan.Explorer.Designer
                     }
                 }
 
-                if (File.Exists(fileName))
+                if (validChoice && File.Exists(fileName))
                 {
                     //check readonly mode
                     if ((File.GetAttributes(fileName) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
@@ -417,7 +417,7 @@ namespace SylaVan.Explorer.Designer
         {
             // Every document that is not the activated one is closed, including documents owned by
             // other windows in the panel.
-            foreach (IDockContent doc in this.Designer.DockPanel.Documents)
+            foreach (IDockContent doc in this.Designer.DockPanel.DocumentsToArray())
             {
                 if (doc.DockHandler.IsActivated == false) doc.DockHandler.Close();
             }
