@@ -156,7 +156,7 @@ namespace SylaVan.Explorer.Designer
             this.tableLayoutPanel1.ColumnCount = 2;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.tableLayoutPanel1.Controls.Add(this.btnSearch, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.btnSearch, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.comboBox1, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.treeDesigner, 0, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -446,9 +446,8 @@ namespace SylaVan.Explorer.Designer
                 {
                     using (SqlDataReader sdr = WorkArea.GetWorkArea(this.Designer.SysDefaultConnection, aid, wid))
                     {
-                        if (sdr != null)
+                        if (sdr != null && sdr.Read())
                         {
-                            sdr.Read();
                             object wn = sdr["Name"];
                             if (wn != null && wn != DBNull.Value)
                             {
@@ -466,9 +465,8 @@ namespace SylaVan.Explorer.Designer
                 {
                     using (SqlDataReader sdr = WorkArea.GetWorkAreaByName(this.Designer.SysDefaultConnection, workarea))
                     {
-                        if (sdr != null)
+                        if (sdr != null && sdr.Read())
                         {
-                            sdr.Read();
                             object wi = sdr["WorkAreaID"];
                             if (wi != null && wi != DBNull.Value)
                             {
