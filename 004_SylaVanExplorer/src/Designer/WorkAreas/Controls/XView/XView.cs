@@ -96,7 +96,11 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Controls.XView
 				SolidBrush br2 = new SolidBrush(Color.Black);
 				Font font = new Font(FontFamily.GenericSansSerif,8);
 
-				g.DrawString("XView",font,br2,e.ClipRectangle,format);
+				g.DrawString("XView",font,br2,this.ClientRectangle,format);
+				font.Dispose();
+				br2.Dispose();
+				br.Dispose();
+				format.Dispose();
 			}
 		}
 
