@@ -90,6 +90,14 @@ namespace SylaVan.Explorer.Designer.WorkAreas
                 //----------- Handle The Delete Key For Components
                 if (wrapper.CommandID == StandardCommands.Delete)
                 {
+                    // Delete typed into a text box outside the surface (the document editor, a property
+                    // value) is left to that text box.
+                    Control surfaceView = DesignSurface.View as Control;
+                    Control targetControl = Control.FromChildHandle(m.HWnd);
+                    if (targetControl is TextBoxBase && (surfaceView == null || !surfaceView.Contains(targetControl)))
+                    {
+                        return false;
+                    }
                     ISelectionService selServices = (ISelectionService)DesignSurface.GetService(typeof(ISelectionService));
                     ICollection selectedCompontentsCol = selServices.GetSelectedComponents();
                     if (selectedCompontentsCol.Count >= 1)
@@ -109,7 +117,7 @@ namespace SylaVan.Explorer.Designer.WorkAreas
                             }
                         }//end foreach
                         // The key is swallowed whenever anything is selected, even if nothing
-                        // matched, so Delete never reaches the focused control.
+                        // matched, so Delete reaches no other focused control.
                         return true;
                     }//end if count>=1
                 }//end if delete
