@@ -15,6 +15,7 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views.Regions
     {
         private readonly string kind;
         private readonly Color backColor;
+        private Behavior captureBehavior;
 
         protected RegionDesigner(string kind, Color backColor)
         {
@@ -28,6 +29,17 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views.Regions
         protected virtual Behavior CreateBehavior()
         {
             return null;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.captureBehavior != null && this.BehaviorService != null)
+            {
+                this.BehaviorService.PopBehavior(this.captureBehavior);
+                this.captureBehavior = null;
+            }
+
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -84,6 +96,7 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views.Regions
             if (behavior != null)
             {
                 this.BehaviorService.PushCaptureBehavior(behavior);
+                this.captureBehavior = behavior;
             }
 
             this.Panel.BackColor = this.backColor;

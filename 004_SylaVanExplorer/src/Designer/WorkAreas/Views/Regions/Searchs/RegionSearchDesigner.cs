@@ -14,9 +14,22 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views.Regions.Searchs
     /// </summary>
     public class RegionSearchDesigner : FieldContainerDesigner
     {
+        private RegionSearchBehavior captureBehavior;
+
         public RegionSearchDesigner()
         {
 
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.captureBehavior != null && this.BehaviorService != null)
+            {
+                this.BehaviorService.PopBehavior(this.captureBehavior);
+                this.captureBehavior = null;
+            }
+
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -93,7 +106,8 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views.Regions.Searchs
             // Mono's designer has no behavior service (BaseDesigner.BehaviorService is null there).
             if (this.BehaviorService != null)
             {
-                this.BehaviorService.PushCaptureBehavior(new RegionSearchBehavior());
+                this.captureBehavior = new RegionSearchBehavior();
+                this.BehaviorService.PushCaptureBehavior(this.captureBehavior);
             }
 
             this.Panel.BackColor = Color.LightSalmon;
