@@ -246,10 +246,12 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views
                     }
                     catch (System.Exception)
                     {
+                        SelectedObject = null;
+                        throw;
                     }
 
-                    // When the document does not deserialize, SelectedObject keeps its previous
-                    // value, or the empty Application created above.
+                    // When the document does not deserialize, SelectedObject is cleared and the
+                    // exception is passed on to the caller.
                     if (tempApplication != null)
                     {
                         SelectedObject = (Application)tempApplication;
@@ -575,6 +577,8 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views
 
             // Must stay set until every region and field below has been created.
             loadingComponents = true;
+            try
+            {
 
             // Only the first view of the application is shown on the surface.
             View view = SelectedObject.Views[0];
@@ -717,7 +721,11 @@ namespace SylaVan.Explorer.Designer.WorkAreas.Views
                 }
             }
 
-            loadingComponents = false;
+            }
+            finally
+            {
+                loadingComponents = false;
+            }
         }
 
         /// <summary>
