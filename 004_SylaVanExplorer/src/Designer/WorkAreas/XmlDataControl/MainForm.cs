@@ -98,6 +98,7 @@ namespace SylaVan.Explorer.Designer.WorkAreas.XmlDataControl
 		private void myObjectComboBox_SelectedIndexChanged( object sender, EventArgs e )
 		{
 			ObjectItem item = myObjectComboBox.SelectedItem as ObjectItem;
+			if( item == null ) { return; }
 			myXmlGridControl.SelectedObject = item.Object;
 		}
 
