@@ -100,8 +100,9 @@ namespace SylaVan.Explorer
                     if (service.Status == ServiceControllerStatus.Stopped)
                     {
                         service.Start();
-                        // With no timeout given, this blocks until the service reports Running.
-                        service.WaitForStatus(ServiceControllerStatus.Running);
+                        // This waits up to 3 minutes for the service to report Running; after
+                        // that the timeout exception is logged below and false is returned.
+                        service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(180));
                     }
                 }
 

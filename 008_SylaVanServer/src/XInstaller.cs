@@ -430,8 +430,8 @@ namespace SylaVan.Server
                     {
                         List<string> instances = SylaVan.Helpers.SqlHelper.GetSQLInstances();
                         // Only SQL instance services that are Stopped are started; paused or
-                        // pending ones are left as they are. WaitForStatus has no timeout, so a
-                        // service that never reaches Running blocks the commit.
+                        // pending ones are left as they are. A service that does not reach Running
+                        // within 3 minutes is logged below as an error.
                         if (instances.Count > 0)
                         {
                             ServiceController service = null;
@@ -441,7 +441,7 @@ namespace SylaVan.Server
                                 if (service.Status == ServiceControllerStatus.Stopped)
                                 {
                                     service.Start();
-                                    service.WaitForStatus(ServiceControllerStatus.Running);
+                                    service.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(180));
                                     swLog.WriteLine(DateTime.Now.ToString() + ": Started service -> " + serviceName);
                                 }
                             }
