@@ -397,7 +397,8 @@ namespace SylaVan.Packages.Pms.Data
                 //Message
                 result = command.Parameters["@SYSMESSAGE"].Value.ToString();
                 
-                roomStayID = int.Parse(command.Parameters["@RoomStayID"].Value.ToString());
+                if (command.Parameters["@RoomStayID"].Value != DBNull.Value)
+                    roomStayID = int.Parse(command.Parameters["@RoomStayID"].Value.ToString());
             }
 
             return roomStayID;
