@@ -31,10 +31,16 @@ namespace SylaVan.Packages.Pms.Data
             param.Value = selectedRoomStayID;
             cmd.Parameters.Add(param);
 
-            // If ExecuteNonQuery throws, Close is skipped and the connection is left open.
+            // The connection is closed even when ExecuteNonQuery throws.
             connection.Open();
-            SqlHelper.ExecuteNonQuery(cmd);
-            connection.Close();
+            try
+            {
+                SqlHelper.ExecuteNonQuery(cmd);
+            }
+            finally
+            {
+                connection.Close();
+            }
         }
 
         /// <summary>
