@@ -59,7 +59,7 @@ namespace SylaVan.Packages.Pms.Services.Tasks
 
                 #region Define DataTable Columns
 
-                AdWordsTable.Columns.Add(new DataColumn("CampaignID", typeof(Int32)));
+                AdWordsTable.Columns.Add(new DataColumn("CampaignID", typeof(Int64)));
                 AdWordsTable.Columns.Add(new DataColumn("CampaignName"));
                 AdWordsTable.Columns.Add(new DataColumn("CampaignStatus"));
                 AdWordsTable.Columns.Add(new DataColumn("CampaignExpressInfo"));
