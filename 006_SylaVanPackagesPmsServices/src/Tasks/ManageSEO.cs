@@ -175,10 +175,10 @@ namespace SylaVan.Packages.Pms.Services.Tasks
                 stb.Append(" Title=\"" + System.Web.HttpUtility.UrlEncode(PageTitle1) + "\" ");
                 stb.Append(" Description=\"" + System.Web.HttpUtility.UrlEncode(PageMetaDescription1) + "\" ");
                 stb.Append(" Keywords=\"" + System.Web.HttpUtility.UrlEncode(PageMetaKeywords1) + "\" ");
-                // HtmlHeader and HtmlFooter are always written empty here, whatever
-                // CustomHtmlHeader and CustomHtmlFooter inputs were read.
-                stb.Append(" HtmlHeader=\"" + "" + "\" ");
-                stb.Append(" HtmlFooter=\"" + "" + "\" ");
+                // HtmlHeader and HtmlFooter take the CustomHtmlHeader and CustomHtmlFooter
+                // inputs, URL-encoded like the other values.
+                stb.Append(" HtmlHeader=\"" + System.Web.HttpUtility.UrlEncode(CustomHtmlHeader1) + "\" ");
+                stb.Append(" HtmlFooter=\"" + System.Web.HttpUtility.UrlEncode(CustomHtmlFooter1) + "\" ");
                 stb.Append("></WorkPage>");
                 #endregion
 
@@ -189,8 +189,8 @@ namespace SylaVan.Packages.Pms.Services.Tasks
                 stb.Append(" Title=\"" + System.Web.HttpUtility.UrlEncode(PageTitle2) + "\" ");
                 stb.Append(" Description=\"" + System.Web.HttpUtility.UrlEncode(PageMetaDescription2) + "\" ");
                 stb.Append(" Keywords=\"" + System.Web.HttpUtility.UrlEncode(PageMetaKeywords2) + "\" ");
-                stb.Append(" HtmlHeader=\"" + "" + "\" ");
-                stb.Append(" HtmlFooter=\"" + "" + "\" ");
+                stb.Append(" HtmlHeader=\"" + System.Web.HttpUtility.UrlEncode(CustomHtmlHeader2) + "\" ");
+                stb.Append(" HtmlFooter=\"" + System.Web.HttpUtility.UrlEncode(CustomHtmlFooter2) + "\" ");
                 stb.Append("></WorkPage>");
                 #endregion
 
@@ -201,8 +201,8 @@ namespace SylaVan.Packages.Pms.Services.Tasks
                 stb.Append(" Title=\"" + System.Web.HttpUtility.UrlEncode(PageTitle3) + "\" ");
                 stb.Append(" Description=\"" + System.Web.HttpUtility.UrlEncode(PageMetaDescription3) + "\" ");
                 stb.Append(" Keywords=\"" + System.Web.HttpUtility.UrlEncode(PageMetaKeywords3) + "\" ");
-                stb.Append(" HtmlHeader=\"" + "" + "\" ");
-                stb.Append(" HtmlFooter=\"" + "" + "\"");
+                stb.Append(" HtmlHeader=\"" + System.Web.HttpUtility.UrlEncode(CustomHtmlHeader3) + "\" ");
+                stb.Append(" HtmlFooter=\"" + System.Web.HttpUtility.UrlEncode(CustomHtmlFooter3) + "\"");
                 stb.Append("></WorkPage>");
                 #endregion
                 #region HOTEL_PHOTOS
@@ -212,8 +212,8 @@ namespace SylaVan.Packages.Pms.Services.Tasks
                 stb.Append(" Title=\"" + System.Web.HttpUtility.UrlEncode(PageTitle4) + "\" ");
                 stb.Append(" Description=\"" + System.Web.HttpUtility.UrlEncode(PageMetaDescription4) + "\" ");
                 stb.Append(" Keywords=\"" + System.Web.HttpUtility.UrlEncode(PageMetaKeywords4) + "\" ");
-                stb.Append(" HtmlHeader=\"" + "" + "\" ");
-                stb.Append(" HtmlFooter=\"" + "" + "\" ");
+                stb.Append(" HtmlHeader=\"" + System.Web.HttpUtility.UrlEncode(CustomHtmlHeader4) + "\" ");
+                stb.Append(" HtmlFooter=\"" + System.Web.HttpUtility.UrlEncode(CustomHtmlFooter4) + "\" ");
                 stb.Append("></WorkPage>");
                 #endregion
 
