@@ -956,7 +956,7 @@ namespace SylaVan.Packages.Pms.Web.Account
 
 		private void ViewDocument()
 		{
-			int documentID = int.Parse(this.ddlDocuments.SelectedValue);
+			int documentID = this.ddlDocuments.SelectedValue != string.Empty ? int.Parse(this.ddlDocuments.SelectedValue) : -1;
 
 			if (documentID != -1)
 			{
