@@ -262,7 +262,7 @@ namespace SylaVan.Packages.Pms.Web.Property {
 							foreach (var room in rooms)
 							{
 								// Validate room is occupied
-								var roomsOccupied = this.DataContext.vwPms_RoomStayDetails.Where(c => c.PropertyID == propertyID && c.RoomID == room.RoomID && c.StayDate >= dateIn && c.StayDate <= dateOut);
+								var roomsOccupied = this.DataContext.vwPms_RoomStayDetails.Where(c => c.PropertyID == propertyID && c.RoomID == room.RoomID && c.StayDate >= dateIn && c.StayDate < dateOut);
 								if (roomsOccupied == null || (roomsOccupied != null && roomsOccupied.Count() == 0))
 								{
 									if (room.IsActive == true)
