@@ -16,6 +16,11 @@ namespace SylaVan.Server
         string installDir = null;
 
         /// <summary>
+        /// Port read from the config file when the form opened.
+        /// </summary>
+        string loadedPort = null;
+
+        /// <summary>
         /// Fills the controls from the explorer's config file and writes each step to
         /// install_log_as_init.txt in the install folder.
         /// </summary>
@@ -49,6 +54,7 @@ namespace SylaVan.Server
                     if (port != null)
                     {
                         this.tbWebServerPort.Text=port;
+                        this.loadedPort = port;
                         w.WriteLine(DateTime.Now.ToString()+": Web server port is "+port);
                     }
                     w.WriteLine(DateTime.Now.ToString()+": Trying to load connection string");
@@ -195,8 +201,8 @@ namespace SylaVan.Server
         }
 
         /// <summary>
-        /// Nothing is saved unless the port is both given and free; an empty port is reported as
-        /// not available.
+        /// Nothing is saved unless the port is given and either unchanged or free; an empty port
+        /// is reported as not available.
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -207,7 +213,7 @@ namespace SylaVan.Server
                 {
                     // int.Parse throws on text that is not a number, and the catch below then
                     // shows the error.
-                    portIsAvailable = SylaVan.Core.Servers.PeerServer.IsLocalPortAvailable(int.Parse(this.tbWebServerPort.Text));
+                    portIsAvailable = this.tbWebServerPort.Text == this.loadedPort || SylaVan.Core.Servers.PeerServer.IsLocalPortAvailable(int.Parse(this.tbWebServerPort.Text));
                 }
                 // The three saves run one after another with no rollback, so a failure partway
                 // through leaves some files changed.
