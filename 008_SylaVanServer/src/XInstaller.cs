@@ -309,17 +309,21 @@ namespace SylaVan.Server
                             if (SMOserver != null)
                             {
                                 
+                                        // Only the product's own databases are dropped: those attached
+                                        // under the names of the .mdf files in the install folder, and
+                                        // only when the name contains "sylavan" in any letter case.
+                                        List<string> productDatabases = new List<string>();
+                                        foreach (string mdfPath in Directory.GetFiles(targetDir, "*.mdf", SearchOption.AllDirectories))
+                                        {
+                                            productDatabases.Add(Path.GetFileNameWithoutExtension(mdfPath).ToLower());
+                                        }
                                         // Names are collected first and killed in a second loop,
                                         // because dropping inside the foreach would change the
                                         // Databases collection while it is being enumerated.
                                         List<string> lst = new List<string>();
                                         foreach (Database db in SMOserver.Databases)
                                         {
-                                            // Every database whose name contains "sylavan" in any
-                                            // letter case is dropped, not only the ones this
-                                            // product created, so a name elsewhere on the same
-                                            // server that contains it is lost too.
-                                            if (db.Name.ToLower().Contains("sylavan"))
+                                            if (db.Name.ToLower().Contains("sylavan") && productDatabases.Contains(db.Name.ToLower()))
                                             {
                                                 lst.Add(db.Name);
                                             }
