@@ -227,6 +227,9 @@ namespace SylaVan.Web.DomainServices {
         [XmlIgnore()]
         public tSys_Applications tSys_Applications {
             get {
+                if ((this._tSys_Applications == null)) {
+                    this._tSys_Applications = new EntityRef<tSys_Applications>(this, "tSys_Applications", this.FiltertSys_Applications);
+                }
                 return this._tSys_Applications.Entity;
             }
             set {
@@ -272,6 +275,9 @@ namespace SylaVan.Web.DomainServices {
         [XmlIgnore()]
         public tSys_Roles tSys_Roles {
             get {
+                if ((this._tSys_Roles == null)) {
+                    this._tSys_Roles = new EntityRef<tSys_Roles>(this, "tSys_Roles", this.FiltertSys_Roles);
+                }
                 return this._tSys_Roles.Entity;
             }
             set {
@@ -307,6 +313,9 @@ namespace SylaVan.Web.DomainServices {
         [XmlIgnore()]
         public tSys_Users tSys_Users {
             get {
+                if ((this._tSys_Users == null)) {
+                    this._tSys_Users = new EntityRef<tSys_Users>(this, "tSys_Users", this.FiltertSys_Users);
+                }
                 return this._tSys_Users.Entity;
             }
             set {
