@@ -330,12 +330,12 @@ namespace SylaVan.Web.SImageBrowser
 
                     string imageUri = (item.Source as string);
 
-                    // Absolute URLs are reduced to a path by removing FullWebPath. The whole
-                    // string is lowercased first, so the match succeeds only if FullWebPath is
-                    // also lowercase, and the image path itself ends up lowercase.
+                    // Absolute URLs are reduced to a path by removing FullWebPath. Both the whole
+                    // string and FullWebPath are lowercased for the match, so the image path
+                    // itself ends up lowercase.
                     if (imageUri.ToLower().StartsWith("http"))
                     {
-                        imageUri = imageUri.ToLower().Replace(this.FullWebPath, string.Empty);
+                        imageUri = imageUri.ToLower().Replace(this.FullWebPath.ToLower(), string.Empty);
                     }
 
                     // The thumbnail handler takes the image path as a URL-encoded query value
