@@ -75,7 +75,7 @@ namespace SylaVan.Web.SNavigator
             // tree and frame are resized.
             if (!host.IsFullScreen)
             {
-                HtmlPage.Plugin.SetStyleAttribute("height", size.Height.ToString("F0"));
+                HtmlPage.Plugin.SetStyleAttribute("height", size.Height.ToString("F0") + "px");
             }
             FrameworkElement rootVisual = Application.Current.RootVisual as FrameworkElement;
             if (rootVisual != null)
@@ -91,8 +91,8 @@ namespace SylaVan.Web.SNavigator
                 HtmlElement frame = HtmlPage.Document.GetElementById("mainFrame");
                 if (frame != null)
                 {
-                    // "F0" drops the fraction, so a height of 612.7 is written as "613".
-                    frame.SetStyleAttribute("height", size.Height.ToString("F0"));
+                    // "F0" drops the fraction, so a height of 612.7 is written as "613px".
+                    frame.SetStyleAttribute("height", size.Height.ToString("F0") + "px");
                 }
             }
         }
