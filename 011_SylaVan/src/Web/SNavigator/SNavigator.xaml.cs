@@ -1106,9 +1106,9 @@ namespace SylaVan.Web.SNavigator
                 top = urls.Count;
             }
 
-            for (int i = top-1; i > 0; i--)
+            for (int i = top-1; i >= 0; i--)
             {
-                storedUrls = urlData[i] + "#";
+                storedUrls += urlData[urlData.Count - 1 - i] + "#";
             }
 
             if (storedUrls != string.Empty)
