@@ -131,5 +131,14 @@ namespace SylaVan.Tests
 			Assert.NotEqual(string.Empty, loaded[2]);
 			Assert.NotEqual("0", loaded[3]);
 		}
+
+		[Fact]
+		public void AnUnknownDomainLoadsTheDefaultApplication()
+		{
+			string[] loaded = this.settings.Create<ApplicationProbe>().LoadByDomain("nosuch.localhost");
+
+			Assert.Equal("1", loaded[0]);
+			Assert.Contains("localhost", loaded[1].Split(','));
+		}
 	}
 }

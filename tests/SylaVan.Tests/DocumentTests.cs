@@ -86,6 +86,23 @@ namespace SylaVan.Tests
         }
 
         [Fact]
+        public void FieldsSortByOrderAndAFieldWithoutOrderComesFirst()
+        {
+            XmlDocument xml = new XmlDocument();
+            xml.LoadXml("<Fields><Field ID='Last' Order='5' /><Field ID='NoOrder' /><Field ID='Empty' Order='' /><Field ID='First' Order='1' /></Fields>");
+            List<Field> fields = new List<Field>();
+            foreach (XmlNode node in xml.DocumentElement.ChildNodes)
+            {
+                fields.Add(new Field(null, node));
+            }
+
+            fields.Sort(new FieldComparer());
+
+            Assert.Equal("First", fields[2].ID);
+            Assert.Equal("Last", fields[3].ID);
+        }
+
+        [Fact]
         public void StylesInheritFromRegionAndView()
         {
             Field field = Load().FirstView.Regions["Form1"].Fields["Name"];
