@@ -216,6 +216,20 @@ namespace SylaVan.Tests
             Assert.Matches("\r\n1,[0-9a-f-]{36},1,HOME,", csv);
         }
 
+        [Fact]
+        public void ExporterScriptsTheTablesUnderTheOwnerGiven()
+        {
+            Browser browser = this.SignedIn();
+            browser.Get(Administration + "Exporter.aspx?aid=1&waid=1");
+
+            browser.PostBack(new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "tbTableOwner"), "sales" },
+                { SignInTests.Field(browser, "btnExportScript"), "x" },
+            });
+            Assert.Contains("CREATE TABLE [sales].[tSys_Modules](", File.ReadAllText(Path.Combine(this.site.Root, "Shared", "Exports", "db2005_script", "db2005_script_all.sql")));
+        }
+
         /// <summary>
         /// Generates with GenerateConfigurations a table's base work area under DATA (6000) and its search work area,
         /// and the other work areas whose boxes are named; the page's message.
