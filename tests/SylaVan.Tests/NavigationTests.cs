@@ -50,6 +50,18 @@ namespace SylaVan.Tests
         }
 
         [Fact]
+        public void TheMenuKeepsItsItemsAfterAPostBack()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            SignInTests.SignIn(browser, "admin", "admin");
+            browser.Get(Members);
+
+            string menu = Text(browser.PostBack(new Dictionary<string, string>()), "ctl00_Menu1");
+
+            Assert.Matches("CRM\\s+Hotels\\s+Members", menu);
+        }
+
+        [Fact]
         public void TheHeadersHelpOpensTheDocumentOfTheWorkArea()
         {
             Browser browser = new Browser(this.site.Probe);
