@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using System.Text.RegularExpressions;
 using System.Xml;
 using Xunit;
@@ -180,6 +183,40 @@ namespace SylaVan.Tests
 
             Assert.Contains("<img src=\"/Shared/Images/bookmarks/bookmark_add.gif\" onclick=\"javascript:window.sidebar.addPanel(", bookmarks);
             Assert.Contains("<A href=\"http://bookmarks.example/add?url=http%3a%2f%2fwww.lakeside-inn.example%2f&title=Lakeside+Inn&tags=hotels\"", bookmarks);
+        }
+        [Fact]
+        public void PageAnalysisCountsBoldTextAndKeywordsWrittenWithCapitals()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            try
+            {
+                Task.Run(() =>
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    byte[] page = Encoding.UTF8.GetBytes("<html><head><title>Lakeside Inn rooms</title><meta name=\"keywords\" content=\"Lakeside, Rooms\"></head>" +
+                        "<body><p>Lakeside rooms by the lake</p><b>Breakfast included</b></body></html>");
+                    context.Response.ContentType = "text/html";
+                    context.Response.OutputStream.Write(page, 0, page.Length);
+                    context.Response.Close();
+                });
+                SylaVan.Core.WebServices.Scraping.ScrapedPage scraped = new SylaVan.Core.WebServices.Scraping.ScrapedPage("http://127.0.0.1:" + port + "/");
+                scraped.Scrap();
+                string report = scraped.GetStatsReport(true);
+
+                Assert.Contains("of Bolds<BR/>[1]", report);
+                Assert.Contains("Breakfast included", report);
+                Assert.Contains("Lakeside</TD><TD align=\"right\">1</TD>", report);
+            }
+            finally
+            {
+                listener.Close();
+            }
         }
     }
 }
