@@ -174,6 +174,22 @@ namespace SylaVan.Tests
                 .Select(g => Get(Get(g.Key, "RegionData"), "RegionID") + ": " + string.Join(",", g.Select(FieldId))).ToArray());
         }
 
+        /// <summary>
+        /// Selects a field on the view designer's surface and presses Delete in the active document's editor, as the
+        /// designer's key filter sees it; true when the filter takes the key.
+        /// </summary>
+        public bool PressDeleteInTheDocumentWithAFieldSelected(string id)
+        {
+            return this.OnUi(() =>
+            {
+                IDesignerHost host = (IDesignerHost)Get(Get(this.Designer, "ViewDesigner"), "DesignerHost");
+                ((ISelectionService)host.GetService(typeof(ISelectionService))).SetSelectedComponents(new[] { this.SurfaceFields().First(f => FieldId(f) == id) });
+                Control editor = (Control)Get(Get(this.ActiveDocument, "EditorControl"), "ActiveTextArea");
+                Message key = Message.Create(editor.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero);
+                return new SylaVan.Explorer.Designer.WorkAreas.FormKeyHandler().PreFilterMessage(ref key);
+            });
+        }
+
         /// <summary>Moves a field on the view designer's surface as dragging it there does (its Location).</summary>
         public void MoveField(string id, int x, int y)
         {
@@ -280,6 +296,14 @@ namespace SylaVan.Tests
             XmlElement screen = (XmlElement)view.SelectSingleNode("//Region[@RegionID='Form1']/Fields/Field[@ID='Greeting']/Design/Screen");
             Assert.Equal("120", screen.GetAttribute("PosX"));
             Assert.Equal("64", screen.GetAttribute("PosY"));
+        }
+
+        [Fact]
+        public void DeleteTypedInTheDocumentLeavesTheSelectedFieldOnTheSurface()
+        {
+            this.OpenSample();
+            Assert.False(this.designer.PressDeleteInTheDocumentWithAFieldSelected("Greeting"));
+            Assert.Equal(new[] { "Form1: Greeting" }, this.designer.SurfaceRegions());
         }
 
         [Fact]

@@ -225,6 +225,7 @@ namespace SylaVan.Tests
         [Theory]
         [InlineData(20, 23, true)]
         [InlineData(61, 63, false)]
+        [InlineData(57, 60, true)]
         public void AvailabilitySearch_ListsPricedRoomsWithBookingLinks_AndNoneWhenFullyBooked(int dayIn, int dayOut, bool free)
         {
             string html = Search(new Browser(this.site.Probe), dayIn, dayOut);
@@ -464,6 +465,20 @@ namespace SylaVan.Tests
             Assert.Contains("<PageMetaKeywords1>lisbon &amp; river</PageMetaKeywords1>", read[1]);
             Assert.Contains("<PageMetaDescription1>Rooms \"by\" the river</PageMetaDescription1>", read[1]);
             Assert.Contains("<PageTitle2>Book a room</PageTitle2>", read[1]);
+        }
+
+        [Fact]
+        public void SeoSettings_KeepTheCustomHtmlHeadersAndFooters()
+        {
+            const string document = @"Pms\UI\Views\SEO\SEO.xml";
+            string header = "Header " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string[] saved = this.probes.Services.Service(document, "SManageSEO", "ManageSEO", "DomainName=www.hotel.localhost",
+                "CustomHtmlHeader2=" + header, "CustomHtmlFooter4=Lisbon & river");
+            Assert.True(saved[2] == "False", saved[0]);
+
+            string[] read = this.probes.Services.Service(document, "SGetSEOData", "GetSEOData");
+            Assert.Contains("<CustomHtmlHeader2>" + header + "</CustomHtmlHeader2>", read[1]);
+            Assert.Contains("<CustomHtmlFooter4>Lisbon &amp; river</CustomHtmlFooter4>", read[1]);
         }
 
         [Fact]
