@@ -378,7 +378,7 @@ namespace SylaVan.Packages.Pms.Web.Property {
             #region DayRate (Currency)
 
             string strDayRate = string.Empty;
-            bool hasRate = false;
+            bool hasNoRate = false;
 
             if (isHeader == true)
             {
@@ -392,7 +392,7 @@ namespace SylaVan.Packages.Pms.Web.Property {
                 }
                 else
                 {
-                    hasRate = true;
+                    hasNoRate = true;
                 }
             }
 
@@ -403,7 +403,7 @@ namespace SylaVan.Packages.Pms.Web.Property {
 		
 			tableCell.Style.Add("width", "150px");
 
-            if (hasRate == true)
+            if (hasNoRate == true)
             {
                 Image norate = new Image();
 					norate.ImageUrl = SystemManager.RawWebPath + "/Shared/Images/norate.gif";
