@@ -112,7 +112,7 @@ namespace SylaVan.Packages.Pms.Services.Tasks
             string adDestinationBehaviorCode = string.Empty;
             int adRoomRateID = 0;
 
-            string url = string.Empty;
+            string to = string.Empty;
 
             decimal OccupationRate = 0;
 
@@ -413,7 +413,7 @@ namespace SylaVan.Packages.Pms.Services.Tasks
                             {
                                 try
                                 {
-                                    url = cd.EntityEmail;
+                                    to = cd.EntityEmail;
 
                                     // Send email
                                     string from = this.Service.Application.UserManager.CurrentUser.Email;
@@ -423,11 +423,11 @@ namespace SylaVan.Packages.Pms.Services.Tasks
 
                                     string html = this.ProcessAdHtml(adWCampaignID, ref adHeadline, ref adDescription1, ref adDescription2, ref adDisplayUrl, ref adUrl, ref adSubject, ref adHeader, ref adFooter, cd.EntityID.Value, cd.EntityName, adRoomRateID, campaign.DiscountCode, campaign.DestinationBehaviorCode, false);
 
-                                    this.Service.Application.SystemManager.SendMail(from, url, cc, bcc, subject, html, true, true);
+                                    this.Service.Application.SystemManager.SendMail(from, to, cc, bcc, subject, html, true, true);
 
                                     cd.ItemImpressions = 1;
                                     cd.ItemFrom = from;
-                                    cd.ItemTo = url;
+                                    cd.ItemTo = to;
                                     cd.ItemCC = cc;
                                     cd.ItemBCC = bcc;
                                     cd.ItemSubject = subject;
@@ -451,7 +451,7 @@ namespace SylaVan.Packages.Pms.Services.Tasks
                                     entityEvent.EntityEventStatusID = 1;
                                     entityEvent.EntityID = cd.EntityID;
                                     
-                                    entityEvent.Target = url;
+                                    entityEvent.Target = to;
                                     entityEvent.Subject = subject;
                                     entityEvent.Data = html;
                                     entityEvent.Description = "Email Campaign - " + campaignName + " - Sent Email: " + subject;
