@@ -31,8 +31,8 @@ namespace SylaVan.Packages.Pms.Web.WebServices
         {
             string ret = string.Empty;
             Guid siteGuid = Guid.Empty;
-            int hotelId = -1;
-            int id = -1;
+            int accountID = -1;
+            int userID = -1;
             string culture = string.Empty;
             string action = string.Empty;
             string extraData = string.Empty;
@@ -51,9 +51,9 @@ namespace SylaVan.Packages.Pms.Web.WebServices
                     if (data.Length == 6)
                     {
                         siteGuid = new Guid(data[0]);
-                        hotelId = int.Parse(data[1]);
-                        // An empty third field keeps id at -1.
-                        if (data[2] != string.Empty) id = int.Parse(data[2]);
+                        accountID = int.Parse(data[1]);
+                        // An empty third field keeps userID at -1.
+                        if (data[2] != string.Empty) userID = int.Parse(data[2]);
                         culture = data[3];
                         action = data[4];
                         // The last field arrives URL-encoded, so a semicolon inside it is escaped
