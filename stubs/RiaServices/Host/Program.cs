@@ -7,7 +7,7 @@ using System.Linq;
 using System.ServiceModel.DomainServices.Server;
 using SylaVan.Web.DomainServices;
 
-namespace System.ServiceModel.DomainServices.Host
+namespace SylaVan.Stubs.RiaServices.Host
 {
     /// <summary>
     /// Creates SysDomainService as the host does for each request, runs the work-area tree query
