@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public class ColumnCollection : SmoCollection<Column>
+    public class ColumnCollection : SmoCollectionBase<Column>
     {
         /// <summary>
         /// The columns of a table or view (information_schema.columns, with primary and foreign key

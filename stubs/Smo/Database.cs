@@ -11,9 +11,9 @@ namespace Microsoft.SqlServer.Management.Smo
         private readonly string name;
         private readonly DatabaseOptions databaseOptions = new DatabaseOptions();
         private TableCollection tables;
-        private SmoCollection<View> views;
-        private SmoCollection<StoredProcedure> storedProcedures;
-        private SmoCollection<User> users;
+        private SmoCollectionBase<View> views;
+        private SmoCollectionBase<StoredProcedure> storedProcedures;
+        private SmoCollectionBase<User> users;
 
         internal Database(Server parent, string name)
         {
@@ -62,13 +62,13 @@ namespace Microsoft.SqlServer.Management.Smo
         /// <summary>
         /// The views (information_schema.views), with their queries, read on first use.
         /// </summary>
-        public SmoCollection<View> Views
+        public SmoCollectionBase<View> Views
         {
             get
             {
                 if (this.views == null)
                 {
-                    this.views = new SmoCollection<View>();
+                    this.views = new SmoCollectionBase<View>();
                     foreach (DataRow row in this.ExecuteWithResults("SELECT table_schema, table_name, view_definition FROM information_schema.views " +
                         "WHERE table_schema NOT IN ('pg_catalog', 'information_schema', 'sys') ORDER BY table_name").Tables[0].Rows)
                     {
@@ -83,13 +83,13 @@ namespace Microsoft.SqlServer.Management.Smo
         /// The stored procedures (information_schema.routines; the trigger functions of the SQL Server
         /// stand-in's rowversion columns are none), read on first use.
         /// </summary>
-        public SmoCollection<StoredProcedure> StoredProcedures
+        public SmoCollectionBase<StoredProcedure> StoredProcedures
         {
             get
             {
                 if (this.storedProcedures == null)
                 {
-                    this.storedProcedures = new SmoCollection<StoredProcedure>();
+                    this.storedProcedures = new SmoCollectionBase<StoredProcedure>();
                     foreach (DataRow row in this.ExecuteWithResults("SELECT routine_schema, routine_name, routine_definition FROM information_schema.routines " +
                         "WHERE routine_schema NOT IN ('pg_catalog', 'information_schema', 'sys', 'public') AND data_type <> 'trigger' ORDER BY routine_name").Tables[0].Rows)
                     {
@@ -103,13 +103,13 @@ namespace Microsoft.SqlServer.Management.Smo
         /// <summary>
         /// The users that can sign in to the server (pg_roles); its superusers are system objects.
         /// </summary>
-        public SmoCollection<User> Users
+        public SmoCollectionBase<User> Users
         {
             get
             {
                 if (this.users == null)
                 {
-                    this.users = new SmoCollection<User>();
+                    this.users = new SmoCollectionBase<User>();
                     foreach (DataRow row in this.ExecuteWithResults("SELECT rolname, rolsuper FROM pg_roles WHERE rolcanlogin ORDER BY rolname").Tables[0].Rows)
                     {
                         this.users.Add(new User(this, row[0].ToString(), (bool)row[1]));

@@ -3,7 +3,7 @@ namespace Microsoft.SqlServer.Management.Smo
 {
     public class ForeignKey : NamedSmoObject
     {
-        private readonly SmoCollection<ForeignKeyColumn> columns = new SmoCollection<ForeignKeyColumn>();
+        private readonly SmoCollectionBase<ForeignKeyColumn> columns = new SmoCollectionBase<ForeignKeyColumn>();
 
         internal ForeignKey(string name, string referencedTableSchema, string referencedTable)
         {
@@ -16,7 +16,7 @@ namespace Microsoft.SqlServer.Management.Smo
 
         public string ReferencedTableSchema { get; private set; }
 
-        public SmoCollection<ForeignKeyColumn> Columns
+        public SmoCollectionBase<ForeignKeyColumn> Columns
         {
             get { return this.columns; }
         }

@@ -10,7 +10,7 @@ namespace Microsoft.SqlServer.Management.Smo
     public class Table : ScriptSchemaObjectBase
     {
         private ColumnCollection columns;
-        private SmoCollection<ForeignKey> foreignKeys;
+        private SmoCollectionBase<ForeignKey> foreignKeys;
 
         internal Table(Database parent, string name, string schema) : base(parent, name, schema)
         {
@@ -31,13 +31,13 @@ namespace Microsoft.SqlServer.Management.Smo
         /// <summary>
         /// The foreign keys of the table (information_schema's constraints), with their columns in order.
         /// </summary>
-        public SmoCollection<ForeignKey> ForeignKeys
+        public SmoCollectionBase<ForeignKey> ForeignKeys
         {
             get
             {
                 if (this.foreignKeys == null)
                 {
-                    this.foreignKeys = new SmoCollection<ForeignKey>();
+                    this.foreignKeys = new SmoCollectionBase<ForeignKey>();
                     DataSet result = this.Parent.ExecuteWithResults(
                         "SELECT tc.constraint_name, k.column_name, u.table_schema, u.table_name, u.column_name " +
                         "FROM information_schema.table_constraints tc " +

@@ -3,7 +3,7 @@ using System.Data;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public class TableCollection : SmoCollection<Table>
+    public class TableCollection : SmoCollectionBase<Table>
     {
         internal TableCollection(Database database)
         {

@@ -1,4 +1,4 @@
-// Stands in for SMO's collections (SmoCollectionBase): the objects of one kind, by position or by
+// Stands in for SMO's collections: the objects of one kind, by position or by
 // name (names compare without case, as SQL Server's do).
 using System;
 using System.Collections;
@@ -6,11 +6,11 @@ using System.Collections.Generic;
 
 namespace Microsoft.SqlServer.Management.Smo
 {
-    public class SmoCollection<T> : IEnumerable<T> where T : NamedSmoObject
+    public class SmoCollectionBase<T> : IEnumerable<T> where T : NamedSmoObject
     {
         private readonly List<T> items = new List<T>();
 
-        internal SmoCollection()
+        internal SmoCollectionBase()
         {
         }
 
