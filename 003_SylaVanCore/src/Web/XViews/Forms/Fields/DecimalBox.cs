@@ -55,8 +55,8 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
             try
             {
                 CultureInfo culture = SylaVan.Core.Applications.Culture.CurrentCulture;
-                // Parsing uses the thread's current culture, while formatting uses the application
-                // culture; N gives group separators and that culture's default decimal places. An
+                // Parsing and formatting both use the request's culture (Culture.CurrentCulture is
+                // the thread's); N gives group separators and that culture's default decimal places. An
                 // empty or non-numeric value throws here, so the text is left as entered.
                 control.Text = string.Format(culture.NumberFormat, "{0:N}", decimal.Parse(control.Text));
             }
