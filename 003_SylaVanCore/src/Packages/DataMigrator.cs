@@ -352,14 +352,14 @@ namespace SylaVan.Core.Packages
                         // These early returns switch constraints and triggers back on themselves,
                         // because the finally block that turns them back on has not been reached
                         // yet.
-                        toDatabase.ExecuteNonQuery("exec sp_MSforeachtable 'ALTER TABLE ? CHECK CONSTRAINT ALL'\nexec sp_MSforeachtable 'ALTER TABLE ? ENABLE TRIGGER ALL'");
+                        EnableConstraintsAndTriggers(toDatabase);
                         return;
                     }
                 }
                 else
                 {
                     message.AppendLine("Invalid to contextID " + toContext);
-                    toDatabase.ExecuteNonQuery("exec sp_MSforeachtable 'ALTER TABLE ? CHECK CONSTRAINT ALL'\nexec sp_MSforeachtable 'ALTER TABLE ? ENABLE TRIGGER ALL'");
+                    EnableConstraintsAndTriggers(toDatabase);
                     return;
                 }
             }
@@ -380,7 +380,7 @@ namespace SylaVan.Core.Packages
                 else
                 {
                     message.AppendLine("Invalid contextID " + toContext);
-                    toDatabase.ExecuteNonQuery("exec sp_MSforeachtable 'ALTER TABLE ? CHECK CONSTRAINT ALL'\nexec sp_MSforeachtable 'ALTER TABLE ? ENABLE TRIGGER ALL'");
+                    EnableConstraintsAndTriggers(toDatabase);
                     return;
                 }
             }
@@ -439,11 +439,19 @@ namespace SylaVan.Core.Packages
             {
                 bulkCopy.Close();
 
-                sqlstr = new StringBuilder();
-                sqlstr.AppendLine("exec sp_MSforeachtable 'ALTER TABLE ? CHECK CONSTRAINT ALL'");
-                sqlstr.AppendLine("exec sp_MSforeachtable 'ALTER TABLE ? ENABLE TRIGGER ALL'");
-                toDatabase.ExecuteNonQuery(sqlstr.ToString());
+                EnableConstraintsAndTriggers(toDatabase);
             }
+        }
+
+        /// <summary>
+        /// Switches the constraints and triggers that BulkContextCopy switched off back on.
+        /// </summary>
+        private void EnableConstraintsAndTriggers(Microsoft.SqlServer.Management.Smo.Database toDatabase)
+        {
+            StringBuilder sqlstr = new StringBuilder();
+            sqlstr.AppendLine("exec sp_MSforeachtable 'ALTER TABLE ? CHECK CONSTRAINT ALL'");
+            sqlstr.AppendLine("exec sp_MSforeachtable 'ALTER TABLE ? ENABLE TRIGGER ALL'");
+            toDatabase.ExecuteNonQuery(sqlstr.ToString());
         }
 
         /// <summary>
