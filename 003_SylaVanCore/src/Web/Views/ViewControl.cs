@@ -282,7 +282,7 @@ namespace SylaVan.Core.Web.Views
             if (btnDelete != null)
             {
                 btnDelete.Visible = true;
-                string strMessage = this.WorkArea.Localize("LCL_BUTTONS_DELETE_CONFIRM_MESSAGE").Replace("\\", "\\\\").Replace("'", "\\'");
+                string strMessage = HttpUtility.JavaScriptStringEncode(this.WorkArea.Localize("LCL_BUTTONS_DELETE_CONFIRM_MESSAGE"));
                 // The confirmation goes in front of any existing handler. Because of the return, a
                 // declined confirmation stops the rest of the handler and the postback.
                 if (btnDelete.Attributes["onClick"] != null)

@@ -576,7 +576,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             }
 
             // The localized message is inserted into a single-quoted JavaScript string.
-            string confirmMessage = ActiveWorkArea.Localize("LCL_BUTTONS_DELETE_CONFIRM_MESSAGE").Replace("\\", "\\\\").Replace("'", "\\'");
+            string confirmMessage = HttpUtility.JavaScriptStringEncode(ActiveWorkArea.Localize("LCL_BUTTONS_DELETE_CONFIRM_MESSAGE"));
             this.btnLeftDelete.Attributes.Add("OnClick",
                 "return ConfirmAction('" + confirmMessage + "')");
             this.btnRightDelete.Attributes.Add("OnClick",
