@@ -568,7 +568,7 @@ namespace SylaVan.Core.Packages.Updates
 
         // **************************************************************************
 
-        private static bool IsInsideFolder(string folder, string filePath)
+        internal static bool IsInsideFolder(string folder, string filePath)
         {
             string root = Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return Path.GetFullPath(filePath).StartsWith(root, StringComparison.OrdinalIgnoreCase);

@@ -396,8 +396,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
 
         private bool IsInAccountDirectory(string absolutePath)
         {
-            string accountDirectory = Path.GetFullPath(System.Web.HttpContext.Current.Server.MapPath(Application.Account.WebPath)).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            return Path.GetFullPath(absolutePath).StartsWith(accountDirectory, StringComparison.OrdinalIgnoreCase);
+            return SylaVan.Core.Packages.Updates.Updater.IsInsideFolder(System.Web.HttpContext.Current.Server.MapPath(Application.Account.WebPath), absolutePath);
         }
 
         void TableOperations(bool addTable, bool deleteTable)
