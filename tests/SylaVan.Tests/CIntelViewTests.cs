@@ -184,13 +184,11 @@ namespace SylaVan.Tests
             Assert.Contains("<img src=\"/Shared/Images/bookmarks/bookmark_add.gif\" onclick=\"javascript:window.sidebar.addPanel(", bookmarks);
             Assert.Contains("<A href=\"http://bookmarks.example/add?url=http%3a%2f%2fwww.lakeside-inn.example%2f&title=Lakeside+Inn&tags=hotels\"", bookmarks);
         }
+
         [Fact]
         public void PageAnalysisCountsBoldTextAndKeywordsWrittenWithCapitals()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = ExplorerFixture.FreePort();
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
