@@ -212,7 +212,6 @@ namespace SylaVan.Server
                 peer.Puid = "P" + DateTime.Now.Ticks;
             }
             peer.UsePNRP = false;
-            peer.Password = "SylaVan";
             peer.Status = 0;
             //Building The Peer Name
             peer.Name = Environment.MachineName + "_" + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString();
@@ -277,6 +276,8 @@ namespace SylaVan.Server
                         LogRequests = bool.Parse(logRequests);
                         if (streamWriter != null) streamWriter.WriteLine(DateTime.Now.ToString() + ": LogRequests is " + LogRequests.ToString());
                     }
+                    //Loads the mesh password that the peers share
+                    Peer.Password = SylaVan.Core.Configuration.Master.GetValueFromSection(peerServerSection, "Password");
                 }
                 if (streamWriter != null) streamWriter.WriteLine(DateTime.Now.ToString() + ": Trying to start Service "+this.ServiceName+". [Puid:" + Peer.Puid + "] [WebServerPort:" + WebServerPort.ToString() + "] [VirtualDir:" + VirtualDir + "] [WebServerPhysicalPath:" + WebServerPhysicalPath + "] [LogRequests:" + LogRequests + "]");
                 // start the web server
