@@ -310,7 +310,7 @@ namespace SylaVan.Core.Servers
         {
             if (e.Packet.Sender.Puid != this.Peer.Puid)
             {
-                PeerServer.PeerResponses.Add(e.Packet.Guid, ReadPacketData(e.Packet.Stream, Convert.ToInt32(e.Packet.Length)));
+                PeerServer.PeerResponses[e.Packet.Guid] = ReadPacketData(e.Packet.Stream, Convert.ToInt32(e.Packet.Length));
             }
         }
 
