@@ -310,7 +310,10 @@ namespace SylaVan.Core.Servers
         {
             if (e.Packet.Sender.Puid != this.Peer.Puid)
             {
-                PeerServer.PeerResponses[e.Packet.Guid] = ReadPacketData(e.Packet.Stream, Convert.ToInt32(e.Packet.Length));
+                lock (PeerServer.PeerResponses)
+                {
+                    PeerServer.PeerResponses[e.Packet.Guid] = ReadPacketData(e.Packet.Stream, Convert.ToInt32(e.Packet.Length));
+                }
             }
         }
 
@@ -360,13 +363,16 @@ namespace SylaVan.Core.Servers
                 while (true)
                 {
                     Thread.Sleep(100);
-                    if (PeerServer.PeerResponses.ContainsKey(guid))
+                    lock (PeerServer.PeerResponses)
                     {
-                        Byte[] responseData = null;
-                        if (PeerServer.PeerResponses.TryGetValue(guid, out responseData))
+                        if (PeerServer.PeerResponses.ContainsKey(guid))
                         {
-                            PeerServer.PeerResponses.Remove(guid);
-                            return responseData;
+                            Byte[] responseData = null;
+                            if (PeerServer.PeerResponses.TryGetValue(guid, out responseData))
+                            {
+                                PeerServer.PeerResponses.Remove(guid);
+                                return responseData;
+                            }
                         }
                     }
                     if (timeElapsed > (120 * 10))
