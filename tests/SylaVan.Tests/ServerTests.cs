@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -127,6 +128,20 @@ namespace SylaVan.Tests
 
             Assert.StartsWith("HTTP/1.1 200 OK", answer);
             Assert.Contains("<h1>Welcome to SylaVan</h1>", answer);
+        }
+
+        [Fact]
+        public void PeerServerStartedOnAPortInUseThrowsAndIsNotRunning()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Any, ExplorerFixture.FreePort());
+            listener.Start();
+            Peer peer = new Peer { Puid = "PTEST", Password = "SylaVan", Address = "net.p2p://sylavanpeer_PTEST/p2p" };
+            PeerServer server = new PeerServer(peer, ((IPEndPoint)listener.LocalEndpoint).Port, "/", this.site.Root, false);
+
+            Assert.Throws<SocketException>(() => server.Start());
+            listener.Stop();
+
+            Assert.False(server.IsRunning);
         }
 
         [Fact]

@@ -550,6 +550,7 @@ namespace SylaVan.Core.Servers
                 startListen = false;
                 if (this.socket != null)
                     this.socket.Close();
+                this.socket = null;
                 throw;
             }
             if (startListen)
