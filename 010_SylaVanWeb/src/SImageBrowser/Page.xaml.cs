@@ -113,8 +113,8 @@ namespace SylaVan.Web.SImageBrowser
             get
             {
                 // Builds the endpoint from the hosting page's own host and port, so the service
-                // must be served from that same origin and over plain http.
-                string url = "http://" + HtmlPage.Document.DocumentUri.Host + ":" + HtmlPage.Document.DocumentUri.Port + "/Packages/Sys/$sys_version$/UI/Web/Services/MasterNavigator.svc";
+                // must be served from that same origin, with the page's scheme.
+                string url = HtmlPage.Document.DocumentUri.Scheme + "://" + HtmlPage.Document.DocumentUri.Host + ":" + HtmlPage.Document.DocumentUri.Port + "/Packages/Sys/$sys_version$/UI/Web/Services/MasterNavigator.svc";
                 return url;
             }
         }
@@ -125,7 +125,7 @@ namespace SylaVan.Web.SImageBrowser
             {
                 // Same origin rule as SysServiceUrl; only the package segment and the .svc name
                 // differ.
-                string url = "http://" + HtmlPage.Document.DocumentUri.Host + ":" + HtmlPage.Document.DocumentUri.Port + "/Packages/Pms/$sys_version$/UI/Web/Services/PmsService.svc";
+                string url = HtmlPage.Document.DocumentUri.Scheme + "://" + HtmlPage.Document.DocumentUri.Host + ":" + HtmlPage.Document.DocumentUri.Port + "/Packages/Pms/$sys_version$/UI/Web/Services/PmsService.svc";
                 return url;
             }
         }

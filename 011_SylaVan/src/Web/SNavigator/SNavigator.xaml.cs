@@ -124,7 +124,7 @@ namespace SylaVan.Web.SNavigator
         {
             get
             {
-                return "http://" + HtmlPage.Document.DocumentUri.Host + ":" + HtmlPage.Document.DocumentUri.Port + "/Packages/Sys/$sys_version$/UI/Web/Services/MasterNavigator.svc";
+                return HtmlPage.Document.DocumentUri.Scheme + "://" + HtmlPage.Document.DocumentUri.Host + ":" + HtmlPage.Document.DocumentUri.Port + "/Packages/Sys/$sys_version$/UI/Web/Services/MasterNavigator.svc";
             }
         }
 
