@@ -140,5 +140,15 @@ namespace SylaVan.Tests
 			Assert.Equal("1", loaded[0]);
 			Assert.Contains("localhost", loaded[1].Split(','));
 		}
+
+		[Fact]
+		public void RegisteringATenantWhoseIDIsTakenFails()
+		{
+			SylaVan.Core.Tenants.TenantManager manager = new SylaVan.Core.Tenants.TenantManager();
+			manager.Tenants.Add(new SylaVan.Core.Tenants.Tenant { ID = "t1" });
+
+			Assert.False(manager.Register(new SylaVan.Core.Tenants.Tenant { ID = "t1" }));
+			Assert.Single(manager.Tenants);
+		}
 	}
 }

@@ -335,8 +335,8 @@ namespace SylaVan.Core.Tenants
 
                     // Save the global tenant collection anyway
                     TenantManager.Current.Save();
+                    result = true;
                 }
-                result = true;
             }
             return result;
         }
