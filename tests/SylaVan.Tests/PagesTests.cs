@@ -172,6 +172,20 @@ namespace SylaVan.Tests
         }
 
         [Fact]
+        public void TheSideBarStaysAfterAPostBackThatDoesNotToggleIt()
+        {
+            Browser browser = new Browser(this.site.Probe);
+            SignInTests.SignIn(browser, "admin", "admin");
+            if (!Regex.IsMatch(browser.Get(Wizard), "id=\"ctl00_sb_btn\"[^>]*checked"))
+            {
+                browser.PostBack(new Dictionary<string, string> { { "ctl00$sb_btn", "on" } }, "ctl00$sb_btn");
+                browser.Get(Wizard);
+            }
+
+            Assert.Contains("$SIDEBAR.OpenSideBar(", browser.PostBack(new Dictionary<string, string> { { "ctl00$sb_btn", "on" } }));
+        }
+
+        [Fact]
         public void TheImageGalleryListsTheAccountsGalleryFolder()
         {
             string image = Unique("gallery") + ".gif";

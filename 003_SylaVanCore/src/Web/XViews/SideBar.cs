@@ -145,19 +145,16 @@ namespace SylaVan.Core.Web.XViews
             this.Application.UserManager.CurrentUser.Profile.ShowSideBar = this.showSideBarLink.Checked;
             this.Application.UserManager.CurrentUser.Profile.Save();
 
-            // On a postback Refresh runs only from here, so the side bar script is sent only when
-            // the box was toggled on this request.
+            // Turning the box on registers the side bar script at once; OnPreRender finds it
+            // registered and adds no second copy.
             this.Refresh();
         }
 
         protected override void OnPreRender(EventArgs e)
         {
-            // A first GET has no CheckedChanged event, so the script is registered here; a
-            // postback that does not toggle the box registers nothing.
-            if (!this.Page.IsPostBack)
-            {
-                this.Refresh();
-            }
+            // A startup script is sent with one response only, so it is registered on every
+            // request, postbacks included, or the client side bar is gone after a postback.
+            this.Refresh();
             base.OnPreRender(e);
         }
         #endregion
