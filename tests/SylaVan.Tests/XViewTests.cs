@@ -287,6 +287,23 @@ namespace SylaVan.Tests
             Assert.DoesNotContain(text + " edited", this.site.Probe.Get(WorkArea));
         }
 
+        [Theory]
+        [InlineData("")]
+        public void AGridOutsideARegionBindsItsPopUpButtonColumn(string image)
+        {
+            System.Data.DataTable table = new System.Data.DataTable();
+            table.Columns.Add("Code");
+            table.Rows.Add("WELCOME");
+            SylaVan.Core.Web.XGrids.XGrid grid = new SylaVan.Core.Web.XGrids.XGrid();
+            grid.DisplayLayout.Bands[0].Columns.FromKey("Code").Type = SylaVan.Core.Web.XGrids.XGridColumnType.PopUpButton;
+            grid.DisplayLayout.Bands[0].Columns.FromKey("Code").CellButtonImagePath = image;
+            grid.DataSource = table;
+            grid.DataBind();
+
+            System.Web.UI.WebControls.WebControl button = (System.Web.UI.WebControls.WebControl)grid.Rows[0].Cells[0].Controls[0];
+            Assert.Null(button.Attributes["onclick"]);
+        }
+
         [Fact]
         public void TheStandInReadsAPrimaryKeyFromTheInformationSchema()
         {

@@ -169,10 +169,11 @@ namespace SylaVan.Core.Web.XGrids.Fields
             if (this.XGrid.ActiveRegion != null)
             {
                 regionID = this.XGrid.ActiveRegion.RegionID;
+                // The value is JavaScript-encoded before it goes inside the quoted argument.
+                // Returning false stops the link from posting back. A grid outside a region has no
+                // client grid to call, so its link keeps no click script.
+                buttonLink.Attributes["onclick"] = this.XGrid.ActiveRegion.GridClientID + ".GCellClick('" + this.XGridColumn.Name + "', '" + HttpUtility.JavaScriptStringEncode(Convert.ToString(value)) + "');return false;";
             }
-            // The value is JavaScript-encoded before it goes inside the quoted argument. Returning
-            // false stops the link from posting back.
-            buttonLink.Attributes["onclick"] = this.XGrid.ActiveRegion.GridClientID + ".GCellClick('" + this.XGridColumn.Name + "', '" + HttpUtility.JavaScriptStringEncode(Convert.ToString(value)) + "');return false;";
         }
 
         private void InitializeDataCellStandardTypes(DataControlRowState rowState, DataControlFieldCell cell, bool editable)
