@@ -289,6 +289,7 @@ namespace SylaVan.Tests
 
         [Theory]
         [InlineData("")]
+        [InlineData("/Shared/Images/doc.gif")]
         public void AGridOutsideARegionBindsItsPopUpButtonColumn(string image)
         {
             System.Data.DataTable table = new System.Data.DataTable();

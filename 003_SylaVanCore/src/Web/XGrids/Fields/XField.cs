@@ -225,8 +225,8 @@ namespace SylaVan.Core.Web.XGrids.Fields
             if (this.XGrid.ActiveRegion != null)
             {
                 regionID = this.XGrid.ActiveRegion.RegionID;
+                imageLink.Attributes["onclick"] = this.XGrid.ActiveRegion.GridClientID + ".GCellClick('" + this.XGridColumn.Name + "', '" + HttpUtility.JavaScriptStringEncode(Convert.ToString(value)) + "');";
             }
-            imageLink.Attributes["onclick"] = this.XGrid.ActiveRegion.GridClientID + ".GCellClick('" + this.XGridColumn.Name + "', '" + HttpUtility.JavaScriptStringEncode(Convert.ToString(value)) + "');";
         }
 
         protected override void OnDataBindField(object sender, EventArgs e)
