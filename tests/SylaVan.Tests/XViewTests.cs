@@ -288,6 +288,34 @@ namespace SylaVan.Tests
         }
 
         [Theory]
+        [InlineData("currency\" CurrencyReferenceFieldID=\"Code", "12.50", "12.50 Unknown Currency")]
+        public void AReadOnlyNumberFieldShowsItsValueOverPostBacks(string type, string value, string shown)
+        {
+            string text = "XV_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Browser browser = new Browser(this.site.Probe);
+            string configFields = Regex.Match(HttpUtility.HtmlDecode(browser.Get(WorkArea)), "OpenConfigFields\\('/([^']*)'").Groups[1].Value;
+            browser.Get(configFields);
+            browser.PostBack(new Dictionary<string, string> { { "tbTextDefault", text }, { "ddlFieldTypes", "decimal" } }, "btnAddField");
+            string name = "_MESSAGETEMPLATEFIELDS_FORM1_" + Convert.ToString(Scalar("SELECT FieldGuid FROM tSys_ContextMetaData WHERE ConfigXml LIKE @Code", "%" + text + "%")).ToUpper();
+            // ConfigFields adds editable fields only: the field's definition is made read-only and of the given type.
+            Scalar("UPDATE tSys_ContextMetaData SET ConfigXml = REPLACE(REPLACE(ConfigXml, 'IsReadOnly=\"false\"', 'IsReadOnly=\"true\"'), 'Type=\"decimal\"', 'Type=\"" + type + "\"') WHERE ConfigXml LIKE @Code", "%" + text + "%");
+
+            try
+            {
+                Regex box = new Regex("<input type=\"text\" value=\"([^\"]*)\" name=\"([^\"]*" + name + ")\"");
+                Match shownBox = box.Match(browser.Get(WorkArea + "&" + name + "=" + value));
+                Assert.Equal(shown, HttpUtility.HtmlDecode(shownBox.Groups[1].Value));
+                shownBox = box.Match(browser.PostBack(new Dictionary<string, string> { { shownBox.Groups[2].Value, shown } }));
+                Assert.Equal(shown, HttpUtility.HtmlDecode(shownBox.Groups[1].Value));
+            }
+            finally
+            {
+                string html = browser.Get(configFields);
+                browser.PostBack(new Dictionary<string, string> { { "__EVENTARGUMENT", "Delete$" + Regex.Matches(html.Substring(0, html.IndexOf(text)), "Edit\\$(\\d+)").Cast<Match>().Last().Groups[1].Value } }, "gvwFields");
+            }
+        }
+
+        [Theory]
         [InlineData("")]
         [InlineData("/Shared/Images/doc.gif")]
         public void AGridOutsideARegionBindsItsPopUpButtonColumn(string image)

@@ -67,8 +67,9 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
         protected override void OnPreRender(EventArgs e)
         {
             // Runs only when the field points at a currency reference field; otherwise the text is
-            // left untouched.
-            if (this.FieldDoc.CurrencyReferenceFieldID != string.Empty)
+            // left untouched. Text posted back is the one an earlier request formatted, code
+            // included, so it is kept as it came.
+            if (this.FieldDoc.CurrencyReferenceFieldID != string.Empty && this.control.Text != this.Page.Request.Form[this.control.UniqueID])
             {
 
                 string enteredCurrencyCode = null;
