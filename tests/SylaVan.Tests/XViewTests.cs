@@ -288,6 +288,8 @@ namespace SylaVan.Tests
         }
 
         [Theory]
+        [InlineData("decimal", "1234.5678", "1,234.5678")]
+        [InlineData("percentage", "0.123456", "12.3456 %")]
         [InlineData("currency\" CurrencyReferenceFieldID=\"Code", "12.50", "12.50 Unknown Currency")]
         public void AReadOnlyNumberFieldShowsItsValueOverPostBacks(string type, string value, string shown)
         {

@@ -56,9 +56,11 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
             {
                 CultureInfo culture = SylaVan.Core.Applications.Culture.CurrentCulture;
                 // Parsing and formatting both use the request's culture (Culture.CurrentCulture is
-                // the thread's); N gives group separators and that culture's default decimal places. An
-                // empty or non-numeric value throws here, so the text is left as entered.
-                control.Text = string.Format(culture.NumberFormat, "{0:N}", decimal.Parse(control.Text));
+                // the thread's); N gives group separators and at least that culture's default decimal
+                // places, more when the value has more, so none is rounded away. An empty or
+                // non-numeric value throws here, so the text is left as entered.
+                decimal value = decimal.Parse(control.Text);
+                control.Text = string.Format(culture.NumberFormat, "{0:N" + Math.Max(culture.NumberFormat.NumberDecimalDigits, (decimal.GetBits(value)[3] >> 16) & 0xFF) + "}", value);
             }
             catch (Exception ex)
             {

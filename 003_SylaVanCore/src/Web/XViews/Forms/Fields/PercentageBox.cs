@@ -38,16 +38,17 @@ namespace SylaVan.Core.Web.XViews.Forms.Fields
 
         /// <summary>
         /// Reformats the text as a percentage in the current culture. For example, with an en-US
-        /// culture "0.25" becomes "25.00 %". Text that cannot be parsed is left as it is and only
-        /// logged. A value that has already been formatted will fail to parse on a later request,
-        /// so it keeps its formatted text.
+        /// culture "0.25" becomes "25.00 %", and "0.123456" keeps its places as "12.3456 %". Text
+        /// that cannot be parsed is left as it is and only logged. A value that has already been
+        /// formatted will fail to parse on a later request, so it keeps its formatted text.
         /// </summary>
         protected override void OnPreRender(EventArgs e)
         {
             try
             {
                 CultureInfo cinfo = Culture.CurrentCulture;
-                control.Text = string.Format(cinfo.NumberFormat, "{0:P}", decimal.Parse(control.Text));
+                decimal value = decimal.Parse(control.Text);
+                control.Text = string.Format(cinfo.NumberFormat, "{0:P" + Math.Max(cinfo.NumberFormat.PercentDecimalDigits, ((decimal.GetBits(value)[3] >> 16) & 0xFF) - 2) + "}", value);
             }
             catch (Exception ex) { LogHelper.SaveException("onprerender", ex); }
 
