@@ -245,23 +245,23 @@ namespace SylaVan.Core.Web.WorkAreas
         {
             System.Text.StringBuilder configBuilder = new System.Text.StringBuilder();
             configBuilder.Append("<Field ID=\"");
-            configBuilder.Append(fieldGuid);
+            configBuilder.Append(System.Security.SecurityElement.Escape(fieldGuid));
             configBuilder.Append("\" ");
             configBuilder.Append("FieldSetID=\"");
-            configBuilder.Append(this.fieldSetID);
+            configBuilder.Append(System.Security.SecurityElement.Escape(this.fieldSetID));
             configBuilder.Append("\" ");
             configBuilder.Append("Source=\"none\" ");
             configBuilder.Append("Order=\"");
-            configBuilder.Append(order);
+            configBuilder.Append(System.Security.SecurityElement.Escape(order));
             configBuilder.Append("\" ");
             configBuilder.Append("IsReadOnly=\"false\" ");
             configBuilder.Append("Type=\"");
-            configBuilder.Append(type);
+            configBuilder.Append(System.Security.SecurityElement.Escape(type));
             configBuilder.Append("\" ");
             configBuilder.Append("IsVisible=\"true\" ");
             configBuilder.Append("LocalID=\"\"");
             configBuilder.Append(" HeaderTextDefault=\"");
-            configBuilder.Append(text);
+            configBuilder.Append(System.Security.SecurityElement.Escape(text));
             configBuilder.Append("\" ");
 
             if (type == "list")
@@ -306,10 +306,10 @@ namespace SylaVan.Core.Web.WorkAreas
                         }
                         configBuilder.Append("\" ");
                         configBuilder.Append("Value=\"");
-                        configBuilder.Append(listValue);
+                        configBuilder.Append(System.Security.SecurityElement.Escape(listValue));
                         configBuilder.Append("\" ");
                         configBuilder.Append("Text=\"");
-                        configBuilder.Append(listText);
+                        configBuilder.Append(System.Security.SecurityElement.Escape(listText));
                         configBuilder.Append("\" ");
                         configBuilder.Append("Enable=\"true\" ");
                         configBuilder.Append("LocalID=\"\" ");
@@ -326,7 +326,7 @@ namespace SylaVan.Core.Web.WorkAreas
             configBuilder.Append("<Header ");
             if (headerStyle != string.Empty)
             {
-                configBuilder.Append(" CustomStyle=\"" + headerStyle + "\"");
+                configBuilder.Append(" CustomStyle=\"" + System.Security.SecurityElement.Escape(headerStyle) + "\"");
             }
             if (isHeaderTop)
             {
@@ -341,14 +341,14 @@ namespace SylaVan.Core.Web.WorkAreas
             configBuilder.Append("<Body " );
             if (bodyStyle != string.Empty)
             {
-                configBuilder.Append(" CustomStyle=\"" + bodyStyle + "\" ");
+                configBuilder.Append(" CustomStyle=\"" + System.Security.SecurityElement.Escape(bodyStyle) + "\" ");
             }
             if (isMultiLine)
             {
                 configBuilder.Append(" MultiLine=\"true\" ");
                 if (multiLineRows != string.Empty)
                 {
-                    configBuilder.Append(" MultiLineRows=\"" + multiLineRows+ "\" ");
+                    configBuilder.Append(" MultiLineRows=\"" + System.Security.SecurityElement.Escape(multiLineRows)+ "\" ");
                 }
                 else
                 {
@@ -366,11 +366,11 @@ namespace SylaVan.Core.Web.WorkAreas
             }
             if (colSpan != string.Empty)
             {
-                configBuilder.Append(" ColumnSpan=\"" + colSpan + "\" "); 
+                configBuilder.Append(" ColumnSpan=\"" + System.Security.SecurityElement.Escape(colSpan) + "\" "); 
             }
             if (rowSpan != string.Empty)
             {
-                configBuilder.Append(" RowSpan=\"" + rowSpan + "\" ");
+                configBuilder.Append(" RowSpan=\"" + System.Security.SecurityElement.Escape(rowSpan) + "\" ");
             }
 
             configBuilder.Append(" />");
