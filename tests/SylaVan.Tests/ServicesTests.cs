@@ -216,6 +216,24 @@ namespace SylaVan.Tests
             Assert.Matches("\r\n1,[0-9a-f-]{36},1,HOME,", csv);
         }
 
+        [Theory]
+        [InlineData("", "The file split size is not a number.")]
+        [InlineData("2 MB", "The file split size is not a number.")]
+        [InlineData("2000000", "<A href='/Shared/Exports/sqltext/tSys_Modules_1.txt'>")]
+        public void ExporterWritesTheCheckedTablesAsSqlTextWhenTheSplitSizeIsANumber(string size, string answer)
+        {
+            Browser browser = this.SignedIn();
+            browser.Get(Administration + "Exporter.aspx?aid=1&waid=1");
+
+            Assert.Contains(answer, Message(browser.PostBack(new Dictionary<string, string>
+            {
+                { CheckRow(browser, "tSys_Modules"), "on" },
+                { SignInTests.Field(browser, "rblExportDataType"), "1" },
+                { SignInTests.Field(browser, "tbFileSplitSize"), size },
+                { SignInTests.Field(browser, "btnExport"), "x" },
+            })));
+        }
+
         [Fact]
         public void ExporterScriptsTheTablesUnderTheOwnerGiven()
         {

@@ -218,12 +218,15 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                     this.lblMessage.Text = this.ExportManager.DataExporter.SaveTableToCSV(exportList, separator, false, false, true, null);
                     break;
                 case "1":
+                    int fileSplitSize;
+                    if (!Int32.TryParse(this.tbFileSplitSize.Text, out fileSplitSize))
+                        this.lblMessage.Text = "The file split size is not a number.";
                     // An empty package value is the single-database item, which has no package of
                     // its own, so the system connection is used instead.
-                    if (this.rblPackages.SelectedValue == string.Empty)
-                        this.lblMessage.Text = this.ExportManager.DataExporter.SaveTableToSQLText(Application.PackageManager.System.DBManager.SqlConnection, exportList, separator, true, Int32.Parse(this.tbFileSplitSize.Text));
+                    else if (this.rblPackages.SelectedValue == string.Empty)
+                        this.lblMessage.Text = this.ExportManager.DataExporter.SaveTableToSQLText(Application.PackageManager.System.DBManager.SqlConnection, exportList, separator, true, fileSplitSize);
                     else
-                        this.lblMessage.Text = this.ExportManager.DataExporter.SaveTableToSQLText(Application.PackageManager.GetPackage(this.rblPackages.SelectedValue).DBManager.SqlConnection, exportList, separator, true, Int32.Parse(this.tbFileSplitSize.Text));
+                        this.lblMessage.Text = this.ExportManager.DataExporter.SaveTableToSQLText(Application.PackageManager.GetPackage(this.rblPackages.SelectedValue).DBManager.SqlConnection, exportList, separator, true, fileSplitSize);
                     break;
                 case "2":
                     this.lblMessage.Text = this.ExportManager.DataExporter.SaveTableToXML(exportList);
