@@ -358,10 +358,12 @@ namespace SylaVan.Tests
             }
         }
 
-        [Fact]
-        public void MigratorCopiesTheRowsOfAContextIntoAnotherDatabase()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void MigratorCopiesTheRowsOfAContextIntoAnotherDatabase(bool anotherContextHoldsTheSameID)
         {
-            const string target = "SylaVan_Pms_3_0_25_6001";
+            string target = anotherContextHoldsTheSameID ? "SylaVan_Pms_3_0_25_6003" : "SylaVan_Pms_3_0_25_6001";
             string db = Path.Combine(Path.GetDirectoryName(WebFolder.Find()), "db");
             string source = string.Format(PmsConnectionString, "SylaVan_Pms_3_0_25");
             string code = Guid.NewGuid().ToString("N").Substring(0, 10);
@@ -373,6 +375,11 @@ namespace SylaVan.Tests
                 Execute(source, "INSERT INTO tPms_Sys_Contexts (ContextID, Name, IsActive, ActiveCompanyID, ActivePropertyID, TenantID) VALUES (6001, 'From', 1, 1, 1, 0x01)");
                 Execute(source, "INSERT INTO tPms_Departments (ContextID, Code, IsActive, Description) VALUES (6001, 'A" + code + "', 1, 'Front desk'), (6001, 'B" + code + "', 1, 'Kitchen')");
                 Execute(string.Format(PmsConnectionString, target), "INSERT INTO tPms_Sys_Contexts (ContextID, Name, IsActive, TenantID) VALUES (6002, 'To', 1, 0x02)");
+                object id = Scalar(source, "SELECT MIN(DepartmentID) FROM tPms_Departments WHERE ContextID = 6001");
+                if (anotherContextHoldsTheSameID)
+                {
+                    Execute(string.Format(PmsConnectionString, target), "INSERT INTO tPms_Departments (DepartmentID, ContextID, Code, IsActive, Description) VALUES (" + id + ", 6003, 'C" + code + "', 1, 'Bar')");
+                }
 
                 Browser browser = this.SignedIn();
                 browser.Get(Administration + "Migrator.aspx?aid=1&waid=1");
@@ -385,6 +392,13 @@ namespace SylaVan.Tests
                     { SignInTests.Field(browser, "btnMigrator"), "x" },
                 }));
 
+                if (anotherContextHoldsTheSameID)
+                {
+                    // The copy keeps the source's identity values, so it fails on the clash and the other context's row stays.
+                    Assert.StartsWith("Error in data migration using bulkcopy.", message);
+                    Assert.Equal("Bar", Scalar(string.Format(PmsConnectionString, target), "SELECT Description FROM tPms_Departments WHERE ContextID = 6003 AND DepartmentID = " + id));
+                    return;
+                }
                 Assert.Contains("Copied 2 Rows from SylaVan_Pms_3_0_25.tPms_Departments to " + target + ".tPms_Departments", message);
                 Assert.Equal(2, Convert.ToInt32(Scalar(string.Format(PmsConnectionString, target),
                     "SELECT COUNT(*) FROM tPms_Departments WHERE ContextID = 6002 AND Code LIKE '_" + code + "' AND TenantID = 0x02")));

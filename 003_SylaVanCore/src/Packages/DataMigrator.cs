@@ -644,14 +644,17 @@ namespace SylaVan.Core.Packages
 
             try
             {
-                // Rows of other contexts that share the incoming identity values are also deleted,
-                // because KeepIdentity reuses the source IDs.
+                // Only rows of the target context with the incoming identity values are deleted;
+                // rows of other contexts that share them are kept, and KeepIdentity, which reuses
+                // the source IDs, then fails on them.
                 if (identityColumnName != string.Empty)
                 {
                     sqlstr = new StringBuilder();
                     sqlstr.Append("DELETE FROM ");
                     sqlstr.Append(toTable.Name);
-                    sqlstr.Append(" WHERE ");
+                    sqlstr.Append(" WHERE ContextID=");
+                    sqlstr.Append(toContextID);
+                    sqlstr.Append(" AND ");
                     sqlstr.Append(identityColumnName);
                     sqlstr.Append(" IN ( ");
 
