@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Configuration;
 using System.Web;
+using System.Security;
 using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -245,23 +246,23 @@ namespace SylaVan.Core.Web.WorkAreas
         {
             System.Text.StringBuilder configBuilder = new System.Text.StringBuilder();
             configBuilder.Append("<Field ID=\"");
-            configBuilder.Append(System.Security.SecurityElement.Escape(fieldGuid));
+            configBuilder.Append(SecurityElement.Escape(fieldGuid));
             configBuilder.Append("\" ");
             configBuilder.Append("FieldSetID=\"");
-            configBuilder.Append(System.Security.SecurityElement.Escape(this.fieldSetID));
+            configBuilder.Append(SecurityElement.Escape(this.fieldSetID));
             configBuilder.Append("\" ");
             configBuilder.Append("Source=\"none\" ");
             configBuilder.Append("Order=\"");
-            configBuilder.Append(System.Security.SecurityElement.Escape(order));
+            configBuilder.Append(SecurityElement.Escape(order));
             configBuilder.Append("\" ");
             configBuilder.Append("IsReadOnly=\"false\" ");
             configBuilder.Append("Type=\"");
-            configBuilder.Append(System.Security.SecurityElement.Escape(type));
+            configBuilder.Append(SecurityElement.Escape(type));
             configBuilder.Append("\" ");
             configBuilder.Append("IsVisible=\"true\" ");
             configBuilder.Append("LocalID=\"\"");
             configBuilder.Append(" HeaderTextDefault=\"");
-            configBuilder.Append(System.Security.SecurityElement.Escape(text));
+            configBuilder.Append(SecurityElement.Escape(text));
             configBuilder.Append("\" ");
 
             if (type == "list")
@@ -306,10 +307,10 @@ namespace SylaVan.Core.Web.WorkAreas
                         }
                         configBuilder.Append("\" ");
                         configBuilder.Append("Value=\"");
-                        configBuilder.Append(System.Security.SecurityElement.Escape(listValue));
+                        configBuilder.Append(SecurityElement.Escape(listValue));
                         configBuilder.Append("\" ");
                         configBuilder.Append("Text=\"");
-                        configBuilder.Append(System.Security.SecurityElement.Escape(listText));
+                        configBuilder.Append(SecurityElement.Escape(listText));
                         configBuilder.Append("\" ");
                         configBuilder.Append("Enable=\"true\" ");
                         configBuilder.Append("LocalID=\"\" ");
@@ -326,7 +327,7 @@ namespace SylaVan.Core.Web.WorkAreas
             configBuilder.Append("<Header ");
             if (headerStyle != string.Empty)
             {
-                configBuilder.Append(" CustomStyle=\"" + System.Security.SecurityElement.Escape(headerStyle) + "\"");
+                configBuilder.Append(" CustomStyle=\"" + SecurityElement.Escape(headerStyle) + "\"");
             }
             if (isHeaderTop)
             {
@@ -341,14 +342,14 @@ namespace SylaVan.Core.Web.WorkAreas
             configBuilder.Append("<Body " );
             if (bodyStyle != string.Empty)
             {
-                configBuilder.Append(" CustomStyle=\"" + System.Security.SecurityElement.Escape(bodyStyle) + "\" ");
+                configBuilder.Append(" CustomStyle=\"" + SecurityElement.Escape(bodyStyle) + "\" ");
             }
             if (isMultiLine)
             {
                 configBuilder.Append(" MultiLine=\"true\" ");
                 if (multiLineRows != string.Empty)
                 {
-                    configBuilder.Append(" MultiLineRows=\"" + System.Security.SecurityElement.Escape(multiLineRows)+ "\" ");
+                    configBuilder.Append(" MultiLineRows=\"" + SecurityElement.Escape(multiLineRows)+ "\" ");
                 }
                 else
                 {
@@ -366,11 +367,11 @@ namespace SylaVan.Core.Web.WorkAreas
             }
             if (colSpan != string.Empty)
             {
-                configBuilder.Append(" ColumnSpan=\"" + System.Security.SecurityElement.Escape(colSpan) + "\" "); 
+                configBuilder.Append(" ColumnSpan=\"" + SecurityElement.Escape(colSpan) + "\" "); 
             }
             if (rowSpan != string.Empty)
             {
-                configBuilder.Append(" RowSpan=\"" + System.Security.SecurityElement.Escape(rowSpan) + "\" ");
+                configBuilder.Append(" RowSpan=\"" + SecurityElement.Escape(rowSpan) + "\" ");
             }
 
             configBuilder.Append(" />");
