@@ -44,6 +44,9 @@ namespace SylaVan.Core.Web.Administration.Views
 
             if (!IsPostBack)
                 PopulateTree();
+            else if (ViewState["InitialSelections"] != null)
+                initialSelections.AddRange((List<Selection>)ViewState["InitialSelections"]);
+            ViewState["InitialSelections"] = initialSelections;
 		}
 
         void tvAuthorizations_TreeNodePopulate(object sender, TreeNodeEventArgs e)
@@ -267,6 +270,7 @@ namespace SylaVan.Core.Web.Administration.Views
                 else
                     Application.UserManager.UpdateApplicationViewAuthorization(appID, selection.WorkAreaViewID, selection.RoleID, selection.AuthType);
             }
+            ViewState["InitialSelections"] = selections;
         }
         private void GetSelections(TreeNodeCollection nodes, List<Selection> selections)
         {
@@ -299,6 +303,7 @@ namespace SylaVan.Core.Web.Administration.Views
             }
         }
 
+        [Serializable]
         class Selection
         {
             public bool IsWorkArea = true;

@@ -44,6 +44,11 @@ namespace SylaVan.Core.Web.Administration.Views
             {
                 PopulateTree();
             }
+            else if (ViewState["InitialSelections"] != null)
+            {
+                initialSelections.AddRange((List<Selection>)ViewState["InitialSelections"]);
+            }
+            ViewState["InitialSelections"] = initialSelections;
         }
 
         private void tvAuthorizations_TreeNodePopulate(object sender, TreeNodeEventArgs e)
@@ -154,6 +159,7 @@ namespace SylaVan.Core.Web.Administration.Views
                     }
                 }
             }
+            ViewState["InitialSelections"] = finalSelections;
         }
 
         private void GetSelections(TreeNodeCollection nodes, List<Selection> selections)
@@ -178,6 +184,7 @@ namespace SylaVan.Core.Web.Administration.Views
             }
         }
 
+        [Serializable]
         private class Selection
         {
             public int ApplicationID = -1;
