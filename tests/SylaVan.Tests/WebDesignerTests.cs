@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
 using Xunit;
@@ -69,6 +70,25 @@ namespace SylaVan.Tests
             browser.PostBack(new Dictionary<string, string> { { SignInTests.Field(browser, "tbEditBoxHiddenField"), document.Replace(text, string.Format(replacement, mark)) } }, Target(browser, "btnSave"));
 
             Assert.Contains(string.Format(shown, mark), browser.Get("saas.aspx?aid=1&waid=5000"));
+        }
+
+        [Fact]
+        public void DesignerSaysSoWhenItCannotSaveADocument()
+        {
+            // the account's copy of the package document is a folder, which cannot be written as a file
+            string file = Guid.NewGuid().ToString("N") + ".xml";
+            File.WriteAllText(Path.Combine(this.site.Root, "Packages/Sys/v3.0.25/UI/Views/designer", file), "<Application />");
+            Directory.CreateDirectory(Path.Combine(this.site.Root, "Shared/Accounts/A1/CONFIGS/packages/sys/v3.0.25/ui/views/designer", file));
+            Browser browser = this.SignedIn();
+            browser.Get(Administration + "WebDesigner.aspx?aid=1&waid=5000");
+
+            string page = browser.PostBack(new Dictionary<string, string>
+            {
+                { SignInTests.Field(browser, "UpdateViewTrigger"), "/designer/" + file + ";$" + Views + "/" + file + ";CONFIG_ACTIVE" },
+                { SignInTests.Field(browser, "tbEditBoxHiddenField"), "<Application><Views /></Application>" },
+            }, Target(browser, "btnSave"));
+
+            Assert.Contains("alert('The configuration was not saved.');", page);
         }
 
         [Fact]

@@ -654,8 +654,9 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
             RedirectBackToReferringPage();
         }
 
-        void SaveConfig(string configPath)
+        bool SaveConfig(string configPath)
         {
+            bool saved = false;
             try
             {
                 if (configPath.StartsWith("$"))
@@ -669,7 +670,7 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                     absoluteNewConfigFile = System.Web.HttpContext.Current.Server.MapPath(configPath);
                     if (!IsInAccountDirectory(absoluteNewConfigFile))
                     {
-                        return;
+                        return false;
                     }
                 }
                 else
@@ -691,12 +692,14 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 string data = tbEditBoxHiddenField.Value;
                 this.tbEditBox.InnerText = data;
                 File.WriteAllText(absoluteNewConfigFile, data);
+                saved = true;
             }
             catch (Exception e)
             {
             	SylaVan.Helpers.LogHelper.SaveException("saveconfig", e);
             }
             LoadNavigationTree();
+            return saved;
         }
 
         void DeleteConfig(string configPath)
@@ -740,7 +743,11 @@ namespace SylaVan.Core.Web.Administration.WorkAreas
                 switch (nodeValue)
                 {
                     case "CONFIG_ACTIVE":
-                        SaveConfig(path);
+                        if (!SaveConfig(path))
+                        {
+                            Page.ClientScript.RegisterStartupScript(GetType(), "saveConfigFailed", "alert('The configuration was not saved.');", true);
+                            break;
+                        }
                         if (cbLoadViewFrame.Checked)
                         {
                             if (path.ToLower().Contains("/ui/views/"))
