@@ -340,25 +340,18 @@ namespace SylaVan.Tests
         {
             string code = "WT_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             Browser browser = new Browser(this.site.Probe);
-            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(SqlServerFixture.ConnectionString))
-            using (System.Data.SqlClient.SqlCommand command = new System.Data.SqlClient.SqlCommand("SELECT ConfigXml FROM tSys_ContextMetaData WHERE ConfigXml LIKE @Code", connection))
+            try
             {
-                command.Parameters.AddWithValue("@Code", "%" + code + "%");
-                connection.Open();
-                try
-                {
-                    browser.Get(Regex.Match(HttpUtility.HtmlDecode(browser.Get("saas.aspx?waid=1000")), "OpenConfigFields\\('/([^']*)'").Groups[1].Value);
-                    Assert.Contains("gvwFields", browser.PostBack(new Dictionary<string, string> { { "tbTextDefault", code + " \"a\" <b>" }, { "tbHeaderStyle", "font-family:\"Arial\"" } }, "btnAddField"));
-                    System.Xml.XmlDocument field = new System.Xml.XmlDocument();
-                    field.LoadXml(Convert.ToString(command.ExecuteScalar()));
-                    Assert.Equal(code + " \"a\" <b>", field.DocumentElement.GetAttribute("HeaderTextDefault"));
-                    Assert.Equal("font-family:\"Arial\"", field.SelectSingleNode("Field/Style/Header/@CustomStyle").Value);
-                }
-                finally
-                {
-                    command.CommandText = "DELETE FROM tSys_ContextMetaData WHERE ConfigXml LIKE @Code";
-                    command.ExecuteNonQuery();
-                }
+                browser.Get(Regex.Match(HttpUtility.HtmlDecode(browser.Get("saas.aspx?waid=1000")), "OpenConfigFields\\('/([^']*)'").Groups[1].Value);
+                Assert.Contains("gvwFields", browser.PostBack(new Dictionary<string, string> { { "tbTextDefault", code + " \"a\" <b>" }, { "tbHeaderStyle", "font-family:\"Arial\"" } }, "btnAddField"));
+                System.Xml.XmlDocument field = new System.Xml.XmlDocument();
+                field.LoadXml(Convert.ToString(AdministrationTests.Scalar("SELECT ConfigXml FROM tSys_ContextMetaData WHERE ConfigXml LIKE @p0", "%" + code + "%")));
+                Assert.Equal(code + " \"a\" <b>", field.DocumentElement.GetAttribute("HeaderTextDefault"));
+                Assert.Equal("font-family:\"Arial\"", field.SelectSingleNode("Field/Style/Header/@CustomStyle").Value);
+            }
+            finally
+            {
+                AdministrationTests.Scalar("DELETE FROM tSys_ContextMetaData WHERE ConfigXml LIKE @p0", "%" + code + "%");
             }
         }
     }
